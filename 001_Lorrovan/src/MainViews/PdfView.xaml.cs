@@ -1,0 +1,19 @@
+using System.Windows.Controls;
+
+namespace Lorrovan.MainViews;
+
+public partial class PdfView : UserControl, MainView {
+	public PdfView() {
+		InitializeComponent();
+	}
+
+	//////////////////////////////////////////////////
+	#region Initialization
+	//////////////////////////////////////////////////
+
+	void MainView.Init(object setting) {
+		DataContext = setting;
+	}
+
+	#endregion Initialization
+}

@@ -1,0 +1,4 @@
+namespace Lorrovan.View
+{
+    public delegate void VoidMainStackDelegate();
+}
