@@ -1,5 +1,5 @@
-namespace Lorrovan {
-    internal partial class Lorrovan_Resources_CoreResources {
+namespace Lorrovan.Resources {
+    internal partial class CoreResources {
         
         internal static string SettingsMiscAppUpdatesFreq {
             get {

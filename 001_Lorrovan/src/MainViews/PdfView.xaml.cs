@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace Lorrovan.MainViews;
@@ -16,4 +17,8 @@ public partial class PdfView : UserControl, MainView {
 	}
 
 	#endregion Initialization
+
+	private void ZoomSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e) {
+		(DataContext as View.PdfView)?.updateZoomSlider(e.NewValue);
+	}
 }

@@ -38,10 +38,10 @@ namespace Lorrovan.ModalPopups
 
         private void CloseAllPopups()
         {
-            foreach (Window window in Application.Current.Windows)
+            foreach (Window window in System.Windows.Application.Current.Windows)
             {
                 IntPtr hwnd = new WindowInteropHelper(window).Handle;
-                NativeMethods.EnumThreadWindows(hwnd, ClosePopup, IntPtr.Zero);
+                Tools.NativeMethods.EnumThreadWindows(Tools.NativeMethods.GetWindowThreadProcessId(hwnd, out _), ClosePopup, IntPtr.Zero);
             }
         }
 

@@ -27,7 +27,7 @@ namespace Lorrovan.Panels.Converters
 				return 0;
 
 			Data.ClrPlaylist pl = value as Lorrovan.Data.ClrPlaylist;
-			if (pl.type == Data.ClrPlaylist.Type.STREAMING)
+			if (pl.type == Data.ClrPlaylist.Type.streamingNormal || pl.type == Data.ClrPlaylist.Type.streamingShared)
 			{
 				if (pl.streamingService.HasValue == false) return 1;
 				return 100 + pl.streamingService.Value;

@@ -1,7 +1,7 @@
 using System;
 using System.Resources;
 
-namespace xplatform
+namespace Lorrovan.Common
 {
     internal class LocalizedRm
     {

@@ -218,6 +218,13 @@ public class ClrPlaylist : System.ComponentModel.INotifyPropertyChanged{
         localNavigation = 17,
         
         radio = 18,
+        
+        searchResults = 19,
+    }
+    
+    // Menu text for adding a playlist to the streaming service this group stands for.
+    public string AddToStreamingMenuItem() {
+        return string.Format(Lorrovan.Common.LocalizedRm.Instance.rm.GetString("PlaylistsAddStrmCmd"), this.m_name);
     }
 }
 
@@ -1055,6 +1062,10 @@ public class ClrSourceListItem : System.ComponentModel.INotifyPropertyChanged{
         playlistShortcut = 1,
         
         newlyCreatedPlaylist = 2,
+        
+        Separator = 3,
+        
+        NonInteractive = 4,
     }
     
     public enum Type : int {

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
 using System.Windows.Media;
 using System.Windows.Navigation;
 
@@ -33,6 +35,32 @@ namespace Lorrovan.MainViews
         {
             if (DataContext == null || !(DataContext is View.InlineTextView)) return;
             (DataContext as View.InlineTextView).openHyperlink(e.Uri.AbsoluteUri);
+        }
+
+        // Shows the view model's text: one paragraph per line, web addresses as links.
+        private void UpdateInlineText()
+        {
+            if (DataContext == null || !(DataContext is View.InlineTextView)) return;
+            FlowDocument document = new FlowDocument();
+            foreach (string line in ((DataContext as View.InlineTextView).InlineText ?? "").Split('\n'))
+            {
+                Paragraph paragraph = new Paragraph();
+                int start = 0;
+                foreach (Match match in Regex.Matches(line, @"https?://\S+"))
+                {
+                    paragraph.Inlines.Add(new Run(line.Substring(start, match.Index - start)));
+                    Hyperlink link = new Hyperlink(new Run(match.Value)) { NavigateUri = new Uri(match.Value) };
+                    link.RequestNavigate += InlineText_RequestNavigate;
+                    paragraph.Inlines.Add(link);
+                    start = match.Index + match.Length;
+                }
+                paragraph.Inlines.Add(new Run(line.Substring(start).TrimEnd('\r')));
+                document.Blocks.Add(paragraph);
+            }
+            InlineTextContainer.Document = document;
+            inlineTextSet = true;
+            InlineTextContainer.UpdateLayout();
+            InlineText_DisplayExpander();
         }
 
         private static IEnumerable<DependencyObject> GetVisuals(DependencyObject root)

@@ -13,7 +13,7 @@ public sealed class MarginConverter : IValueConverter {
       return new Thickness(0.0);
     }
     ClrPlaylist pl = value as ClrPlaylist;
-    if (pl.type == ClrPlaylist.Type.Directory) {
+    if (pl.type == ClrPlaylist.Type.sourceGroup) {
       if (pl.streamingService.HasValue) {
         return new Thickness(0.0, 28.0, 0.0, 4.0);
       } else {

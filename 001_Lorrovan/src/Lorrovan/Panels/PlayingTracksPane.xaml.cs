@@ -1,6 +1,5 @@
 using Lorrovan.Application;
 using Lorrovan.Data;
-using Lorrovan.PListEditors;
 using Lorrovan.View;
 using System;
 using System.Collections.Generic;

@@ -119,19 +119,19 @@ namespace Lorrovan.Panels
 				switch ((menuItem).Tag as string)
 				{
 					case "normal":
-						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.StaticPlaylist, (menuItem).CommandParameter as ClrPlaylist);
+						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.normal, (menuItem).CommandParameter as ClrPlaylist);
 						break;
 					case "smart":
-						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.DynamicPlaylist, (menuItem).CommandParameter as ClrPlaylist);
+						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.smart, (menuItem).CommandParameter as ClrPlaylist);
 						break;
 					case "folder":
-						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.Folder, (menuItem).CommandParameter as ClrPlaylist);
+						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.folder, (menuItem).CommandParameter as ClrPlaylist);
 						break;
 					case "import":
 						(DataContext as Lorrovan.View.PlaylistsView).importPlaylist((menuItem).CommandParameter as ClrPlaylist);
 						break;
 					case "streaming":
-						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.StaticPlaylist, (menuItem).CommandParameter as ClrPlaylist);
+						(DataContext as Lorrovan.View.PlaylistsView).createPlaylist(ClrPlaylist.Type.normal, (menuItem).CommandParameter as ClrPlaylist);
 						break;
 				}
 			}
@@ -190,7 +190,7 @@ namespace Lorrovan.Panels
 			if (element.GetType() == typeof(TextBlock) && e.ClickCount == 2)
             {
                 ClrPlaylist Item = (((TextBlock)element).DataContext as ClrPlaylist);
-                if (Item.type == ClrPlaylist.Type.DynamicPlaylist || Item.type == ClrPlaylist.Type.StaticPlaylist || Item.type == ClrPlaylist.Type.Folder || Item.type == ClrPlaylist.Type.SearchResults)
+                if (Item.type == ClrPlaylist.Type.smart || Item.type == ClrPlaylist.Type.normal || Item.type == ClrPlaylist.Type.folder || Item.type == ClrPlaylist.Type.searchResults)
                 {
                     EditItem = Item;
                     EditItem.IsInEditMode = true;
@@ -340,7 +340,7 @@ namespace Lorrovan.Panels
                 {
                     object data = e.Data.GetData("LorrovanPlaylist");
                     e.Effects = DragDropEffects.None;
-                    if(data is ClrPlaylist && (playlist.type == ClrPlaylist.Type.Folder || (playlist.type == ClrPlaylist.Type.Normal && playlist.streamingService == null)))
+                    if(data is ClrPlaylist && (playlist.type == ClrPlaylist.Type.folder || (playlist.type == ClrPlaylist.Type.sourceGroup && playlist.streamingService == null)))
                     {
                         if ((e.KeyStates & DragDropKeyStates.ControlKey) != DragDropKeyStates.ControlKey && (DataContext as PlaylistsView).CanMovePlaylist(data as ClrPlaylist, playlist))
                         {
@@ -377,7 +377,7 @@ namespace Lorrovan.Panels
                 if (e.Effects != DragDropEffects.None)
                 {
                     tvi.BorderThickness = new Thickness(2, 2, 2, 2);
-                    tvi.BorderBrush = Application.Current.Resources["ColorControlHighlighted"] as Brush;
+                    tvi.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
                     _currentlyHighlightedTargetItem = tvi;
                 }
             }
@@ -408,7 +408,7 @@ namespace Lorrovan.Panels
                     (DataContext as PlaylistsView).dropTracksOnPlaylist(playlist, data);
                     e.Effects = DragDropEffects.Copy;
                 }
-                else if (e.Data.GetDataPresent("LorrovanPlaylist") && (playlist.type == ClrPlaylist.Type.Folder || (playlist.type == ClrPlaylist.Type.Normal && playlist.streamingService == null)))
+                else if (e.Data.GetDataPresent("LorrovanPlaylist") && (playlist.type == ClrPlaylist.Type.folder || (playlist.type == ClrPlaylist.Type.sourceGroup && playlist.streamingService == null)))
                 {
                     object data = e.Data.GetData("LorrovanPlaylist");
                     if (data is ClrPlaylist)
@@ -534,7 +534,7 @@ namespace Lorrovan.Panels
             if (this.DataContext is Lorrovan.View.PlaylistsView)
             {
                 ClrPlaylist entry = (tvi).DataContext as ClrPlaylist;
-                if(entry.type == ClrPlaylist.Type.Normal)
+                if(entry.type == ClrPlaylist.Type.sourceGroup)
                 {
                     tvi.IsSelected = false;
                     e.Handled = true;

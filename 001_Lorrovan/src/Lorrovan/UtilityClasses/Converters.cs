@@ -102,7 +102,7 @@ namespace Lorrovan.Controls
             }
 
             var playlist = (ClrPlaylist)value;
-            return (playlist.type == ClrPlaylist.Type.Normal || playlist.type == ClrPlaylist.Type.Smart)
+            return (playlist.type == ClrPlaylist.Type.normal || playlist.type == ClrPlaylist.Type.smart)
                 ? TrueValue
                 : FalseValue;
         }
@@ -135,7 +135,7 @@ namespace Lorrovan.Controls
             }
 
             var playlist = (ClrPlaylist)value;
-            return playlist.type == ClrPlaylist.Type.Smart
+            return playlist.type == ClrPlaylist.Type.smart
                 ? TrueValue
                 : FalseValue;
         }
@@ -168,7 +168,7 @@ namespace Lorrovan.Controls
             }
 
             var playlist = (ClrPlaylist)value;
-            return playlist.type != ClrPlaylist.Type.Streaming
+            return playlist.type != ClrPlaylist.Type.streamingNormal && playlist.type != ClrPlaylist.Type.streamingShared
                 ? TrueValue
                 : FalseValue;
         }
@@ -201,7 +201,7 @@ namespace Lorrovan.Controls
             }
 
             var playlist = (ClrPlaylist)value;
-            return (playlist.type != ClrPlaylist.Type.Streaming && playlist.type != ClrPlaylist.Type.Radio)
+            return (playlist.type != ClrPlaylist.Type.streamingNormal && playlist.type != ClrPlaylist.Type.streamingShared && playlist.type != ClrPlaylist.Type.radio)
                 ? TrueValue
                 : FalseValue;
         }

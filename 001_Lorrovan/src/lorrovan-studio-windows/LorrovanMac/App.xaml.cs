@@ -270,17 +270,17 @@ public partial class App : System.Windows.Application
         {
             if (msalex.ErrorCode == "authentication_canceled")
             {
-                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationCancelled, "");
+                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.userCancelled, "");
             }
             else if (msalex.ErrorCode == "authentication_ui_failed" && msalex.Message.Contains("not found"))
             {
-                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, "");
+                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, "");
             }
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.Unchecked, msalex.Message);
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.other, msalex.Message);
         }
         catch (Exception ex)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, ex.Message);
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, ex.Message);
         }
     }
     async private Task<AzResult> IdentityRetrieveTokenExecute()
@@ -299,7 +299,7 @@ public partial class App : System.Windows.Application
         catch (MsalUiRequiredException)
         {
             await IdentitySignOut();
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureSignOutSignedOut, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.interactiveSignInNeeded, "");
         }
         catch (MsalException ex)
         {
@@ -307,17 +307,17 @@ public partial class App : System.Windows.Application
         }
         catch (Exception)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, "");
         }
         if (authResult == null)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerMissingRequired, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.other, "");
         }
 
         currentIdToken = authResult.IdToken;
         string[] idTokenString = authResult.IdToken.Split('.');
         string base64 = idTokenString[1];
-        AzResult res = new AzResult(Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.SuccessSilent, "")
+        AzResult res = new AzResult(Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.successSilently, "")
         {
             idToken = Base64UrlDecode(base64),
             rawIdToken = authResult.IdToken?? "",
@@ -383,11 +383,11 @@ public partial class App : System.Windows.Application
                 }
                 catch (OperationCanceledException)
                 {
-                    return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationCancelled, "");
+                    return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.userCancelled, "");
                 }
                 catch (Exception resetEx)
                 {
-                    return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, resetEx.Message);
+                    return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, resetEx.Message);
                 }
             }
             else
@@ -397,11 +397,11 @@ public partial class App : System.Windows.Application
         }
         catch (OperationCanceledException)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationCancelled, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.userCancelled, "");
         }
         catch (Exception)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, "");
         }
         finally
         {
@@ -409,13 +409,13 @@ public partial class App : System.Windows.Application
         }
         if (authResult == null)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerMissingRequired, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.other, "");
         }
 
         currentIdToken = authResult.IdToken;
         string[] idTokenString = authResult.IdToken.Split('.');
         string base64 = idTokenString[1];
-        AzResult res = new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.Success, "")
+        AzResult res = new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.success, "")
         {
             idToken = Base64UrlDecode(base64),
             rawIdToken = authResult.IdToken ?? "",
@@ -474,7 +474,7 @@ public partial class App : System.Windows.Application
         {
             if (ex.Message.Contains("AADB2C90118") && !resetPassword) // User chose to reset forgotten password.
             {
-                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationIsReSetPasswordRequested, "");
+                return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.passwordReset, "");
             }
             else
             {
@@ -483,11 +483,11 @@ public partial class App : System.Windows.Application
         }
         catch (OperationCanceledException)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationCancelled, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.userCancelled, "");
         }
         catch (Exception)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.networkError, "");
         }
         finally
         {
@@ -495,13 +495,13 @@ public partial class App : System.Windows.Application
         }
         if (authResult == null)
         {
-            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerMissingRequired, "");
+            return new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.other, "");
         }
 
         currentIdToken = authResult.IdToken;
         string[] idTokenString = authResult.IdToken.Split('.');
         string base64 = idTokenString[1];
-        AzResult res = new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.Success, "")
+        AzResult res = new AzResult(Application.LorrovanController.AzureTokenRetrievalCode.success, "")
         {
             idToken = Base64UrlDecode(base64),
             rawIdToken = authResult.IdToken ?? "",
@@ -552,14 +552,14 @@ public partial class App : System.Windows.Application
             }
             catch (MsalException)
             {
-                return Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable;
+                return Application.LorrovanController.AzureTokenRetrievalCode.networkError;
             }
             catch (Exception)
             {
-                return Application.LorrovanController.AzureTokenRetrievalCode.AzureAuthenticationServerNotReachable;
+                return Application.LorrovanController.AzureTokenRetrievalCode.networkError;
             }
         }
-        return Application.LorrovanController.AzureTokenRetrievalCode.Success;
+        return Application.LorrovanController.AzureTokenRetrievalCode.success;
     }
     private static IAccount GetAccountByPolicy(IEnumerable<IAccount> accounts, string policy)
     {
@@ -856,10 +856,10 @@ public partial class App : System.Windows.Application
                 LorrovanController.mediaKeyPressed(4, true);
                 break;
             case Key.VolumeDown:
-                LorrovanController.mediaKeyPressed(5, true);
+                LorrovanController.mediaKeyPressed(6, true);
                 break;
             case Key.VolumeUp:
-                LorrovanController.mediaKeyPressed(6, true);
+                LorrovanController.mediaKeyPressed(5, true);
                 break;
         }
     }
@@ -976,6 +976,7 @@ public partial class App : System.Windows.Application
 
             }
         }
+        if (LorrovanController == null) System.Environment.Exit(1);
         LorrovanController.CloseApplication();
     }
     bool closeProcessInitiated;

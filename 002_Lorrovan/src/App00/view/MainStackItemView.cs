@@ -37,7 +37,7 @@ namespace Lorrovan.View
             }
         }
 
-        public VoidMainStackItemDelegate UpdateInlineText;
+        public VoidMainStackDelegate UpdateInlineText;
 
         private bool mViewHidden = false;
 

@@ -327,7 +327,7 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 		GC.KeepAlive(this);
 	}
 
-	public unsafe void SetAudioVolume(double newVolume, [MarshalAs(UnmanagedType.U1)] bool forceDac) { if (!settingAudioVolume) { gen_setVolume(m_playbackController, newVolume, forceDac ? VolumeCtrlType.DAC : VolumeCtrlType.Main); GC.KeepAlive(this); } }
+	public unsafe void SetAudioVolume(double newVolume, [MarshalAs(UnmanagedType.U1)] bool forceDac) { if (!settingAudioVolume) { gen_setVolume(m_playbackController, newVolume, forceDac ? VolumeCtrlType.DAC : VolumeCtrlType.mainVolume); GC.KeepAlive(this); } }
 	public unsafe void SetSwAudioVolume(double newVolume) { if (!settingAudioSwVolume) { gen_setVolume(m_playbackController, newVolume, VolumeCtrlType.Soft); GC.KeepAlive(this); } }
 
 	public unsafe void decreaseVolume() {
@@ -374,19 +374,19 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 	}
 
 	unsafe void PlayingMuteCommand_Action() {
-		gen_toggleVolumeMute(m_playbackController, gen_getVolumeMute(m_playbackController, VolumeCtrlType.Main) == false, VolumeCtrlType.Main);
+		gen_toggleVolumeMute(m_playbackController, gen_getVolumeMute(m_playbackController, VolumeCtrlType.mainVolume) == false, VolumeCtrlType.mainVolume);
 		GC.KeepAlive(this);
 	}
 
 	unsafe void PlayingVolUpCommand_Action() {
 		double vol = m_playingVolumeValue + 0.1; if (vol > 1.0) vol = 1.0;
-		gen_setVolume(m_playbackController, vol, VolumeCtrlType.Main);
+		gen_setVolume(m_playbackController, vol, VolumeCtrlType.mainVolume);
 		GC.KeepAlive(this);
 	}
 
 	unsafe void PlayingVolDownCommand_Action() {
 		double vol = m_playingVolumeValue - 0.1; if (vol < 0.0) vol = 0.0;
-		gen_setVolume(m_playbackController, vol, VolumeCtrlType.Main);
+		gen_setVolume(m_playbackController, vol, VolumeCtrlType.mainVolume);
 		GC.KeepAlive(this);
 	}
 

@@ -4,8 +4,6 @@ using Lorrovan.Audio;
 using Lorrovan.Controller.Item;
 using Lorrovan.Settings;
 using Lorrovan.Utilities;
-using Numen;
-using Re2;
 using CommandHandler = Lorrovan.Utilities.CommandHandler;
 
 namespace Lorrovan.View

@@ -3,8 +3,6 @@ using System.Windows.Input;
 using Lorrovan.Controller.Item;
 using Lorrovan.Data;
 using Lorrovan.Utilities;
-using Numen;
-using Re2;
 using CommandHandler = Lorrovan.Utilities.CommandHandler;
 
 namespace Lorrovan.View

@@ -2,8 +2,6 @@ using System.Collections.ObjectModel;
 using Lorrovan.Controller.Item;
 using Lorrovan.Data;
 using Lorrovan.Utilities;
-using Numen;
-using Re2;
 
 namespace Lorrovan.View 
 {

@@ -1,6 +1,6 @@
 namespace Lorrovan.View
 {
-    public class InlineTextView : MainStackItemView
+    public partial class InlineTextView : MainStackItemView
 
     {
         string m_Text;

@@ -1,12 +1,14 @@
+namespace Lorrovan.Resources;
+
 [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Build.Tasks.StronglyTypedResourceBuilder", "15.1.0.0")]
 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-internal partial class Lorrovan_Resources_CoreResources
+internal partial class CoreResources
 {
     private static global::System.Resources.ResourceManager resourceMan;
 
     private static global::System.Globalization.CultureInfo resourceCulture;
 
-    internal Lorrovan_Resources_CoreResources()
+    internal CoreResources()
     {
     }
 
@@ -17,7 +19,7 @@ internal partial class Lorrovan_Resources_CoreResources
         {
             if (resourceMan == null)
             {
-                global::System.Resources.ResourceManager manager = new global::System.Resources.ResourceManager("Lorrovan.Resources.CoreResources", typeof(Lorrovan_Resources_CoreResources).Assembly);
+                global::System.Resources.ResourceManager manager = new global::System.Resources.ResourceManager("Lorrovan.Resources.CoreResources", typeof(CoreResources).Assembly);
                 resourceMan = manager;
             }
             return resourceMan;

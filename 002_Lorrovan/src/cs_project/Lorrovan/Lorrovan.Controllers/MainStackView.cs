@@ -10,7 +10,7 @@ using Lorrovan.Data;
 
 namespace Lorrovan.View
 {
-	public class MainStackView : INotifyPropertyChanged
+	public partial class MainStackView : INotifyPropertyChanged
 	{
 		// general properties
 		bool m_HasAViewExpanded = false;

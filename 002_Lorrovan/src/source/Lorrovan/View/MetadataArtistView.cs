@@ -1,6 +1,5 @@
 using Lorrovan.Controller;
 using Lorrovan.Controller.Editor;
-using Lorrovan.Model;
 
 namespace Lorrovan.View
 {

@@ -36,15 +36,15 @@ namespace Lorrovan.MiniPlayer
 
         public void OnWindowClosed(object sender, EventArgs e)
         {
-            if (((Application.App)System.Windows.Application.Current).IsShowingMiniPlayer())
+            if (((App)System.Windows.Application.Current).IsShowingMiniPlayer())
             {
-                ((Application.App)System.Windows.Application.Current).PerformClose();
+                ((App)System.Windows.Application.Current).PerformClose();
             }
         }
 
         private void SwitchToMainPlayer_Click(object sender, RoutedEventArgs e)
         {
-            ((Application.App)System.Windows.Application.Current).SwitchToMiniPlayer(false);
+            ((App)System.Windows.Application.Current).SwitchToMiniPlayer(false);
         }
 
         private void DragWindow(object sender, MouseButtonEventArgs e)

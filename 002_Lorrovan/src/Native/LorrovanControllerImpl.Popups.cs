@@ -1,0 +1,85 @@
+using System;
+
+namespace Lorrovan
+{
+    // The in-window modal popup and the transport bar's device and volume popups.
+    public unsafe partial struct LorrovanControllerImpl
+    {
+        Controller.Popup.ModalPopupController* m_modalPopup;
+        Controller.Popup.AudioDeviceSelectionController* m_audioDeviceSelection;
+        Controller.Popup.AudioVolumeSettingsController* m_audioVolumeSettings;
+
+        // Answered by the settings: opens the Audio settings page.
+        partial void openAudioSettingsPage();
+
+        partial void initPopups()
+        {
+            Lorrovan.Application.LorrovanController a = app();
+            fixed (LorrovanControllerImpl* self = &this)
+            {
+                LorrovanControllerImpl* impl = self;
+                Func<bool> playing = () => impl->playbackController()->isPlaying();
+                Action openAudioSettings = () =>
+                {
+                    a.ShowAudioDeviceSelectionPopup(false);
+                    a.ShowAudioVolumeSettingsPopup(false);
+                    impl->openAudioSettingsPage();
+                };
+                m_modalPopup = Controller.Popup.ModalPopupController.Create(() =>
+                {
+                    a.SetPopupFields?.Invoke();
+                    if (a.modalPopupView.ViewType == View.ModalPopupView.Type.htmlAlert) a.UpdatePopupHtmlText?.Invoke();
+                });
+                m_audioDeviceSelection = Controller.Popup.AudioDeviceSelectionController.Create(m_modalPopup, playing, openAudioSettings);
+                m_audioVolumeSettings = Controller.Popup.AudioVolumeSettingsController.Create(playing, openAudioSettings);
+            }
+            a.modalPopupView = m_modalPopup->view();
+            a.audioDeviceSelectionView = m_audioDeviceSelection->view();
+            a.audioVolumeSettingsView = m_audioVolumeSettings->view();
+        }
+
+        partial void closePopups()
+        {
+            Controller.Popup.AudioVolumeSettingsController.Delete(m_audioVolumeSettings);
+            Controller.Popup.AudioDeviceSelectionController.Delete(m_audioDeviceSelection);
+            Controller.Popup.ModalPopupController.Delete(m_modalPopup);
+            m_audioVolumeSettings = null;
+            m_audioDeviceSelection = null;
+            m_modalPopup = null;
+        }
+
+        public Controller.Popup.ModalPopupController* modalPopupController()
+        {
+            return m_modalPopup;
+        }
+
+        public Controller.Popup.AudioDeviceSelectionController* audioDeviceSelectionController()
+        {
+            return m_audioDeviceSelection;
+        }
+
+        public Controller.Popup.AudioVolumeSettingsController* audioVolumeSettingsController()
+        {
+            return m_audioVolumeSettings;
+        }
+
+        // The header's warning (the firewall blocking the network renderers' answers) shown in a popup when the user asks for it.
+        public void checkIfFirewallEnabled(bool publicNetwork, bool showPopup)
+        {
+            if (!showPopup) return;
+            string text = app().HeaderWarningMsg ?? Controller.Popup.ModalPopupController.text(publicNetwork ? "FirewallBlockingIncomingPublicMsgText" : "FirewallBlockingIncomingPrivateMsgText");
+            m_modalPopup->showAlert(Controller.Popup.ModalPopupController.text("FirewallBlockingIncomingMsgTitle"), text);
+        }
+
+        public void showAudioDeviceSelection()
+        {
+            m_audioDeviceSelection->reload();
+            app().ShowAudioDeviceSelectionPopup(true);
+        }
+
+        public void reloadAudioVolumeSettings()
+        {
+            m_audioVolumeSettings->reload();
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace Lorrovan
+{
+    public unsafe partial struct LorrovanControllerImpl
+    {
+        Audio.PlaybackController* m_playbackController;
+        PlaybackTransportController* m_transportController;
+
+        // Playback and the transport bar: their controllers, the transport view, the lyrics shown on the application
+        // and the media keys (volume keys included) captured for the transport.
+        partial void initTransport()
+        {
+            m_playbackController = Audio.PlaybackController.Create(true);
+            m_transportController = PlaybackTransportController.Create(m_playbackController);
+            var view = new View.PlaybackTransportView(m_transportController, m_playbackController);
+            m_transportController->setView(view);
+            Lorrovan.Application.LorrovanController application = app();
+            IntPtr transport = (IntPtr)m_transportController;
+            m_transportController->setLyricsChanged(() => application.lyricsTrackView = ((PlaybackTransportController*)transport)->lyricsView());
+            application.playbackTransportView = view;
+            application.EnableMediaKeys(true, true);
+        }
+
+        // Playback stops and the device's clock ends; the controllers stay for the views until the process ends.
+        partial void closeTransport()
+        {
+            m_playbackController->stop();
+            m_playbackController->device().Dispose();
+        }
+
+        public Audio.PlaybackController* playbackController() { return m_playbackController; }
+
+        public PlaybackTransportController* transportController() { return m_transportController; }
+
+        public void willSwitchToMiniPlayer(bool switchingToMiniPlayer) { m_transportController->willSwitchToMiniPlayer(switchingToMiniPlayer); }
+
+        public void toggleLyrics() { m_transportController->toggleLyrics(); }
+
+        public void switchToMiniPlayer(bool show) { app().DoSwitchToMiniPlayer(show); }
+    }
+}

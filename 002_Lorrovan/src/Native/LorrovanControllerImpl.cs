@@ -1,0 +1,99 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Lorrovan
+{
+    // Root of the core: owns the controllers and talks to the managed LorrovanController.
+    public unsafe partial struct LorrovanControllerImpl
+    {
+        GCHandle m_app;
+        Controller.AppController* m_appController;
+
+        public static LorrovanControllerImpl* Create(Lorrovan.Application.LorrovanController app)
+        {
+            LorrovanControllerImpl* impl = (LorrovanControllerImpl*)NativeMemory.AllocZeroed((nuint)sizeof(LorrovanControllerImpl));
+            impl->m_app = GCHandle.Alloc(app);
+            impl->m_appController = Controller.AppController.Create();
+            return impl;
+        }
+
+        internal Lorrovan.Application.LorrovanController app()
+        {
+            return (Lorrovan.Application.LorrovanController)m_app.Target;
+        }
+
+        public Controller.AppController* appController()
+        {
+            return m_appController;
+        }
+
+        partial void initNavigation();
+        partial void initTransport();
+        partial void initPlaylists();
+        partial void initPopups();
+        partial void closeNavigation();
+        partial void closeTransport();
+        partial void closePlaylists();
+        partial void closePopups();
+
+        // Creates the controllers and their views, then asks for the sign-in token;
+        // the start completes once the token request has been answered.
+        public void init()
+        {
+            initNavigation();
+            initTransport();
+            initPlaylists();
+            initPopups();
+            long tid = m_appController->beginTokenRequest();
+            app().RetrieveAzureAccessToken(tid);
+        }
+
+        public void azureTokenRetrieved(long tid, int code, string accessToken, string idToken, DateTimeOffset expiresOn, string error)
+        {
+            bool completesStart = m_appController->tokenRetrieved(tid, code, accessToken, idToken, expiresOn, error);
+            if (completesStart)
+            {
+                app().InitCompleted(true);
+            }
+        }
+
+        // Remote sign-in: the pairing popup shows where to sign in on another device.
+        public void azureOAuthUrisReceived(long tid, string authorizationUri, string redirectUri)
+        {
+            m_appController->remoteSignInUrisReceived(tid, authorizationUri, redirectUri);
+        }
+
+        public void embedBrowserRedirected(long tid, bool success, string info)
+        {
+            m_appController->embeddedBrowserRedirected(tid, success, info);
+        }
+
+        public void UIInitCompleted()
+        {
+            m_appController->uiInitCompleted();
+            selectFromIndex();
+        }
+
+        public void openSubscriptionPage()
+        {
+            Controller.AppController.openUrl(Controller.AppController.SubscriptionPageUrl);
+        }
+
+        // Ends the program: every controller is closed, then the application is told it may shut down.
+        public void closeApplication()
+        {
+            closePopups();
+            closePlaylists();
+            closeTransport();
+            closeNavigation();
+            app().completeTermination(true);
+        }
+
+        public void destroy()
+        {
+            Controller.AppController.Delete(m_appController);
+            m_appController = null;
+            if (m_app.IsAllocated) m_app.Free();
+        }
+    }
+}

@@ -1,0 +1,163 @@
+using System.Collections.ObjectModel;
+using System.Runtime.InteropServices;
+using Lorrovan.Controller.Item;
+using Lorrovan.Data;
+
+namespace Lorrovan.Controller.SourceList
+{
+    // The sidebar: its roots and their items, the item selected, and the page an item opens in the main stack.
+    public unsafe struct SourceListController
+    {
+        GCHandle m_view;
+        Stack.MainStackController* m_stack;
+        PreferencesController* m_preferences;
+        LorrovanControllerImpl* m_impl;
+
+        // Makes the main item of the page a source-list item opens; while it is null
+        // (the library is not there yet) the page only shows the item's name.
+        public delegate*<ClrSourceListItem, MainItemController*> itemPage;
+
+        public static SourceListController* Create(Stack.MainStackController* stack, PreferencesController* preferences, LorrovanControllerImpl* impl)
+        {
+            SourceListController* c = (SourceListController*)NativeMemory.AllocZeroed((nuint)sizeof(SourceListController));
+            c->m_stack = stack;
+            c->m_preferences = preferences;
+            c->m_impl = impl;
+            return c;
+        }
+
+        public static void Delete(SourceListController* c)
+        {
+            if (c->m_view.IsAllocated)
+            {
+                c->view().close();
+                c->m_view.Free();
+            }
+            NativeMemory.Free(c);
+        }
+
+        public View.SourceListView view()
+        {
+            return (View.SourceListView)m_view.Target;
+        }
+
+        public void setView(View.SourceListView view)
+        {
+            m_view = GCHandle.Alloc(view);
+            view.items = new Collection<ClrSourceListItem> { libraryRoot(0) };
+            view.NotifyPropertyChanged("items");
+        }
+
+        // The local library and its fixed sections.
+        static ClrSourceListItem libraryRoot(ulong rootIndex)
+        {
+            ClrSourceListItem root = new ClrSourceListItem
+            {
+                displayName = text("SourceListLocalLibrary"),
+                type = ClrSourceListItem.Type.localLibrary,
+                isRootItem = true,
+                expanded = true,
+                rootIndex = rootIndex,
+                children = new Collection<ClrSourceListItem>()
+            };
+            string[] names = { text("SourceListAlbums"), text("SourceListArtists"), text("SourceListTracks"), text("SourceListGenres"), text("SourceListFoldersView") };
+            for (int i = 0; i < names.Length; i++)
+            {
+                root.children.Add(new ClrSourceListItem { displayName = names[i], type = ClrSourceListItem.Type.localLibrary, rootIndex = rootIndex, index = (ulong)i });
+            }
+            return root;
+        }
+
+        // Text of the core's resources (null before the application has given them).
+        static string text(string key)
+        {
+            return Lorrovan.Common.LocalizedRm.Instance.rm?.GetString(key);
+        }
+
+        // Opens the item's page in the main stack.
+        public void selectItem(ClrSourceListItem item)
+        {
+            markSelected(item);
+            MainItemController* page = itemPage != null ? itemPage(item) : null;
+            if (page == null) page = (MainItemController*)EmptyItemController.Create(item.displayName);
+            m_stack->push(new MainItemController*[] { page }, item);
+        }
+
+        // Shows the item as the selected one and keeps it as the item to open at the next start.
+        public void markSelected(ClrSourceListItem item)
+        {
+            if (item == null) return;
+            foreach (ClrSourceListItem root in view().items)
+            {
+                setSelected(root, root == item);
+                bool childSelected = false;
+                if (root.children != null)
+                {
+                    foreach (ClrSourceListItem child in root.children)
+                    {
+                        setSelected(child, child == item);
+                        childSelected |= child == item;
+                    }
+                }
+                if (root.childSelected != childSelected)
+                {
+                    root.childSelected = childSelected;
+                    root.NotifyPropertyChanged("childSelected");
+                }
+            }
+            m_preferences->selectedRootIndex = (int)item.rootIndex;
+            m_preferences->selectedChildIndex = item.isRootItem ? -1 : (int)item.index;
+        }
+
+        static void setSelected(ClrSourceListItem item, bool selected)
+        {
+            if (item.selected == selected) return;
+            item.selected = selected;
+            item.NotifyPropertyChanged("selected");
+        }
+
+        // Opens the item kept in the preferences, or the first item when it is no longer there.
+        public void selectFromIndex()
+        {
+            Collection<ClrSourceListItem> roots = view().items;
+            int r = m_preferences->selectedRootIndex;
+            int i = m_preferences->selectedChildIndex;
+            if (r < 0 || r >= roots.Count || i >= (roots[r].children?.Count ?? 0))
+            {
+                r = 0;
+                i = (roots[0].children?.Count ?? 0) > 0 ? 0 : -1;
+            }
+            selectItem(i < 0 ? roots[r] : roots[r].children[i]);
+        }
+
+        public void toggleExpand(ClrSourceListItem item)
+        {
+            item.expanded = !item.expanded;
+            item.NotifyPropertyChanged("expanded");
+        }
+
+        // The library's sections are no playlist shortcuts, have no accessory button and take no dropped tracks.
+        public void unsetShortcut(ClrSourceListItem item)
+        {
+        }
+
+        public void accessoryAction(ClrSourceListItem item)
+        {
+        }
+
+        public bool canDropTracksOnItem(ClrSourceListItem item, string tracksData)
+        {
+            return false;
+        }
+
+        public void dropTracksOnItem(ClrSourceListItem item, string tracksData)
+        {
+        }
+
+        // The settings button: the settings open in the main stack.
+        public void showSettings()
+        {
+            m_impl->showGeneralSettings();
+        }
+    }
+}
