@@ -8,6 +8,7 @@ namespace Lorrovan
     {
         GCHandle m_app;
         Controller.AppController* m_appController;
+        Data.LibraryDatabase* m_database;
 
         public static LorrovanControllerImpl* Create(Lorrovan.Application.LorrovanController app)
         {
@@ -20,6 +21,12 @@ namespace Lorrovan
         internal Lorrovan.Application.LorrovanController app()
         {
             return (Lorrovan.Application.LorrovanController)m_app.Target;
+        }
+
+        // The library database, at the path the local settings keep (LocalSettings "DatabasePath").
+        public Data.LibraryDatabase* database()
+        {
+            return m_database;
         }
 
         public Controller.AppController* appController()
@@ -40,6 +47,8 @@ namespace Lorrovan
         // the start completes once the token request has been answered.
         public void init()
         {
+            object path = Windows.Storage.ApplicationData.Current.LocalSettings.Values["DatabasePath"];
+            m_database = Data.LibraryDatabase.Create(path as string ?? Data.LibraryDatabase.defaultPath());
             initNavigation();
             initTransport();
             initPlaylists();
@@ -86,6 +95,8 @@ namespace Lorrovan
             closePlaylists();
             closeTransport();
             closeNavigation();
+            Data.LibraryDatabase.Delete(m_database);
+            m_database = null;
             app().completeTermination(true);
         }
 
