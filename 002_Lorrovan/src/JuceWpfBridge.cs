@@ -9,7 +9,7 @@ namespace Lorrovan.View
 	/// </summary>
 	public unsafe partial class JuceWpfBridge : IDisposable
 	{
-		private Audio* m_audioSettings;
+		private Lorrovan.Settings.Audio* m_audioSettings;
 
 		private void StopColorSpaceStage()
 		{
@@ -19,7 +19,7 @@ namespace Lorrovan.View
 		{
 		}
 
-        public JuceWpfBridge(Audio * audioSettings)
+        public JuceWpfBridge(Lorrovan.Settings.Audio * audioSettings)
         {
             m_audioSettings = audioSettings;
         }

@@ -13,6 +13,8 @@ namespace Stubs.AudioDevices
         {
             public string Name;
             public string Uid;
+            public int Channels = 2;
+            public int[] SampleRates = { 44100, 48000, 88200, 96000, 176400, 192000 };
         }
 
         public readonly List<Device> Local = new List<Device> { new Device { Name = "Default output", Uid = "default" } };

@@ -28,6 +28,11 @@ namespace Stubs.AudioOutput
             m_timer = new Timer(_ => { if (m_context != null) m_context.Post(__ => tick(), null); else tick(); }, null, 100, 100);
         }
 
+        // The device of the device list that plays (its uid).
+        public string DeviceUid { get; private set; } = "default";
+
+        public void select(string uid) { DeviceUid = uid; }
+
         public uint SampleRate => m_sampleRate;
         public int Channels { get; private set; }
         public int BitsPerSample { get; private set; }

@@ -19,7 +19,7 @@ namespace Lorrovan.MainViews
 
         public static readonly DependencyProperty AlbumsProperty = DependencyProperty.Register("ViewData", typeof(AlbumsListView), typeof(Albums), new PropertyMetadata(ViewDataChanged));
         public static readonly DependencyProperty HasParentStackViewDataProperty = DependencyProperty.Register("HasParentStackViewData", typeof(bool), typeof(Albums));
-        public static readonly DependencyProperty ParentStackViewDataProperty = DependencyProperty.Register("ParentStackViewData", typeof(MainStackView), typeof(Albums), new UIPropertyMetadata(OnParentStackViewDataPropertyChanged));
+        public static readonly DependencyProperty ParentStackViewDataProperty = DependencyProperty.Register("ParentStackViewData", typeof(View.MainStackView), typeof(Albums), new UIPropertyMetadata(OnParentStackViewDataPropertyChanged));
 
         private static void ViewDataChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
         {
@@ -32,9 +32,9 @@ namespace Lorrovan.MainViews
             get => (bool)GetValue(HasParentStackViewDataProperty);
             set => SetValue(HasParentStackViewDataProperty, value);
         }
-        public MainStackView ParentStackViewData
+        public View.MainStackView ParentStackViewData
         {
-            get => (MainStackView)GetValue(ParentStackViewDataProperty);
+            get => (View.MainStackView)GetValue(ParentStackViewDataProperty);
             set => SetValue(ParentStackViewDataProperty, value);
         }
 
@@ -42,10 +42,10 @@ namespace Lorrovan.MainViews
         {
             if (obj is Albums view)
             {
-                view.HasParentStackViewData = args.NewValue is MainStackView;
-                if (args.OldValue is MainStackView viewOldValue)
+                view.HasParentStackViewData = args.NewValue is View.MainStackView;
+                if (args.OldValue is View.MainStackView viewOldValue)
                     viewOldValue.PropertyChanged -= view.ParentStackViewData_PropertyChanged;
-                if (args.NewValue is MainStackView viewNewValue)
+                if (args.NewValue is View.MainStackView viewNewValue)
                     viewNewValue.PropertyChanged += view.ParentStackViewData_PropertyChanged;
             }
         }
@@ -96,7 +96,7 @@ namespace Lorrovan.MainViews
         private void AlbumsListView_ScrollToAlbum(int albumIndex, bool atMiddle)
         {
             AlbumsList.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.Render, EmptyDelegate);
-            Point pos = AlbumsList.TransformToAncestor(AlbumsList).Transform(new Point(0.0, 0.0));
+            Point pos = AlbumsList.TransformToAncestor(AlbumsContent).Transform(new Point(0.0, 0.0));
             double scrollViewerOffsetLocal;
             if (ViewData.ShowGroups)
             {
@@ -239,7 +239,7 @@ namespace Lorrovan.MainViews
                     albumScrollViewerActualHeight = Math.Max(0.0, mgrid.ActualHeight);
                 }
             }
-            Point pos = AlbumsList.TransformToAncestor(AlbumsList).Transform(new Point(0.0, 0.0));
+            Point pos = AlbumsList.TransformToAncestor(AlbumsContent).Transform(new Point(0.0, 0.0));
             AlbumPanelInLine = (ulong)Math.Truncate(AlbumScrollViewer.ActualWidth / (ViewData.VignetteWidth + 20));
             var count = (ulong)Math.Ceiling(albumScrollViewerActualHeight / (double)AlbumItemHeight);
             AlbumPanelContent = (count + 2UL) * AlbumPanelInLine;
@@ -274,7 +274,7 @@ namespace Lorrovan.MainViews
                     }
                     AlbumScrollBar.Maximum += 76.0;
                     if (ParentStackViewData != null && ParentStackViewData.ShowToolbarExt)
-                        AlbumScrollBar.Maximum += MainStackView.ToolbarExtHeight;
+                        AlbumScrollBar.Maximum += View.MainStackView.ToolbarExtHeight;
                 }
             }
             AlbumScrollBar.SmallChange = AlbumItemHeight;

@@ -51,7 +51,7 @@ namespace Lorrovan.ModalPopups
 
             if (hwndSource?.RootVisual?.GetType().Name == "PopupRoot")
             {
-                if (LogicalTreeHelper.GetParent(hwndSource.RootVisual) is Popup popupWindow)
+                if (LogicalTreeHelper.GetParent(hwndSource.RootVisual) is Popup popupWindow && !(popupWindow.Child is ModalPopupHost))
                 {
                     popupWindow.IsOpen = false;
                 }

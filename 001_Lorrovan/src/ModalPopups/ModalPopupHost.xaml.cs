@@ -1,3 +1,4 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace Lorrovan.ModalPopups
@@ -8,6 +9,12 @@ namespace Lorrovan.ModalPopups
         public ModalPopupHost()
         {
             InitializeComponent();
+        }
+
+        // A streaming login hands the typed password to the view model as a SecureString.
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ((View.ModalPopupView)DataContext).UserPassword = PasswordInput.SecurePassword;
         }
     }
 }

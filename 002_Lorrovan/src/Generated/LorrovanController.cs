@@ -133,7 +133,7 @@ public Lorrovan.View.PlaylistsView playlistsView
 public Lorrovan.View.LyricsView lyricsTrackView
 {
   get { return m_lyricsTrackView; }
-  set { m_lyricsTrackView = value; }
+  set { m_lyricsTrackView = value; NotifyPropertyChanged("lyricsTrackView"); }
 }
 public Lorrovan.View.ModalPopupView modalPopupView
 {
@@ -144,10 +144,27 @@ public bool CurrentPlaylistsVisibility
 {
   get { return m_headerEditPlaylistOpen; }
 }
-public Rect MiniPlayerSavedPosition
+// Kept in the core's settings; the first start uses the default frame.
+public unsafe Rect MiniPlayerSavedPosition
 {
-  get { return m_miniPlayerSavedPosition; }
-  set { m_miniPlayerSavedPosition = value; }
+  get { string saved = m_impl->miniPlayerSavedPosition(); return saved == null ? m_miniPlayerSavedPosition : Rect.Parse(saved); }
+  set { m_impl->setMiniPlayerSavedPosition(value.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+}
+
+public System.Windows.Input.ICommand ShowAudioVolumeSettings
+{
+  get
+  {
+    if (showAudioVolumeSettingsCmd == null)
+      showAudioVolumeSettingsCmd = new CommandHandler(new Action(showAudioVolumeSettings), true);
+    return showAudioVolumeSettingsCmd;
+  }
+}
+
+private unsafe void showAudioVolumeSettings()
+{
+	m_impl->showAudioVolumeSettings();
+	GC.KeepAlive(this);
 }
 
 public unsafe void reloadAudioVolumeSettings()

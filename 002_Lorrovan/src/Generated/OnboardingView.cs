@@ -149,11 +149,11 @@ public unsafe void getVoucher(int serviceId)
 	GC.KeepAlive(this);
 }
 
-public unsafe void setEditorial(int serviceId)
+public unsafe void setEditorial(int serviceId, bool newValue)
 {
 	if(m_controller != null && m_controller->callback() != null)
 	{
-		m_controller->callback()->setEditorial((global::Lorrovan.Streaming.Service)serviceId, false);
+		m_controller->callback()->setEditorial((global::Lorrovan.Streaming.Service)serviceId, newValue);
 	}
 	GC.KeepAlive(this);
 }
@@ -649,7 +649,7 @@ public bool HeaderMedatataOpen
     m_headerMetadataOpen = value;
   }
 }
-public string CatalogSearchQuery
+public unsafe string CatalogSearchQuery
 {
   get
   {
@@ -659,6 +659,7 @@ public string CatalogSearchQuery
   set
   {
     m_catalogSearchQuery = value;
+    m_impl->searchCatalog(value);
   }
 }
 public bool IsSearching

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 
 namespace Lorrovan.Data
 {
-[DefaultMember("Item")] internal class SingletonTracksCollection : List<ClrAlbum>
+[DefaultMember("Item")] internal class SingletonTracksCollection : List<ClrTrack>
 {
   private static readonly SingletonTracksCollection m_instance = new SingletonTracksCollection();
 

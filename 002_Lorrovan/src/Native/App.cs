@@ -52,13 +52,13 @@ namespace Lorrovan.Controller
         }
 
         // Keeps the answer of the sign-in request: signed in with its token and expiry,
-        // or signed out with the reason. Returns true when this answer completes the start.
+        // or signed out with the reason (a sign-out's success carries no token). Returns true when this answer completes the start.
         public bool tokenRetrieved(long tid, int code, string accessToken, string idToken, DateTimeOffset expiresOn, string error)
         {
             var result = (Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode)code;
             m_signInCode = code;
-            m_signedIn = result == Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.success
-                || result == Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.successSilently;
+            m_signedIn = (result == Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.success
+                || result == Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.successSilently) && !string.IsNullOrEmpty(accessToken);
             if (m_signedIn)
             {
                 m_tokenExpiresOnTicks = expiresOn.UtcTicks;

@@ -16,7 +16,7 @@ namespace Lorrovan
         partial void initNavigation()
         {
             LorrovanControllerImpl* self = (LorrovanControllerImpl*)Unsafe.AsPointer(ref this);
-            m_preferences = PreferencesController.Create();
+            m_preferences = PreferencesController.Create(database());
 
             m_mainStack = MainStackController.Create(self);
             View.MainStackView mainStackView = new View.MainStackView(m_mainStack);
@@ -74,12 +74,13 @@ namespace Lorrovan
         {
             m_sourceList->markSelected(m_mainStack->currentOrigin() as Data.ClrSourceListItem);
             app().historyUpdate(canGoBack, canGoForward);
-            app().ViewChanged?.Invoke();
+            // The main window exists once the application has told the core its start is complete.
+            if (m_appController->isUiReady()) app().ViewChanged?.Invoke();
         }
 
         public void setSourceListPanelCollapsed(bool collapsed)
         {
-            m_preferences->sourceListPanelCollapsed = collapsed;
+            m_preferences->setSourceListPanelCollapsed(collapsed);
             app().SourceListPanelCollapsed = collapsed;
             app().NotifyPropertyChanged("SourceListPanelCollapsed");
             app().SourceListPanelCollapsedChanged?.Invoke();
@@ -88,7 +89,7 @@ namespace Lorrovan
         // Keeps the width the user gave the panel; updatePanel also gives it to the window.
         public void setSourceListPanelWidth(double width, bool updatePanel)
         {
-            m_preferences->sourceListPanelWidth = width;
+            m_preferences->setSourceListPanelWidth(width);
             if (updatePanel)
             {
                 app().SourceListPanelWidth = width;
@@ -106,10 +107,10 @@ namespace Lorrovan
             m_mainStack->goForward();
         }
 
-        // No streaming service is signed in.
+        // Whether an account of a streaming service is signed in (Streaming settings).
         public bool hasAnyStreamingServiceActive()
         {
-            return false;
+            return m_streaming->anyConnected();
         }
 
         public void selectFromIndex()

@@ -30,12 +30,13 @@ namespace Lorrovan
                     a.SetPopupFields?.Invoke();
                     if (a.modalPopupView.ViewType == View.ModalPopupView.Type.htmlAlert) a.UpdatePopupHtmlText?.Invoke();
                 });
-                m_audioDeviceSelection = Controller.Popup.AudioDeviceSelectionController.Create(m_modalPopup, playing, openAudioSettings);
-                m_audioVolumeSettings = Controller.Popup.AudioVolumeSettingsController.Create(playing, openAudioSettings);
+                m_audioDeviceSelection = Controller.Popup.AudioDeviceSelectionController.Create(m_modalPopup, audioSettings(), m_playbackController, openAudioSettings);
+                m_audioVolumeSettings = Controller.Popup.AudioVolumeSettingsController.Create(audioSettings(), playing, openAudioSettings);
             }
             a.modalPopupView = m_modalPopup->view();
             a.audioDeviceSelectionView = m_audioDeviceSelection->view();
             a.audioVolumeSettingsView = m_audioVolumeSettings->view();
+            a.checkIfFirewallEnabled();
         }
 
         partial void closePopups()
@@ -63,12 +64,20 @@ namespace Lorrovan
             return m_audioVolumeSettings;
         }
 
-        // The header's warning (the firewall blocking the network renderers' answers) shown in a popup when the user asks for it.
+        // The header's warning: set when the Windows firewall is on and blocks every incoming connection
+        // (network renderers, remotes) on the private or public network profile; with showPopup, shown in a popup.
         public void checkIfFirewallEnabled(bool publicNetwork, bool showPopup)
         {
-            if (!showPopup) return;
-            string text = app().HeaderWarningMsg ?? Controller.Popup.ModalPopupController.text(publicNetwork ? "FirewallBlockingIncomingPublicMsgText" : "FirewallBlockingIncomingPrivateMsgText");
-            m_modalPopup->showAlert(Controller.Popup.ModalPopupController.text("FirewallBlockingIncomingMsgTitle"), text);
+            string text = Controller.Popup.ModalPopupController.text(publicNetwork ? "FirewallBlockingIncomingPublicMsgText" : "FirewallBlockingIncomingPrivateMsgText");
+            if (showPopup)
+            {
+                m_modalPopup->showAlert(Controller.Popup.ModalPopupController.text("FirewallBlockingIncomingMsgTitle"), app().HeaderWarningMsg ?? text);
+                return;
+            }
+            int profile = publicNetwork ? 4 : 2; // NET_FW_PROFILE2_PUBLIC, NET_FW_PROFILE2_PRIVATE
+            dynamic policy = Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwPolicy2", true));
+            app().HeaderWarningMsg = policy.FirewallEnabled[profile] && policy.BlockAllInboundTraffic[profile] ? text : null;
+            app().NotifyPropertyChanged("HeaderWarningMsg");
         }
 
         public void showAudioDeviceSelection()

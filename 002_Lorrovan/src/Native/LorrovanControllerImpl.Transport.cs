@@ -12,7 +12,7 @@ namespace Lorrovan
         partial void initTransport()
         {
             m_playbackController = Audio.PlaybackController.Create(true);
-            m_transportController = PlaybackTransportController.Create(m_playbackController);
+            m_transportController = PlaybackTransportController.Create(m_playbackController, m_database);
             var view = new View.PlaybackTransportView(m_transportController, m_playbackController);
             m_transportController->setView(view);
             Lorrovan.Application.LorrovanController application = app();
@@ -38,5 +38,12 @@ namespace Lorrovan
         public void toggleLyrics() { m_transportController->toggleLyrics(); }
 
         public void switchToMiniPlayer(bool show) { app().DoSwitchToMiniPlayer(show); }
+
+        // The mini player's window frame as the application writes it (null until it is first saved).
+        public string miniPlayerSavedPosition() { return m_database->setting("MiniPlayerSavedPosition", (string)null); }
+
+        public void setMiniPlayerSavedPosition(string frame) { m_database->setSetting("MiniPlayerSavedPosition", frame); }
+
+        public void showAudioVolumeSettings() { app().ShowAudioVolumeSettingsPopup(true); }
     }
 }

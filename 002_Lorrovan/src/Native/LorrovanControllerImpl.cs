@@ -38,10 +38,17 @@ namespace Lorrovan
         partial void initTransport();
         partial void initPlaylists();
         partial void initPopups();
+        partial void initLibrary();
         partial void closeNavigation();
         partial void closeTransport();
         partial void closePlaylists();
         partial void closePopups();
+        partial void initMetadata();
+        partial void closeMetadata();
+        partial void initSettings();
+        partial void closeSettings();
+        partial void initAudioSettings();
+        partial void closeAudioSettings();
 
         // Creates the controllers and their views, then asks for the sign-in token;
         // the start completes once the token request has been answered.
@@ -53,6 +60,10 @@ namespace Lorrovan
             initTransport();
             initPlaylists();
             initPopups();
+            initLibrary();
+            initMetadata();
+            initSettings();
+            initAudioSettings();
             long tid = m_appController->beginTokenRequest();
             app().RetrieveAzureAccessToken(tid);
         }
@@ -60,6 +71,7 @@ namespace Lorrovan
         public void azureTokenRetrieved(long tid, int code, string accessToken, string idToken, DateTimeOffset expiresOn, string error)
         {
             bool completesStart = m_appController->tokenRetrieved(tid, code, accessToken, idToken, expiresOn, error);
+            generalSettingsChanged();
             if (completesStart)
             {
                 app().InitCompleted(true);
@@ -81,6 +93,7 @@ namespace Lorrovan
         {
             m_appController->uiInitCompleted();
             selectFromIndex();
+            settingsUiReady();
         }
 
         public void openSubscriptionPage()
@@ -91,10 +104,13 @@ namespace Lorrovan
         // Ends the program: every controller is closed, then the application is told it may shut down.
         public void closeApplication()
         {
+            closeSettings();
+            closeMetadata();
             closePopups();
             closePlaylists();
             closeTransport();
             closeNavigation();
+            closeAudioSettings();
             Data.LibraryDatabase.Delete(m_database);
             m_database = null;
             app().completeTermination(true);

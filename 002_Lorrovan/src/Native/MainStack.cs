@@ -109,6 +109,8 @@ namespace Lorrovan.Controller.Stack
             m_view = GCHandle.Alloc(view);
         }
 
+        public bool hasView() { return m_view.IsAllocated; }
+
         public View.MainStackView view()
         {
             return (View.MainStackView)m_view.Target;
@@ -212,6 +214,7 @@ namespace Lorrovan.Controller.Stack
 
         void changed()
         {
+            if (m_impl != null) fixed (MainStackController* self = &this) m_impl->metadataPageChanged(self);
             if (m_view.IsAllocated) showCurrentPage();
             MainItemController* item = currentItem();
             if (item != null && item->pageShown != null)
@@ -227,8 +230,12 @@ namespace Lorrovan.Controller.Stack
             View.MainStackView v = view();
             v.StackViews = currentViews();
             v.HasAViewExpanded = false;
+            // The toolbar's booklet button is shown for a page whose main item has a booklet.
+            MainItemController* item = currentItem();
+            v.ToolbarHasBooklet = item != null && item->bookletUrl != null && item->bookletUrl(item) != null;
             v.NotifyPropertyChanged("StackViews");
             v.NotifyPropertyChanged("HasAViewExpanded");
+            v.NotifyPropertyChanged("ToolbarHasBooklet");
         }
 
         // "See all" of a section: the section fills the area, or goes back among the others.

@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.IO;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Windows.Media.Imaging;
 using Lorrovan.Data;
 using Stubs.AudioOutput;
 using Stubs.Lyrics;
@@ -20,6 +23,7 @@ namespace Lorrovan.Audio
         public int Channels, BitsPerSample;
         public ulong Frames;
         public double Duration;
+        public byte[] Cover;   // the first embedded picture, null when none
 
         // Reads the file's tags and audio properties; null when the file can't be read as audio.
         public static TrackInfo read(string path)
@@ -30,7 +34,8 @@ namespace Lorrovan.Audio
                 {
                     var t = new TrackInfo { Path = path, Title = f.Tag.Title, Album = f.Tag.Album, Composer = f.Tag.FirstComposer, Grouping = f.Tag.Grouping,
                         Artists = f.Tag.Performers, Codec = f.Properties.Description, SampleRate = (uint)f.Properties.AudioSampleRate,
-                        Channels = f.Properties.AudioChannels, BitsPerSample = f.Properties.BitsPerSample, Duration = f.Properties.Duration.TotalSeconds };
+                        Channels = f.Properties.AudioChannels, BitsPerSample = f.Properties.BitsPerSample, Duration = f.Properties.Duration.TotalSeconds,
+                        Cover = f.Tag.Pictures.Length > 0 ? f.Tag.Pictures[0].Data.Data : null };
                     if (string.IsNullOrEmpty(t.Title)) t.Title = System.IO.Path.GetFileNameWithoutExtension(path);
                     t.Frames = (ulong)Math.Round(t.Duration * t.SampleRate);
                     return t.SampleRate == 0 ? null : t;
@@ -60,6 +65,7 @@ namespace Lorrovan.Audio
         int m_pos;            // place of the loaded track in the play order, -1 when none
         bool m_playing;
         bool m_paused;
+        bool m_hasImage;      // the view shows the loaded track's cover
         bool m_shuffle;
         int m_loopMode;       // 0 no repeat, 1 repeat the queue, 2 repeat the track
         fixed double m_volume[3];
@@ -124,6 +130,18 @@ namespace Lorrovan.Audio
             m_pos = -1;
             if (startIndex >= 0 && startIndex < queue().Count) playQueueIndex(startIndex);
             else { setTrack(null); pushState(); }
+        }
+
+        // Adds these track files to the play queue: right after the playing track (next), or at its end.
+        public void enqueue(IEnumerable<string> files, bool next)
+        {
+            List<string> add = files.ToList();
+            int at = next && m_pos >= 0 ? playingIndex() + 1 : queue().Count;
+            queue().InsertRange(at, add);
+            List<int> o = order();
+            for (int i = 0; i < o.Count; i++) if (o[i] >= at) o[i] += add.Count;
+            o.InsertRange(next ? m_pos + 1 : o.Count, Enumerable.Range(at, add.Count));
+            pushState();
         }
 
         // Plays the track at this index of the play queue.
@@ -271,11 +289,30 @@ namespace Lorrovan.Audio
             v.Load1Start = 0;
             v.Load1End = t?.Frames ?? 0;
             v.Load1Complete = t != null;
+            if (t?.Cover != null || m_hasImage) setImage(v, t?.Cover);
+            m_hasImage = t?.Cover != null;
             foreach (string n in new[] { "IsPlayingTrack", "PlayingTitle", "PlayingGrouping", "PlayingFullTitle", "PlayingArtists", "PlayingComposer",
                 "PlayingAlbum", "PlayingFramesTotal", "PlayingDuration", "PlayingFileTechInfos", "PlayingFileIsHires", "PositionSliderEnabled",
                 "Load1Start", "Load1End", "Load1Complete" })
                 v.NotifyPropertyChanged(n);
             if (m_transport != null) m_transport->trackChanged(t);
+        }
+
+        // The playing track's cover as the views show it.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void setImage(View.PlaybackTransportView v, byte[] cover)
+        {
+            BitmapImage image = null;
+            if (cover != null)
+            {
+                image = new BitmapImage();
+                image.BeginInit();
+                image.CacheOption = BitmapCacheOption.OnLoad;
+                image.StreamSource = new MemoryStream(cover);
+                image.EndInit();
+            }
+            v.PlayingImage = image;
+            v.NotifyPropertyChanged("PlayingImage");
         }
 
         void pushState()
@@ -350,24 +387,28 @@ namespace Lorrovan
     // Transport bar state beside playback: time display, waveform, favourite, lyrics, HD analysis, mini player.
     public unsafe struct PlaybackTransportController
     {
+        const int WaveFormColumns = 400;
+        const double WaveFormHeight = 32;   // height of the position bar that draws the wave form
+
         GCHandle m_view;             // View.PlaybackTransportView
-        GCHandle m_favorites;        // HashSet<string>: favourite track files
         GCHandle m_lyrics;           // View.LyricsView shown, when the lyrics pane is open
         GCHandle m_lyricsChanged;    // Action run when the shown lyrics change
         GCHandle m_showDspSettings;  // Action opening the DSP settings
         GCHandle m_playlistsMenu;    // Func<IEnumerable<View.MenuElement>>: the playlists a track can be added to
         GCHandle m_addToPlaylist;    // Action<object, string>: adds a track file to the playlist of a menu element
         Audio.PlaybackController* m_playback;
+        Data.LibraryDatabase* m_database;   // favourites: the tracks table of the library
         Controller.AudioHdAnalyzerController* m_analyzer;
         bool m_timeRemaining;
         bool m_lyricsShown;
+        bool m_waveform;             // the user asked for the wave form (shown for the tracks that have one)
         bool m_miniPlayer;
 
-        public static PlaybackTransportController* Create(Audio.PlaybackController* playback)
+        public static PlaybackTransportController* Create(Audio.PlaybackController* playback, Data.LibraryDatabase* database)
         {
             PlaybackTransportController* c = (PlaybackTransportController*)NativeMemory.AllocZeroed((nuint)sizeof(PlaybackTransportController));
             c->m_playback = playback;
-            c->m_favorites = GCHandle.Alloc(new HashSet<string>());
+            c->m_database = database;
             c->m_analyzer = Controller.AudioHdAnalyzerController.Create();
             playback->setTransport(c);
             return c;
@@ -376,7 +417,7 @@ namespace Lorrovan
         public static void Delete(PlaybackTransportController* c)
         {
             Controller.AudioHdAnalyzerController.Delete(c->m_analyzer);
-            foreach (GCHandle h in new[] { c->m_view, c->m_favorites, c->m_lyrics, c->m_lyricsChanged, c->m_showDspSettings, c->m_playlistsMenu, c->m_addToPlaylist })
+            foreach (GCHandle h in new[] { c->m_view, c->m_lyrics, c->m_lyricsChanged, c->m_showDspSettings, c->m_playlistsMenu, c->m_addToPlaylist })
                 if (h.IsAllocated) h.Free();
             NativeMemory.Free(c);
         }
@@ -389,7 +430,6 @@ namespace Lorrovan
         }
 
         View.PlaybackTransportView view() { return m_view.IsAllocated ? (View.PlaybackTransportView)m_view.Target : null; }
-        public HashSet<string> favorites() { return (HashSet<string>)m_favorites.Target; }
         public View.LyricsView lyricsView() { return m_lyrics.IsAllocated ? (View.LyricsView)m_lyrics.Target : null; }
         public View.AudioHdAnalyzerView hdAnalyzerView() { return m_analyzer->view(); }
         public bool isMiniPlayer() { return m_miniPlayer; }
@@ -430,42 +470,84 @@ namespace Lorrovan
         internal void trackChanged(Audio.TrackInfo t)
         {
             View.PlaybackTransportView v = view();
-            v.PlayingTrackCanFavorite = t != null;
-            v.PlayingTrackFavorite = t != null && favorites().Contains(t.Path);
-            v.PlayingTrackCanShowLyrics = t != null && LyricsSource.has(t.Path);
-            v.CanHdAnalyze = false;
-            foreach (string n in new[] { "PlayingTrackCanFavorite", "PlayingTrackFavorite", "PlayingTrackCanShowLyrics", "CanHdAnalyze" }) v.NotifyPropertyChanged(n);
-            if (m_lyricsShown) reloadLyrics();
+            v.CanHdAnalyze = t != null && Controller.AudioHdAnalyzerController.canAnalyze(t.Path);
+            v.HdAnalyzerPlotQuarterFreqLimit = t == null ? null : (t.SampleRate / 4000.0).ToString("0.##") + " kHz";
+            v.HdAnalyzerPlotHalfFreqLimit = t == null ? null : (t.SampleRate / 2000.0).ToString("0.##") + " kHz";
+            foreach (string n in new[] { "CanHdAnalyze", "HdAnalyzerPlotQuarterFreqLimit", "HdAnalyzerPlotHalfFreqLimit" }) v.NotifyPropertyChanged(n);
+            pushFavorite();
+            pushLyrics();
+            pushWaveform();
             if (v.ShowHdAnalyzer) startHdAnalysis();
+        }
+
+        // A track of the library can be a favourite; the flag is kept in its row of the tracks table.
+        void pushFavorite()
+        {
+            string path = m_playback->track()?.Path;
+            object favorite = path == null ? null : m_database->scalar("SELECT favorite FROM tracks WHERE path = $p", ("$p", path));
+            view().PlayingTrackCanFavorite = favorite != null;
+            view().PlayingTrackFavorite = favorite is long f && f != 0;
+            view().NotifyPropertyChanged("PlayingTrackCanFavorite");
+            view().NotifyPropertyChanged("PlayingTrackFavorite");
         }
 
         public void toggleTrackFavorite()
         {
-            Audio.TrackInfo t = m_playback->track();
-            if (t == null) return;
-            if (!favorites().Remove(t.Path)) favorites().Add(t.Path);
-            view().PlayingTrackFavorite = favorites().Contains(t.Path);
-            view().NotifyPropertyChanged("PlayingTrackFavorite");
+            string path = m_playback->track()?.Path;
+            if (path == null) return;
+            m_database->execute("UPDATE tracks SET favorite = 1 - favorite WHERE path = $p", ("$p", path));
+            pushFavorite();
         }
 
         public void toggleWaveform()
         {
-            view().showWaveform = !view().showWaveform;
-            view().NotifyPropertyChanged("ShowWaveform");
+            m_waveform = !view().showWaveform;
+            pushWaveform();
+        }
+
+        // The wave form of the playing WAV file, per column the top and bottom of its peaks in pixels of the bar.
+        void pushWaveform()
+        {
+            View.PlaybackTransportView v = view();
+            v.WaveForm = null;
+            using (Audio.WavPcm wav = m_waveform ? Audio.WavPcm.open(m_playback->track()?.Path) : null)
+            {
+                if (wav != null)
+                {
+                    v.WaveForm = new List<double>();
+                    var samples = new int[Controller.AudioHdAnalyzerController.BlockFrames * wav.Channels];
+                    double scale = Math.Pow(2, wav.BitsPerSample - 1);
+                    for (int c = 0; c < WaveFormColumns; c++)
+                    {
+                        int count = wav.read(wav.Frames * c / WaveFormColumns, (int)Math.Clamp(wav.Frames / WaveFormColumns, 1, Controller.AudioHdAnalyzerController.BlockFrames), samples);
+                        v.WaveForm.Add(WaveFormHeight / 2 * (1 - samples.Take(count * wav.Channels).DefaultIfEmpty().Max() / scale));
+                        v.WaveForm.Add(WaveFormHeight / 2 * (1 - samples.Take(count * wav.Channels).DefaultIfEmpty().Min() / scale));
+                    }
+                }
+            }
+            v.DisplayScaleFactor = v.WaveForm == null ? 0 : 1;
+            v.showWaveform = v.WaveForm != null;
+            v.NotifyPropertyChanged("WaveForm");
+            v.NotifyPropertyChanged("DisplayScaleFactor");
+            v.NotifyPropertyChanged("ShowWaveform");
         }
 
         public void toggleLyrics()
         {
             m_lyricsShown = !m_lyricsShown;
-            view().LyricsPaneShown = m_lyricsShown;
-            view().NotifyPropertyChanged("LyricsPaneShown");
-            reloadLyrics();
+            pushLyrics();
         }
 
-        // The lyrics of the playing track while the pane is open (a view without body when the track has none).
-        void reloadLyrics()
+        // While the pane is open it shows the lyrics of the playing track (a view without body when the track has none);
+        // the lyrics button works for the tracks with lyrics and, to close it, while the pane is open.
+        void pushLyrics()
         {
+            View.PlaybackTransportView v = view();
             string path = m_playback->track()?.Path;
+            v.LyricsPaneShown = m_lyricsShown;
+            v.PlayingTrackCanShowLyrics = m_lyricsShown || LyricsSource.has(path);
+            v.NotifyPropertyChanged("LyricsPaneShown");
+            v.NotifyPropertyChanged("PlayingTrackCanShowLyrics");
             set(ref m_lyrics, m_lyricsShown ? new View.LyricsView(null, LyricsSource.read(path), LyricsSource.language(path), null, null, false) : null);
             (m_lyricsChanged.IsAllocated ? (Action)m_lyricsChanged.Target : null)?.Invoke();
         }
@@ -492,61 +574,18 @@ namespace Lorrovan
         public void switchMiniPlayerTechMode(bool technical)
         {
             view().TechnicalView = technical;
-            view().ShowHdAnalyzer = technical;
             view().NotifyPropertyChanged("TechnicalView");
+            showHdAnalyzer(technical);
+        }
+
+        // Analyses the playing track and shows the analyzer.
+        public void startHdAnalysis() { showHdAnalyzer(true); }
+
+        void showHdAnalyzer(bool show)
+        {
+            view().ShowHdAnalyzer = show;
             view().NotifyPropertyChanged("ShowHdAnalyzer");
-            if (technical) startHdAnalysis();
-        }
-
-        public void startHdAnalysis()
-        {
-            m_analyzer->analyze(m_playback->track());
-        }
-    }
-}
-
-namespace Lorrovan.Controller
-{
-    // HD analysis of the playing track. The samples are not decoded here, so the analysis reports the
-    // file's stated format and leaves the detected quality open (not analysable).
-    public unsafe struct AudioHdAnalyzerController
-    {
-        GCHandle m_view;   // View.AudioHdAnalyzerView
-
-        public static AudioHdAnalyzerController* Create()
-        {
-            AudioHdAnalyzerController* c = (AudioHdAnalyzerController*)NativeMemory.AllocZeroed((nuint)sizeof(AudioHdAnalyzerController));
-            c->m_view = GCHandle.Alloc(new View.AudioHdAnalyzerView(c));
-            return c;
-        }
-
-        public static void Delete(AudioHdAnalyzerController* c)
-        {
-            c->view().close();
-            c->m_view.Free();
-            NativeMemory.Free(c);
-        }
-
-        public View.AudioHdAnalyzerView view() { return (View.AudioHdAnalyzerView)m_view.Target; }
-
-        public void analyze(Lorrovan.Audio.TrackInfo t)
-        {
-            View.AudioHdAnalyzerView v = view();
-            v.AnalysisInProgress = false;
-            v.AnalysisCompleted = false;
-            v.AnalysisProgress = 0;
-            v.ExpectedQuality = t == null ? null : t.BitsPerSample + "-bit / " + (t.SampleRate / 1000.0).ToString("0.#") + " kHz";
-            v.FileSampleRate = (int)(t?.SampleRate ?? 0);
-            v.ChannelsInfo = t == null ? null : t.Channels + " ch";
-            v.DetectedQuality = null;
-            v.QualityConfirmed = false;
-            v.DetectedBitdepth = null;
-            v.Bandwidth = null;
-            v.BandwidthSpectrum = null;
-            v.SpectrogramAvailable = false;
-            foreach (string n in new[] { "AnalysisInProgress", "AnalysisCompleted", "AnalysisProgress", "ExpectedQuality", "FileSampleRate", "ChannelsInfo",
-                "DetectedQuality", "QualityConfirmed", "DetectedBitdepth", "Bandwidth", "BandwidthSpectrum", "SpectrogramAvailable" })
-                v.NotifyPropertyChanged(n);
+            if (show) m_analyzer->analyze(m_playback->track());
         }
     }
 }

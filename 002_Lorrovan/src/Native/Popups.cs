@@ -1,18 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Stubs.AudioDevices;
-
-namespace Lorrovan.Audio
-{
-    // How the playback level is evened out between tracks.
-    public enum ReplayGainNormalization
-    {
-        Disabled,
-        EbuR128
-    }
-}
 
 namespace Lorrovan.Controller.Popup
 {
@@ -136,24 +127,29 @@ namespace Lorrovan.Controller.Popup
         GCHandle m_view;
         GCHandle m_devices;
         GCHandle m_active;
-        GCHandle m_isPlaying;
         GCHandle m_openAudioSettings;
         ModalPopupController* m_popups;
-        ulong m_engine;
+        Settings.Audio* m_settings;
+        Audio.PlaybackController* m_playback;
         ulong m_netInterface;
 
         public static readonly string[] EngineNameKeys = { "SettingsAudioWinEngineWasapi", "SettingsAudioWinEngineKernel" };
 
-        public static AudioDeviceSelectionController* Create(ModalPopupController* popups, Func<bool> isPlaying, Action openAudioSettings)
+        // The device chosen last (kept in the settings) is handed to the playback's output.
+        public static AudioDeviceSelectionController* Create(ModalPopupController* popups, Settings.Audio* settings, Audio.PlaybackController* playback, Action openAudioSettings)
         {
             AudioDeviceSelectionController* c = (AudioDeviceSelectionController*)NativeMemory.AllocZeroed((nuint)sizeof(AudioDeviceSelectionController));
             DeviceList devices = new DeviceList();
             c->m_view = GCHandle.Alloc(new View.AudioDeviceSelectionView(c));
             c->m_devices = GCHandle.Alloc(devices);
             c->m_active = GCHandle.Alloc(devices.Local[0].Uid);
-            c->m_isPlaying = GCHandle.Alloc(isPlaying);
             c->m_openAudioSettings = GCHandle.Alloc(openAudioSettings);
             c->m_popups = popups;
+            c->m_settings = settings;
+            c->m_playback = playback;
+            string stored = settings->get<string>("OutputDevice");
+            if (devices.Local.Exists(d => d.Uid == stored)) c->m_active.Target = stored;
+            playback->device().select(c->activeDevice());
             c->reload();
             return c;
         }
@@ -164,7 +160,6 @@ namespace Lorrovan.Controller.Popup
             c->m_view.Free();
             c->m_devices.Free();
             c->m_active.Free();
-            c->m_isPlaying.Free();
             c->m_openAudioSettings.Free();
             NativeMemory.Free(c);
         }
@@ -181,7 +176,7 @@ namespace Lorrovan.Controller.Popup
 
         public bool isPlaying()
         {
-            return ((Func<bool>)m_isPlaying.Target)();
+            return m_playback->isPlaying();
         }
 
         // Uid of the device that plays.
@@ -192,7 +187,14 @@ namespace Lorrovan.Controller.Popup
 
         public ulong localEngine()
         {
-            return m_engine;
+            return (ulong)m_settings->get<int>("LocalAudioEngine");
+        }
+
+        // The device that plays, as the device list describes it.
+        public DeviceList.Device activeDeviceInfo()
+        {
+            string uid = activeDevice();
+            return devices().Local.Concat(devices().Network).FirstOrDefault(d => d.Uid == uid);
         }
 
         // Fills the popup with the devices, engines and network interfaces known now.
@@ -204,7 +206,7 @@ namespace Lorrovan.Controller.Popup
             v.LocalEnginesList.Clear();
             for (int i = 0; i < EngineNameKeys.Length; i++)
             {
-                v.LocalEnginesList.Add(new View.AudioDeviceSelectionView.Engine { Name = ModalPopupController.text(EngineNameKeys[i]), Selected = (ulong)i == m_engine });
+                v.LocalEnginesList.Add(new View.AudioDeviceSelectionView.Engine { Name = ModalPopupController.text(EngineNameKeys[i]), Selected = (ulong)i == localEngine() });
             }
             v.NetworkInterfaces.Clear();
             foreach (string name in DeviceList.networkInterfaces()) v.NetworkInterfaces.Add(name);
@@ -224,15 +226,18 @@ namespace Lorrovan.Controller.Popup
             }
         }
 
+        // The chosen device becomes the playback's output.
         public void selectDevice(string uid)
         {
             m_active.Target = uid;
+            m_settings->store("OutputDevice", uid);
+            m_playback->device().select(uid);
             reload();
         }
 
         public void selectLocalEngine(ulong index)
         {
-            m_engine = index;
+            m_settings->setLocalAudioEngine(index);
             reload();
         }
 
@@ -242,10 +247,13 @@ namespace Lorrovan.Controller.Popup
             rescanUpnp();
         }
 
+        // Searches the network renderers again; when none answers, the popup says so.
         public void rescanUpnp()
         {
             devices().rescan(view().selectedNetworkInterface);
             reload();
+            view().UpnpWarning = devices().Network.Count == 0 ? ModalPopupController.text("SettingsAudioNoNetworkDevice") : null;
+            view().NotifyPropertyChanged("UpnpWarning");
         }
 
         public void showUpnpError()
@@ -259,35 +267,39 @@ namespace Lorrovan.Controller.Popup
         }
     }
 
-    // The volume popup: levelling, software volume, maximum level and the step of the volume buttons.
+    // The volume popup: levelling, software volume, maximum level and the step of the volume buttons,
+    // the same audio settings the detailed settings show.
     public unsafe struct AudioVolumeSettingsController
     {
         GCHandle m_view;
         GCHandle m_isPlaying;
         GCHandle m_openAudioSettings;
-        Audio.ReplayGainNormalization m_levelingType;
-        bool m_useSwControl;
-        double m_maxLevelPercent;
-        double m_stepInDb;
+        GCHandle m_reload;
+        Settings.Audio* m_settings;
 
-        public static AudioVolumeSettingsController* Create(Func<bool> isPlaying, Action openAudioSettings)
+        public static AudioVolumeSettingsController* Create(Settings.Audio* settings, Func<bool> isPlaying, Action openAudioSettings)
         {
             AudioVolumeSettingsController* c = (AudioVolumeSettingsController*)NativeMemory.AllocZeroed((nuint)sizeof(AudioVolumeSettingsController));
             c->m_view = GCHandle.Alloc(new View.AudioVolumeSettingsView(c));
             c->m_isPlaying = GCHandle.Alloc(isPlaying);
             c->m_openAudioSettings = GCHandle.Alloc(openAudioSettings);
-            c->m_maxLevelPercent = 100;
-            c->m_stepInDb = 1;
+            c->m_settings = settings;
+            IntPtr p = (IntPtr)c;
+            Action reload = () => ((AudioVolumeSettingsController*)p)->reload();
+            c->m_reload = GCHandle.Alloc(reload);
+            settings->addListener(reload);
             c->reload();
             return c;
         }
 
         public static void Delete(AudioVolumeSettingsController* c)
         {
+            c->m_settings->removeListener((Action)c->m_reload.Target);
             c->view().close();
             c->m_view.Free();
             c->m_isPlaying.Free();
             c->m_openAudioSettings.Free();
+            c->m_reload.Free();
             NativeMemory.Free(c);
         }
 
@@ -303,50 +315,47 @@ namespace Lorrovan.Controller.Popup
 
         public Audio.ReplayGainNormalization levelingType()
         {
-            return m_levelingType;
+            return (Audio.ReplayGainNormalization)m_settings->get<uint>("VolumeLevelingType");
         }
 
         public bool useSwControl()
         {
-            return m_useSwControl;
+            return m_settings->get<bool>("VolumeUseSwControl");
         }
 
         public double maxLevelPercent()
         {
-            return m_maxLevelPercent;
+            return m_settings->get<double>("VolumeMaxLevelPercent");
         }
 
         public double volumeStepInDb()
         {
-            return m_stepInDb;
+            return m_settings->get<double>("VolumeStepInDb");
         }
 
         public void setLevelingType(Audio.ReplayGainNormalization type)
         {
-            m_levelingType = type;
+            m_settings->set("VolumeLevelingType", (uint)type);
         }
 
         public void setUseSwControl(bool use)
         {
-            m_useSwControl = use;
+            m_settings->set("VolumeUseSwControl", use);
         }
 
         public void setMaxLevelPercent(double percent)
         {
-            m_maxLevelPercent = percent;
+            m_settings->set("VolumeMaxLevelPercent", percent);
         }
 
-        // The volume buttons' step goes by half a decibel, from 0.5 to 6 dB.
         public void increaseStep()
         {
-            m_stepInDb = Math.Min(m_stepInDb + 0.5, 6);
-            reload();
+            m_settings->stepVolumeBy(0.5);
         }
 
         public void decreaseStep()
         {
-            m_stepInDb = Math.Max(m_stepInDb - 0.5, 0.5);
-            reload();
+            m_settings->stepVolumeBy(-0.5);
         }
 
         public void openAudioSettings()
@@ -358,7 +367,7 @@ namespace Lorrovan.Controller.Popup
         {
             View.AudioVolumeSettingsView v = view();
             v.VolumeCanUseSwControlAndNotPlaying = !isPlaying();
-            v.VolumeStepInDb = m_stepInDb.ToString("0.0") + " dB";
+            v.VolumeStepInDb = volumeStepInDb().ToString("0.0") + " dB";
             v.NotifyPropertyChanged(string.Empty);
         }
     }

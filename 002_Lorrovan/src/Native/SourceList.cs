@@ -105,8 +105,7 @@ namespace Lorrovan.Controller.SourceList
                     root.NotifyPropertyChanged("childSelected");
                 }
             }
-            m_preferences->selectedRootIndex = (int)item.rootIndex;
-            m_preferences->selectedChildIndex = item.isRootItem ? -1 : (int)item.index;
+            m_preferences->setSelectedItem((int)item.rootIndex, item.isRootItem ? -1 : (int)item.index);
         }
 
         static void setSelected(ClrSourceListItem item, bool selected)

@@ -113,6 +113,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool PreventScreenSleep
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -245,6 +246,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 MaxAudioBufferSize
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -286,6 +288,7 @@ namespace Lorrovan.View
 
 		public unsafe bool SignalPolarityInvertGlobally
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -303,6 +306,7 @@ namespace Lorrovan.View
 		}
 		public unsafe bool SignalPolarityInvertPerTrack
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -325,6 +329,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool DspRealtimeSetup
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -346,6 +351,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool DspInternalDspOn
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -369,6 +375,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool VstPluginsOn
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -424,6 +431,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpsamplingType
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -447,6 +455,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool UpsamplingOn
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -476,6 +485,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpsamplingDsdTarget
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -498,6 +508,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpsamplingDsdSdmType
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -520,6 +531,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Int32 UpsamplingDsdVolumeReduction
 		{
+			get => (Int32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -866,6 +878,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpsamplingAlgorithm
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -889,6 +902,7 @@ namespace Lorrovan.View
 		//SoXr upsampling params
 		public unsafe double UpsamplingSoxBandwidth
 		{
+			get => (double)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -907,6 +921,7 @@ namespace Lorrovan.View
 
 		public unsafe UInt32 UpsamplingSoxFilterLength
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -925,6 +940,7 @@ namespace Lorrovan.View
 
 		public unsafe double UpsamplingSoxAntiAliasing
 		{
+			get => (double)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -942,6 +958,7 @@ namespace Lorrovan.View
 		}
 		public unsafe UInt32 UpsamplingSoxPhase
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -961,6 +978,7 @@ namespace Lorrovan.View
 		//R8b upsampling params
 		public unsafe double UpsamplingR8bBandwidth
 		{
+			get => (double)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1064,6 +1082,7 @@ namespace Lorrovan.View
 		////////////////////////////////////////////////////////////////////////////
 		public unsafe double UpsamplingR8bStopBandAttn
 		{
+			get => (double)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1082,6 +1101,7 @@ namespace Lorrovan.View
 
 		public unsafe bool UpsamplingR8bPhaseLinear
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1104,6 +1124,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 VolumeLevelingType
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1127,6 +1148,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool VolumeLevelingOn
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1188,6 +1210,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool VolumeUseSwControl
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1210,6 +1233,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Double VolumeMaxLevelPercent
 		{
+			get => (Double)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1232,6 +1256,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool VolumeDisableMaxAlert
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1373,6 +1398,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool OverrideMfrSettings
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1486,6 +1512,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool DeviceIgnoreFileChannelLayout
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1523,6 +1550,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool AutoDetectMqaDevices
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1598,6 +1626,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Int32 MqaDeviceCapabilityOverride
 		{
+			get => (Int32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1620,6 +1649,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Int32 DeviceDopCapability
 		{
+			get => (Int32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1659,6 +1689,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Int32 DeviceDsd2PcmBoostGain
 		{
+			get => (Int32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1732,6 +1763,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpnpMaxPcmRateIndex
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1754,6 +1786,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpnpMaxPcmBitdepthIndex
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1776,6 +1809,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpnpMaxChannelsIndex
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1799,6 +1833,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool UpnpAvoidRawPcm
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1822,6 +1857,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool UpnpGaplessWorkaround
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1845,6 +1881,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool UpnpBufferCutWorkaround
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1883,6 +1920,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe UInt32 UpnpMaxDsdRateIndex
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1923,6 +1961,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool ChromecastForceHires
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -1964,6 +2003,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool WasapiUseLargeIoBuffer
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2006,6 +2046,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe Int32 KernelStreamingPlaybackMode
 		{
+			get => (Int32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2065,6 +2106,7 @@ namespace Lorrovan.View
 		*/
 		public unsafe bool AsioUseLargeBuffer
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2085,6 +2127,7 @@ namespace Lorrovan.View
 		//Bridge + ASIO Wrapper stuff
 		public unsafe UInt32 BridgeSampleRateSwitchingLatency
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2104,6 +2147,7 @@ namespace Lorrovan.View
 		////////////////////////////////////////////////////////////////////////////
 		public unsafe UInt32 BridgeSampleRateLimit
 		{
+			get => (UInt32)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2123,6 +2167,7 @@ namespace Lorrovan.View
 		////////////////////////////////////////////////////////////////////////////
 		public unsafe bool BridgeMuteChange
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
@@ -2162,6 +2207,7 @@ namespace Lorrovan.View
 		////////////////////////////////////////////////////////////////////////////
 		public unsafe bool BridgeMax24bit
 		{
+			get => (bool)stored();
 			set
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))

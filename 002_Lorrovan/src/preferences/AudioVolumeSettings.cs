@@ -41,6 +41,7 @@ namespace Lorrovan.View
 		}
 
 		unsafe public uint VolumeLevelingType {
+			get => m_controller == null ? 0 : (uint)m_controller->levelingType();
 			set {
 				if( m_controller == null) { 
 					return ;
@@ -61,6 +62,7 @@ namespace Lorrovan.View
 		}
 
 		unsafe public bool VolumeUseSwControl {
+			get => m_controller != null && m_controller->useSwControl();
 			set {
 				if( m_controller == null) { 
 					return ;
@@ -70,6 +72,7 @@ namespace Lorrovan.View
 			}
 		}
 		unsafe public double VolumeMaxLevelPercent {
+			get => m_controller == null ? 0 : m_controller->maxLevelPercent();
 			set {
 				if( m_controller == null) { 
 					return ;

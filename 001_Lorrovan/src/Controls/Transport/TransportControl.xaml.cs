@@ -90,7 +90,7 @@ namespace Lorrovan.Controls
 
         private void PlayingVolume_ChangingValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            if ((DataContext as LorrovanController).playbackTransportView.PlayingVolumeUserSetValue == (float)e.NewValue)
+            if ((DataContext as LorrovanController).playbackTransportView.PlayingVolumeValue == e.NewValue)
                 return;
 
             (DataContext as LorrovanController).playbackTransportView.PlayingVolumeUserSetValue = (float)e.NewValue;

@@ -96,7 +96,7 @@ namespace Lorrovan.MainViews
             }
             else
             {
-                (DataContext as View.InlineTextView).WholeContentFits = Math.Floor(scrollViewer.ExtentHeight) <= (DataContext as View.InlineTextView).ViewHeight;
+                (DataContext as View.InlineTextView).WholeContentFits = scrollViewer == null || Math.Floor(scrollViewer.ExtentHeight) <= (DataContext as View.InlineTextView).ViewHeight;
                 FadeOutGradient.Visibility = Visibility.Hidden;
                 StopTrackingPosition(FadeOutGradient);
             }

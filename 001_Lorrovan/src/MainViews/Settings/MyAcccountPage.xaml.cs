@@ -69,14 +69,14 @@ namespace Lorrovan.MainViews.Settings
             ModalPopupInfo popup = new ModalPopupInfo();
             popup.PopupTitle.Text = CoreResources.SettingsDebugInfoPopupTitle;
             popup.TextContents.Text = info;
-            popup.Owner = Application.Current.MainWindow;
+            popup.Owner = System.Windows.Application.Current.MainWindow;
             popup.ShowDialog();
         }
 
         private string LoadResourceAsString(string resourcePath)
         {
             var uri = new Uri("pack://application:,,,/" + resourcePath, UriKind.Absolute);
-            var resourceInfo = Application.GetResourceStream(uri);
+            var resourceInfo = System.Windows.Application.GetResourceStream(uri);
             if (resourceInfo == null)
                 throw new FileNotFoundException("Resource not found: " + resourcePath);
 
@@ -92,7 +92,7 @@ namespace Lorrovan.MainViews.Settings
             ModalPopupInfo popup = new ModalPopupInfo();
             popup.PopupTitle.Text = CoreResources.CreditsTitle;
             popup.TextContents.Text = LoadResourceAsString("CREDITS.txt");
-            popup.Owner = Application.Current.MainWindow;
+            popup.Owner = System.Windows.Application.Current.MainWindow;
             popup.ShowDialog();
         }
 

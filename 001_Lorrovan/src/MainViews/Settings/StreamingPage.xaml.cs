@@ -83,7 +83,7 @@ namespace Lorrovan.MainViews.Settings
             SettingsService settingsService = ((CheckBox)sender).DataContext as SettingsService;
             if (settingsService != null)
             {
-                (this.DataContext as GeneralSettingsView).setEditorial(settingsService.ServiceId);
+                (this.DataContext as GeneralSettingsView).setEditorial(settingsService.ServiceId, ((CheckBox)sender).IsChecked.GetValueOrDefault());
             }
         }
     }

@@ -62,7 +62,7 @@ namespace Lorrovan.StartupModalPopup.Onboarding
             SettingsService service = (sender as CheckBox).DataContext as SettingsService;
             if (service != null)
             {
-                (this.DataContext as OnboardingView).setEditorial(service.ServiceId);
+                (this.DataContext as OnboardingView).setEditorial(service.ServiceId, (sender as CheckBox).IsChecked.GetValueOrDefault());
             }
         }
     }

@@ -7,7 +7,7 @@ using System.Windows.Media.Imaging;
 
 namespace Lorrovan.View
 {
-    public class MetadataView : INotifyPropertyChanged
+    public partial class MetadataView : INotifyPropertyChanged
     {
         private bool mHasUnsavedChanges = false;
         public bool HasUnsavedChanges
@@ -128,7 +128,7 @@ namespace Lorrovan.View
             private string mName = null;
             private string mString2 = null;
             public long? id = null;
-            private BitmapSource mImage = null;
+            private BitmapSource mImage;
 
             unsafe public MetadataValue(string name)
             {

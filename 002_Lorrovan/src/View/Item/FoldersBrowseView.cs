@@ -5,7 +5,7 @@ using Lorrovan.Utilities;
 
 namespace Lorrovan.View 
 {
-    public class FoldersBrowseView : MainStackItemView
+    public partial class FoldersBrowseView : MainStackItemView
     {
         public bool isReloading=false;
         bool m_HasMoreMenu;

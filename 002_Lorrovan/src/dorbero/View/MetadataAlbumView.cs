@@ -2,7 +2,7 @@ using System.Collections.ObjectModel; // For Collection<string>
 
 namespace Lorrovan.View
 {
-    public class MetadataAlbumView : MetadataView
+    public partial class MetadataAlbumView : MetadataView
     {
         // <!-- for albums -->
         private Collection<MetadataValue> albumArtists;

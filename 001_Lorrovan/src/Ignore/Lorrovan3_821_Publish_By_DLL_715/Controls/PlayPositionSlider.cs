@@ -284,7 +284,7 @@ namespace Lorrovan.Controls
                 // display the rest of the file with a different color
                 pen = new Pen((SolidColorBrush)FindResource("ColorTransportLoadedBar"), strokeWidth);
                 pen.Freeze();
-                int displayWidth = Math.Min((int)(ActualWidth / barWidth * DisplayScaleFactor), ViewData.WaveForm.Count / 2 - 1);
+                int displayWidth = Math.Min((int)(ActualWidth / barWidth * DisplayScaleFactor), ViewData.WaveForm.Count / 2);
                 for (int k = dispWF; k < displayWidth; k++)
                 {
                     dc.DrawLine(pen, new Point(x, ViewData.WaveForm[2 * k]), new Point(x, ViewData.WaveForm[2 * k + 1]));

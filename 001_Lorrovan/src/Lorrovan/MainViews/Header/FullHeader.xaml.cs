@@ -31,7 +31,7 @@ public partial class FullHeader : UserControl
 
     private void UserControl_Loaded(object sender, RoutedEventArgs e)
     {
-        if (DataContext is MainStackView view)
+        if (DataContext is View.MainStackView view)
         {
             view.StartEditingTitle = new VoidDelegate(StartEditingTitle);
         }
@@ -39,12 +39,12 @@ public partial class FullHeader : UserControl
 
     private void PlayFromStreamingButton_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView).playFromStreaming();
+        (DataContext as View.MainStackView).playFromStreaming();
     }
 
     internal double AdjustHeaderHeight(double scrollPos)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         if (view == null || view.HasAViewExpanded || view.HeaderVisible != Visibility.Visible)
         {
             return 0d;
@@ -76,7 +76,7 @@ public partial class FullHeader : UserControl
 
     private void HeaderEditToggleButton_Checked(object sender, RoutedEventArgs e)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         view?.startEditingHeaderMetadata();
         view.HeaderInEditMode = true;
         view.NotifyPropertyChanged("HeaderInEditMode");
@@ -84,19 +84,19 @@ public partial class FullHeader : UserControl
 
     private void HeaderEditToggleButton_Unchecked(object sender, RoutedEventArgs e)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         view?.commitAndSaveMetadataChanges();
     }
 
     private void RevertButton_Click(object sender, RoutedEventArgs e)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         view.revertMetadataChanges();
     }
 
     private void StartEditingTitle()
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         if (view == null)
         {
             return;
@@ -118,7 +118,7 @@ public partial class FullHeader : UserControl
 
     private void HeaderCover_DragOver(object sender, DragEventArgs e)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         if (!view.HeaderCanChangeImage)
         {
             e.Effects = DragDropEffects.None;
@@ -132,7 +132,7 @@ public partial class FullHeader : UserControl
 
     private void HeaderCover_Drop(object sender, DragEventArgs e)
     {
-        MainStackView view = DataContext as MainStackView;
+        View.MainStackView view = DataContext as View.MainStackView;
         if (e.Data.GetDataPresent(DataFormats.FileDrop))
         {
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
@@ -155,13 +155,13 @@ public partial class FullHeader : UserControl
         dlg.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
         if (dlg.ShowDialog() == true)
         {
-            (DataContext as MainStackView)?.changeHeaderImage(new BitmapImage(new Uri(dlg.FileName)));
+            (DataContext as View.MainStackView)?.changeHeaderImage(new BitmapImage(new Uri(dlg.FileName)));
         }
     }
 
     private void DeleteImageButton_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.deleteHeaderImage();
+        (DataContext as View.MainStackView)?.deleteHeaderImage();
     }
 
     private void Header_PreviewKeyDown(object sender, KeyEventArgs e)
@@ -170,12 +170,12 @@ public partial class FullHeader : UserControl
         {
             FocusManager.SetFocusedElement(FocusManager.GetFocusScope(this), null);
             Keyboard.ClearFocus();
-            (DataContext as MainStackView)?.commitAndSaveMetadataChanges();
+            (DataContext as View.MainStackView)?.commitAndSaveMetadataChanges();
             e.Handled = true;
         }
         else if (e.Key == Key.Escape)
         {
-            (DataContext as MainStackView)?.revertMetadataChanges();
+            (DataContext as View.MainStackView)?.revertMetadataChanges();
             e.Handled = true;
         }
     }

@@ -23,7 +23,7 @@ public partial class Toolbar
 
     private void ToolbarControl_Loaded(object sender, RoutedEventArgs e)
     {
-        if (DataContext is MainStackView mainStackView)
+        if (DataContext is View.MainStackView mainStackView)
             mainStackView.ShowToolbarMoreMenu = ShowToolbarMoreMenu;
     }
 
@@ -34,13 +34,13 @@ public partial class Toolbar
         // Update sort |rules |filter buttons:
         if (percent < 0.5)
         {
-            SortButton.Visibility = (DataContext as MainStackView)?.ToolbarCanSetSort == true
+            SortButton.Visibility = (DataContext as View.MainStackView)?.ToolbarCanSetSort == true
                 ? Visibility.Visible
                 : Visibility.Collapsed;
-            RulesButton.Visibility = (DataContext as MainStackView)?.ToolbarCanSetRules == true
+            RulesButton.Visibility = (DataContext as View.MainStackView)?.ToolbarCanSetRules == true
                 ? Visibility.Visible
                 : Visibility.Collapsed;
-            FilterButton.Visibility = (DataContext as MainStackView)?.ToolbarCanSetFilter == true
+            FilterButton.Visibility = (DataContext as View.MainStackView)?.ToolbarCanSetFilter == true
                 ? Visibility.Visible
                 : Visibility.Collapsed;
             var opacity = 1 - (percent - 0.25) * 4;
@@ -56,38 +56,38 @@ public partial class Toolbar
         }
 
         // Update title opacity:
-        if (DataContext is MainStackView mainStackView && mainStackView.HeaderVisible == Visibility.Visible)
+        if (DataContext is View.MainStackView mainStackView && mainStackView.HeaderVisible == Visibility.Visible)
             headerTitle.Opacity = Math.Max(0, (percent - 0.5) * 2);
     }
 
     // Action menu:
     private void BookletOpen_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.openAlbumBooklet();
+        (DataContext as View.MainStackView)?.openAlbumBooklet();
     }
 
     private void PlayAll_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.playAll(false);
+        (DataContext as View.MainStackView)?.playAll(false);
     }
 
     private void ToggleFavorite_Click(object sender, RoutedEventArgs e)
     {
-        if (DataContext == null || DataContext is not MainStackView)
+        if (DataContext == null || DataContext is not View.MainStackView)
             return;
 
-        (DataContext as MainStackView).setFavorite((DataContext as MainStackView).ToolbarIsFavorite);
+        (DataContext as View.MainStackView).setFavorite((DataContext as View.MainStackView).ToolbarIsFavorite);
     }
 
     private void ToggleShuffled_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.toggleShufflePlayback();
-        (DataContext as MainStackView)?.NotifyPropertyChanged(nameof(MainStackView.PlaybackIsShuffling));
+        (DataContext as View.MainStackView)?.toggleShufflePlayback();
+        (DataContext as View.MainStackView)?.NotifyPropertyChanged(nameof(View.MainStackView.PlaybackIsShuffling));
     }
 
     private void HeaderMoreButton_Click(object sender, RoutedEventArgs e)
     {
-        if (DataContext == null || DataContext is not MainStackView)
+        if (DataContext == null || DataContext is not View.MainStackView)
             return;
 
         if (lastOpenToolbarMenuParent != null)
@@ -98,14 +98,14 @@ public partial class Toolbar
 
         lastOpenToolbarMenuParent = sender as FrameworkElement;
         lastOpenToolbarMenuParent.ContextMenu.ItemsSource =
-            new List<MenuElement>((DataContext as MainStackView).ToolbarMoreMenu);
+            new List<MenuElement>((DataContext as View.MainStackView).ToolbarMoreMenu);
         lastOpenToolbarMenuParent.ContextMenu.IsOpen = true;
     }
 
     private void HeaderMoreMenuItem_Click(object sender, RoutedEventArgs e)
     {
         var item = sender as MenuItem;
-        (DataContext as MainStackView)?.toolbarMoreMenuAction(((MenuItem)sender).DataContext);
+        (DataContext as View.MainStackView)?.toolbarMoreMenuAction(((MenuItem)sender).DataContext);
     }
 
     private void HeaderMoreMenu_Closed(object sender, RoutedEventArgs e)
@@ -115,7 +115,7 @@ public partial class Toolbar
 
     private void ShowToolbarMoreMenu(long actionMenuIndex)
     {
-        if (DataContext == null || DataContext is not MainStackView)
+        if (DataContext == null || DataContext is not View.MainStackView)
             return;
 
         if (lastOpenToolbarMenuParent != null)
@@ -126,14 +126,14 @@ public partial class Toolbar
 
         lastOpenToolbarMenuParent = actionMenuIndex == 1 ? ToolbarAction2Button : ToolbarAction1Button;
         lastOpenToolbarMenuParent.ContextMenu.ItemsSource =
-            new List<MenuElement>((DataContext as MainStackView).ToolbarMoreMenu);
+            new List<MenuElement>((DataContext as View.MainStackView).ToolbarMoreMenu);
         lastOpenToolbarMenuParent.ContextMenu.IsOpen = true;
     }
 
     // Zoom:
     private void ToolbarZoom_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
     {
-        (DataContext as MainStackView)?.zoom(e.NewValue);
+        (DataContext as View.MainStackView)?.zoom(e.NewValue);
     }
 
     // Rules:
@@ -141,7 +141,7 @@ public partial class Toolbar
     {
         var toggleButton = sender as ToggleButton;
         if (toggleButton?.IsChecked != null)
-            (DataContext as MainStackView)?.setRulesEditorOpen(toggleButton.IsChecked.Value);
+            (DataContext as View.MainStackView)?.setRulesEditorOpen(toggleButton.IsChecked.Value);
     }
 
     // Filter:
@@ -149,7 +149,7 @@ public partial class Toolbar
     {
         var toggleButton = sender as ToggleButton;
         if (toggleButton?.IsChecked != null)
-            (DataContext as MainStackView)?.setFiltersEditorOpen(toggleButton.IsChecked.Value);
+            (DataContext as View.MainStackView)?.setFiltersEditorOpen(toggleButton.IsChecked.Value);
     }
 
     // Sort:
@@ -157,13 +157,13 @@ public partial class Toolbar
     {
         var toggleButton = sender as ToggleButton;
         if (toggleButton?.IsChecked != null)
-            (DataContext as MainStackView)?.setSortEditorOpen(toggleButton.IsChecked.Value);
+            (DataContext as View.MainStackView)?.setSortEditorOpen(toggleButton.IsChecked.Value);
     }
 
     // Vignettes (or list):
     private void VignettesToggleButton_Click(object sender, RoutedEventArgs e)
     {
-        if (DataContext != null && DataContext is MainStackView mainStackView)
+        if (DataContext != null && DataContext is View.MainStackView mainStackView)
             mainStackView.setShowVignettes(!mainStackView.ToolbarSetShowVignettes);
     }
 
@@ -172,7 +172,7 @@ public partial class Toolbar
     {
         var toggleButton = sender as ToggleButton;
         if (toggleButton?.IsChecked != null)
-            (DataContext as MainStackView)?.openTracksMetadataEditor(toggleButton.IsChecked.Value);
+            (DataContext as View.MainStackView)?.openTracksMetadataEditor(toggleButton.IsChecked.Value);
     }
 
     // View Search Sources:
@@ -184,7 +184,7 @@ public partial class Toolbar
         {
             var viewSearchSource = toggleButton.DataContext as ToolbarSearchSource;
             if (viewSearchSource != null)
-                (DataContext as MainStackView)?.switchSearchSource(viewSearchSource.SourceId, toggleButton.IsChecked.GetValueOrDefault());
+                (DataContext as View.MainStackView)?.switchSearchSource(viewSearchSource.SourceId, toggleButton.IsChecked.GetValueOrDefault());
         }
     }
 
@@ -216,21 +216,21 @@ public partial class Toolbar
 
     private void ActionButton0_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.toolbarAction0();
+        (DataContext as View.MainStackView)?.toolbarAction0();
     }
 
     private void ActionButton1_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.toolbarAction1();
+        (DataContext as View.MainStackView)?.toolbarAction1();
     }
 
     private void ActionButton2_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.toolbarAction2();
+        (DataContext as View.MainStackView)?.toolbarAction2();
     }
 
     private void CloseButton_Clicked(object sender, RoutedEventArgs e)
     {
-        (DataContext as MainStackView)?.navGoToPrevious();
+        (DataContext as View.MainStackView)?.navGoToPrevious();
     }
 }

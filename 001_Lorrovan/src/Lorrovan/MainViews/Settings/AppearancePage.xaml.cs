@@ -85,8 +85,8 @@ public partial class AppearancePage : UserControl
                 Point currentPosition = e.GetPosition(SourceListReorderView);
 
                 if ((_currentMovedItem != null)
-                    && (Math.Abs(currentPosition.X - _lastMouseDown.X) > System.Windows.SystemParameters.MinimumHorizontalDragDistance * 6)
-                    || (Math.Abs(currentPosition.Y - _lastMouseDown.Y) > System.Windows.SystemParameters.MinimumVerticalDragDistance * 6))
+                    && ((Math.Abs(currentPosition.X - _lastMouseDown.X) > System.Windows.SystemParameters.MinimumHorizontalDragDistance * 6)
+                    || (Math.Abs(currentPosition.Y - _lastMouseDown.Y) > System.Windows.SystemParameters.MinimumVerticalDragDistance * 6)))
                 {
                     var itemToMove = _currentMovedItem.DataContext as Lorrovan.View.GeneralSettingsView.SourceListItem;
 
@@ -159,7 +159,7 @@ public partial class AppearancePage : UserControl
 
             if (e.Effects != DragDropEffects.None)
             {
-                container.BorderBrush = Application.Current.Resources["ColorControlHighlighted"] as Brush;
+                container.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
                 _currentlyHighlightedTargetItem = container;
             }
 

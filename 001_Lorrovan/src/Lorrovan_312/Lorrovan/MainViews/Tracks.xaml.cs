@@ -37,19 +37,19 @@ public partial class Tracks : UserControl, MainView
         set { SetValue(TracksProperty, value); }
     }
 
-    public static readonly DependencyProperty ParentStackViewDataProperty = DependencyProperty.Register(nameof(ParentStackViewData), typeof(MainStackView), typeof(Tracks), new PropertyMetadata(ParentStackViewDataChanged));
-    public MainStackView ParentStackViewData
+    public static readonly DependencyProperty ParentStackViewDataProperty = DependencyProperty.Register(nameof(ParentStackViewData), typeof(View.MainStackView), typeof(Tracks), new PropertyMetadata(ParentStackViewDataChanged));
+    public View.MainStackView ParentStackViewData
     {
-        get { return (MainStackView)GetValue(ParentStackViewDataProperty); }
+        get { return (View.MainStackView)GetValue(ParentStackViewDataProperty); }
         set { SetValue(ParentStackViewDataProperty, value); }
     }
     private static void ParentStackViewDataChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
     {
         var x = obj as Tracks;
         x.InitHeaderHeight();
-        if (e.OldValue is MainStackView oldView)
+        if (e.OldValue is View.MainStackView oldView)
             oldView.PropertyChanged -= x.MainStackView_PropertyChanged;
-        if (e.NewValue is MainStackView newView)
+        if (e.NewValue is View.MainStackView newView)
             newView.PropertyChanged += x.MainStackView_PropertyChanged;
     }
 
@@ -78,7 +78,7 @@ public partial class Tracks : UserControl, MainView
         {
             if (ParentStackViewData.HeaderIsPlaylist || (ParentStackViewData.HeaderIsAlbum && ParentStackViewData.HasAllButOneWithContent))
             {
-                ViewData.EmbeddedHeaderHeight += 296 + (ParentStackViewData.ShowToolbarExt ? MainStackView.ToolbarExtHeight : 0);
+                ViewData.EmbeddedHeaderHeight += 296 + (ParentStackViewData.ShowToolbarExt ? View.MainStackView.ToolbarExtHeight : 0);
             }
             else if (ParentStackViewData.IsTreeAndDetailView)
             {
@@ -272,7 +272,7 @@ public partial class Tracks : UserControl, MainView
 
                     ViewData.EmbeddedHeaderHeight = scrolledHeaderHeight + 76;
                     if (ParentStackViewData != null && ParentStackViewData.ShowToolbarExt)
-                        ViewData.EmbeddedHeaderHeight += MainStackView.ToolbarExtHeight;
+                        ViewData.EmbeddedHeaderHeight += View.MainStackView.ToolbarExtHeight;
                     ViewData.NotifyPropertyChanged("EmbeddedHeaderHeight");
 
                     double headerScrolledPercent = Math.Max(0, Math.Min(1, (curScrollValue - 70) / 120));
@@ -485,7 +485,7 @@ public partial class Tracks : UserControl, MainView
     {
         var colHeader = sender as TracksColumnHeader;
         var view = base.DataContext as TracksListView;
-        DataGridColumn dgCol = colHeader?.Column;
+        DataGridColumn dgCol = TracksList.Columns.FirstOrDefault(c => c.Header == colHeader);
         if (dgCol != null)
         {
             var colSetting = view.DisplaySettings.FirstOrDefault(d => d.columnId == colHeader.columnId);
@@ -787,7 +787,7 @@ public partial class Tracks : UserControl, MainView
             if (row != null)
             {
                 row.BorderThickness = new Thickness(0, 2, 0, 0);
-                row.BorderBrush = Application.Current.Resources["ColorControlHighlighted"] as Brush;
+                row.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
             }
             else if (TracksList.Items.Count > 0 && (long)ViewData.lastVisibleRow == ViewData.Tracks.Count - 1L)
             {
@@ -797,7 +797,7 @@ public partial class Tracks : UserControl, MainView
                 {
                     row = lastRow;
                     row.BorderThickness = new Thickness(0, 0, 0, 2);
-                    row.BorderBrush = Application.Current.Resources["ColorControlHighlighted"] as Brush;
+                    row.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
                 }
             }
             currentlyHighlightedTargetRow = row;

@@ -92,7 +92,7 @@ namespace Lorrovan.View
 
 
 
-        public unsafe System.Boolean SyncAtStart { set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setSyncAtStart(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean SyncAtStart { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setSyncAtStart(lv, value, false); GC.KeepAlive(this); } } }
         // End folders
 
 
@@ -100,11 +100,11 @@ namespace Lorrovan.View
         // Saving properties and methods
         public System.Boolean LocalLowDiskSpaceWarning { get { return this.localLowDiskSpaceWarning; } set { this.localLowDiskSpaceWarning = value; } }
         public System.String LocalAudioFingerprintingProgress { get { return this.localAudioFingerprintingProgress; } set { this.localAudioFingerprintingProgress = value; } }
-        public unsafe System.Boolean LocalSetMissingMetadata { set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setRetrieveMissingMetadata(lv, value, false); GC.KeepAlive(this); } } }
-        public unsafe System.Boolean StoreFingerprintInMbid { set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setFpExtractorStoreMbid(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean LocalSetMissingMetadata { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setRetrieveMissingMetadata(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean StoreFingerprintInMbid { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setFpExtractorStoreMbid(lv, value, false); GC.KeepAlive(this); } } }
         public System.String NumTracksWithNoMbid { get { return this.numTracksWithNoMbid; } set { this.numTracksWithNoMbid = value; } }
         public unsafe void analyzeTracksWithNoMbid() { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.analyzeNoMbid(lv); GC.KeepAlive(this); } }
-        public unsafe System.Boolean RgAnalysisAtStart { set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setDynamicsMenuStartScanAtStart(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean RgAnalysisAtStart { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Local* lv = GeneralSettingsController.local((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Local.setDynamicsMenuStartScanAtStart(lv, value, false); GC.KeepAlive(this); } } }
         public unsafe void dynamicsBatchAnalyze() { if (this.m_controller != null) { GeneralSettingsController.analyzeFolders((GeneralSettingsController*)this.m_controller); GC.KeepAlive(this); } }
         // End saving properties and methods
 
@@ -112,7 +112,7 @@ namespace Lorrovan.View
 
         // Database properties and methods
         public System.Collections.ObjectModel.Collection<System.String> LocalAvailableSortOrders { get { return this.localAvailableSortOrders; } set { this.localAvailableSortOrders = value; } }
-        public unsafe System.Int32 LocalCurrentSortOrder { set { if (this.m_controller != null) { GeneralSettingsController.setSortOrder((GeneralSettingsController*)this.m_controller, (System.UInt64)value); GC.KeepAlive(this); } } }
+        public unsafe System.Int32 LocalCurrentSortOrder { get => get<int>(); set { if (this.m_controller != null) { GeneralSettingsController.setSortOrder((GeneralSettingsController*)this.m_controller, (System.UInt64)value); GC.KeepAlive(this); } } }
         public System.String DatabasePath { get { return this.databasePath; } set { this.databasePath = value; } }
         public System.String TrashSizeText { get { return this.trashSizeText; } set { this.trashSizeText = value; } }
         public System.Boolean CanShowTrashButton { get { return this.canShowTrashButton; } set { this.canShowTrashButton = value; } }
@@ -178,7 +178,7 @@ namespace Lorrovan.View
         public unsafe void selectQuality(System.Int32 serviceId, System.Int32 newValue) { if (this.m_controller != null) { Lorrovan.Settings.Streaming* lv = GeneralSettingsController.streaming((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Lorrovan.Settings.Streaming.setServiceQuality(lv, (Lorrovan.Streaming.Service)serviceId, newValue, false); GC.KeepAlive(this); } }
         public unsafe void setAutoplay(System.Int32 serviceId, System.Boolean newValue) { if (this.m_controller != null) { Lorrovan.Settings.Streaming* lv = GeneralSettingsController.streaming((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Lorrovan.Settings.Streaming.setAutoplay(lv, (Lorrovan.Streaming.Service)serviceId, newValue, false); GC.KeepAlive(this); } }
         public unsafe void getVoucher(System.Int32 serviceId) { if (this.m_controller != null) { Lorrovan.Settings.Streaming* lv = GeneralSettingsController.streaming((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Lorrovan.Settings.Streaming.getVoucher(lv, (Lorrovan.Streaming.Service)serviceId); GC.KeepAlive(this); } }
-        public unsafe void setEditorial(System.Int32 serviceId) { if (this.m_controller != null) { Lorrovan.Settings.Streaming* lv = GeneralSettingsController.streaming((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Lorrovan.Settings.Streaming.setEditorial(lv, (Lorrovan.Streaming.Service)serviceId, false); GC.KeepAlive(this); } }
+        public unsafe void setEditorial(System.Int32 serviceId, System.Boolean newValue) { if (this.m_controller != null) { Lorrovan.Settings.Streaming* lv = GeneralSettingsController.streaming((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Lorrovan.Settings.Streaming.setEditorial(lv, (Lorrovan.Streaming.Service)serviceId, newValue); GC.KeepAlive(this); } }
         public System.String StreamingLastfmConnectedState { get { return this.streamingLastfmConnectedState; } set { this.streamingLastfmConnectedState = value; } }
         public System.String StreamingLastfmUsername { get { return this.streamingLastfmUsername; } set { this.streamingLastfmUsername = value; } }
 
@@ -198,14 +198,14 @@ namespace Lorrovan.View
 
 
         // Appearance methods and properties
-        public unsafe System.Boolean DarkMode { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setMainWindowDarkMode(lv, value, false); this.NotifyPropertyChanged("DarkMode"); } } }
-        public unsafe System.Boolean LargeFont { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setMainWindowLargeFont(lv, value, false); this.NotifyPropertyChanged("LargeFont"); } } }
+        public unsafe System.Boolean DarkMode { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setMainWindowDarkMode(lv, value, false); this.NotifyPropertyChanged("DarkMode"); } } }
+        public unsafe System.Boolean LargeFont { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setMainWindowLargeFont(lv, value, false); this.NotifyPropertyChanged("LargeFont"); } } }
         public System.Collections.ObjectModel.Collection<System.String> AvailableLanguages { get { return this.availableLanguages; } set { this.availableLanguages = value; } }
-        public unsafe System.Int32 CurrentLanguage { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setLanguage(lv, (System.UInt64)value, false); GC.KeepAlive(this); } } }
-        public unsafe System.Boolean AppearanceTracksListShowCovers { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setTracklistShowCovers(lv, value, false); this.NotifyPropertyChanged("AppearanceTracksListShowCovers"); } } }
-        public unsafe System.Boolean AppearanceSourceListShowExtended { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setSourcelistShowExtended(lv, value, false); this.NotifyPropertyChanged("AppearanceSourceListShowExtended"); } } }
+        public unsafe System.Int32 CurrentLanguage { get => get<int>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setLanguage(lv, (System.UInt64)value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean AppearanceTracksListShowCovers { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setTracklistShowCovers(lv, value, false); this.NotifyPropertyChanged("AppearanceTracksListShowCovers"); } } }
+        public unsafe System.Boolean AppearanceSourceListShowExtended { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setSourcelistShowExtended(lv, value, false); this.NotifyPropertyChanged("AppearanceSourceListShowExtended"); } } }
         public System.Collections.ObjectModel.Collection<System.String> AppearanceSourceListStartupViewItems { get { return this.appearanceSourceListStartupViewItems; } set { this.appearanceSourceListStartupViewItems = value; } }
-        public unsafe System.Int32 AppearanceSourceListStartupView { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setSourceListStartupItem(lv, (Lorrovan.Data.LibraryPreferences.SourceListInitialItem)value, false); this.NotifyPropertyChanged("AppearanceSourceListStartupView"); } } }
+        public unsafe System.Int32 AppearanceSourceListStartupView { get => get<int>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setSourceListStartupItem(lv, (Lorrovan.Data.LibraryPreferences.SourceListInitialItem)value, false); this.NotifyPropertyChanged("AppearanceSourceListStartupView"); } } }
 
 
         public Collection<SourceListItem> AppearanceSourceListOrder
@@ -215,9 +215,9 @@ namespace Lorrovan.View
         }
 
 
-        public unsafe System.Boolean UseMediaKeys { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setUseMediaKeys(lv, value, false); this.NotifyPropertyChanged("UseMediaKeys"); } } }
-        public unsafe System.Boolean UseMediaKeysForVolCtrl { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setUseMediaKeysForVolCtrl(lv, value, false); GC.KeepAlive(this); } } }
-        public unsafe System.Boolean AppearanceRemotePairingCodeRequired { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setRemotePairingCodeRequired(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean UseMediaKeys { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setUseMediaKeys(lv, value, false); this.NotifyPropertyChanged("UseMediaKeys"); } } }
+        public unsafe System.Boolean UseMediaKeysForVolCtrl { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setUseMediaKeysForVolCtrl(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean AppearanceRemotePairingCodeRequired { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setRemotePairingCodeRequired(lv, value, false); GC.KeepAlive(this); } } }
         public System.String AppearanceRemoteNbPaired { get { return this.appearanceRemoteNbPaired; } set { this.appearanceRemoteNbPaired = value; } }
 
 
@@ -231,7 +231,7 @@ namespace Lorrovan.View
         }
 
 
-        public unsafe System.Boolean ScreenSaverDisabled { set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setScreenSaverDisabled(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean ScreenSaverDisabled { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.setScreenSaverDisabled(lv, value, false); GC.KeepAlive(this); } } }
         public unsafe void resetWarnings() { if (this.m_controller != null) { Lorrovan.Settings.Appearance* lv = GeneralSettingsController.appearance((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } Appearance.resetWarnings(lv); GC.KeepAlive(this); } }
         public unsafe void startProductTour() { if (this.m_controller != null) { GeneralSettingsController.appearanceProductTour((GeneralSettingsController*)this.m_controller); GC.KeepAlive(this); } }
 
@@ -267,7 +267,7 @@ namespace Lorrovan.View
         public void purchaseDspOption() { }
         public unsafe void showForum() { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.showForum(lv); GC.KeepAlive(this); } }
         public unsafe void sendSupportEmail() { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.sendSupportEmail(lv); GC.KeepAlive(this); } }
-        public unsafe System.Boolean MyAccountDebugLogsEnabled { set { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.setDebugLogged(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Boolean MyAccountDebugLogsEnabled { get => get<bool>(); set { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.setDebugLogged(lv, value, false); GC.KeepAlive(this); } } }
 
         public System.Collections.ObjectModel.Collection<System.String> MyAccountAppUpdateCheckFrequencies
         {
@@ -276,7 +276,7 @@ namespace Lorrovan.View
         }
 
 
-        public unsafe System.Int32 MyAccountAppUpdateCurrentCheckFrequency { set { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.setAppUpdateCurrentCheckFrequency(lv, value, false); GC.KeepAlive(this); } } }
+        public unsafe System.Int32 MyAccountAppUpdateCurrentCheckFrequency { get => get<int>(); set { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.setAppUpdateCurrentCheckFrequency(lv, value, false); GC.KeepAlive(this); } } }
         public unsafe void checkForUpdates() { if (this.m_controller != null) { Lorrovan.Settings.MyAccount* lv = GeneralSettingsController.myAccount((GeneralSettingsController*)this.m_controller); if (lv == null) { GC.KeepAlive(this); return; } MyAccount.checkForUpdates(lv, false); GC.KeepAlive(this); } }
         public System.Boolean HasMqaFeature
         {

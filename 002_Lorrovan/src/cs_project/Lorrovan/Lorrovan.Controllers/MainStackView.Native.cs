@@ -8,6 +8,9 @@ namespace Lorrovan.View
 	{
 		IEnumerable<MenuElement> m_ToolbarMoreMenu = null;
 
+		// The metadata panel the toolbar shows (a MetadataView), null when it is closed.
+		public MetadataView MetadataEditor { get; set; }
+
 		public IEnumerable<MenuElement> ToolbarMoreMenu
 		{
 			get

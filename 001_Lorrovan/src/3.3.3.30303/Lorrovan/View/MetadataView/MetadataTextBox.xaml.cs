@@ -30,7 +30,7 @@ namespace Lorrovan.Controls
             Suggestions.Clear();
             (DataContext as View.MetadataView).getSuggestions(MetadataType, MatadataValue.Text).ToList().ForEach(Suggestions.Add);
             SuggestionItems.ItemsSource = Suggestions;
-            SuggestionPopup.IsOpen = Suggestions.Any() && MatadataValue.Text.Length > 0;
+            SuggestionPopup.IsOpen = Suggestions.Any() && MatadataValue.Text.Length > 0 && MatadataValue.IsKeyboardFocused;
         }
 
         private void TextBoxPlaceHolderSugestion_TextChanged(object sender, TextChangedEventArgs e)
@@ -71,6 +71,16 @@ namespace Lorrovan.Controls
           DependencyProperty.Register("PlaceHolder", typeof(string), typeof(MetadataTextBox), new FrameworkPropertyMetadata(DefautValue));
 
 
+
+        // The value edited, bound both ways.
+        public string Value
+        {
+            get { return (string)GetValue(ValueProperty); }
+            set { SetValue(ValueProperty, value); }
+        }
+
+        public static readonly DependencyProperty ValueProperty =
+          DependencyProperty.Register("Value", typeof(string), typeof(MetadataTextBox), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
 
         public ItemType MetadataType
         {

@@ -128,7 +128,7 @@ namespace Lorrovan.MiniPlayer
             WindowState = WindowState.Normal;
             WindowStyle = WindowStyle.None; 
 
-            NativeMethods.RestoreWindowSysCommands((DataContext as LorrovanController).MainWindowHandle);
+            NativeMethods.RestoreWindowSysCommands(new WindowInteropHelper(this).Handle);
 
             // Restore UI elements visbility, depending if the cover is shown
             var model = DataContext as LorrovanController;
@@ -312,7 +312,7 @@ namespace Lorrovan.MiniPlayer
             var model = DataContext as LorrovanController;
             var PlaybackTransportView = model?.playbackTransportView;
             // Drag may generate redondant calls, even when the value is not modified. Filter this.
-            if (PlaybackTransportView.PlayingVolumeValue == (float)e.NewValue)
+            if (PlaybackTransportView.PlayingVolumeUserSetValue == e.NewValue)
             {
                 return;
             }

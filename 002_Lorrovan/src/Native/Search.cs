@@ -1,0 +1,204 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Lorrovan.Controller.Editor;
+using Lorrovan.Data;
+using Lorrovan.View;
+
+namespace Lorrovan.Data
+{
+    // What a search result, or a "see all" of results, stands for.
+    public enum ObjectType { Album, Track, Artist, Playlist }
+}
+
+namespace Lorrovan.Controller.Item
+{
+    // The search page: the library's albums, artists, tracks, composers and playlists whose name holds the query,
+    // a few of each kind; "see all" opens a page with every result of one kind. An empty query shows no results.
+    public unsafe struct GlobalSearchController
+    {
+        // The kinds of results, one section of the page each (radios and podcasts come from streaming services only).
+        public enum CollectionId { Tracks, Albums, Artists, Composers, Playlists, Radios, Podcasts }
+
+        // Results a section shows before its "see all".
+        public const int SectionSize = 6;
+
+        MainItemController m_item;
+        LibraryDatabase* m_db;
+        Audio.PlaybackController* m_playback;
+        Stack.MainStackController* m_stack;
+        PlaylistsEditor* m_playlists;
+        GCHandle m_query;
+        int m_only;          // -1: every kind; else the one CollectionId the page shows whole
+        bool m_libraryOff;   // the library switched off among the search sources
+
+        public static GlobalSearchController* Create(LibraryDatabase* db, Audio.PlaybackController* playback, Stack.MainStackController* stack, PlaylistsEditor* playlists, int only)
+        {
+            GlobalSearchController* c = (GlobalSearchController*)NativeMemory.AllocZeroed((nuint)sizeof(GlobalSearchController));
+            c->m_db = db;
+            c->m_playback = playback;
+            c->m_stack = stack;
+            c->m_playlists = playlists;
+            c->m_only = only;
+            c->m_query = GCHandle.Alloc("");
+            c->m_item.m_view = GCHandle.Alloc(new GlobalSearchView(c) { HasOnlyHistoricResults = true, HideSeeAllButton = only >= 0 });
+            c->m_item.close = &close;
+            c->m_item.switchSearchSource = &switchSearchSource;
+            c->m_item.pageShown = &pageShown;
+            return c;
+        }
+
+        static void close(MainItemController* item)
+        {
+            ((GlobalSearchView)item->view()).close();
+            ((GlobalSearchController*)item)->m_query.Free();
+        }
+
+        static void pageShown(MainItemController* item, Stack.MainStackController* stack)
+        {
+            GlobalSearchController* c = (GlobalSearchController*)item;
+            if (stack->hasView()) showSources(stack, c->view().ViewTitle, !c->m_libraryOff);
+        }
+
+        // The toolbar of the search page holds the search sources: the library.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void showSources(Stack.MainStackController* stack, string title, bool libraryOn)
+        {
+            LibraryPages.showToolbar(stack, title, false, 0);
+            View.MainStackView v = stack->view();
+            v.ToolbarIsNormal = v.ToolbarCanZoom = false;
+            v.ToolbarIsSearch = true;
+            v.ToolbarSearchSources = new Collection<ToolbarSearchSource> { new ToolbarSearchSource { SourceId = 0, Title = LibraryPages.text("FtsSearchLocationLocalLibrary"), IsActive = libraryOn } };
+            foreach (string n in new[] { "ToolbarIsNormal", "ToolbarCanZoom", "ToolbarIsSearch", "ToolbarSearchSources" }) v.NotifyPropertyChanged(n);
+        }
+
+        // The library is the one search source (id 0); switched off, it gives no results.
+        static void switchSearchSource(MainItemController* item, uint sourceId, bool isActive)
+        {
+            GlobalSearchController* c = (GlobalSearchController*)item;
+            if (sourceId != 0) return;
+            c->m_libraryOff = !isActive;
+            c->search(c->query());
+        }
+
+        public GlobalSearchView view() { return (GlobalSearchView)m_item.view(); }
+        public string query() { return (string)m_query.Target; }
+        public bool showsOneKind() { return m_only >= 0; }
+
+        // A result: what the page shows of it; imagePath is the file that holds its picture.
+        public sealed record Result(ObjectType type, long id, string title, string subtitle, string imagePath);
+
+        // The results of each kind: a section's first ones, or all of them on the page of one kind.
+        // An empty query, or the library switched off, finds nothing.
+        public Dictionary<CollectionId, List<Result>> find(string query)
+        {
+            Dictionary<CollectionId, List<Result>> found = new Dictionary<CollectionId, List<Result>>();
+            query = (query ?? "").Trim();
+            if (query.Length == 0 || m_libraryOff) return found;
+            keep(found, CollectionId.Albums, m_db->searchAlbums(query).Select(a => new Result(ObjectType.Album, a.id, Library.displayAlbum(a.title), Library.displayArtist(a.artist), a.coverPath)));
+            keep(found, CollectionId.Artists, m_db->searchArtists(query).Select(a => new Result(ObjectType.Artist, a.id, a.name, null, null)));
+            keep(found, CollectionId.Tracks, m_db->searchTracks(query).Select(t => new Result(ObjectType.Track, t.id, Library.displayTitle(t), Library.displayArtist(t.artists), t.hasCover ? t.path : null)));
+            keep(found, CollectionId.Composers, m_db->categoryValues(Category.Composer).Where(n => contains(n, query)).Select(n => new Result(ObjectType.Artist, 0, n, null, null)));
+            if (m_playlists != null) keep(found, CollectionId.Playlists, playlists(m_playlists->store().root, query).Select(p => new Result(ObjectType.Playlist, p.id, p.name, null, null)));
+            return found;
+        }
+
+        void keep(Dictionary<CollectionId, List<Result>> found, CollectionId id, IEnumerable<Result> results)
+        {
+            if (m_only < 0 || m_only == (int)id) found[id] = (m_only < 0 ? results.Take(SectionSize) : results).ToList();
+        }
+
+        // Shows the query's results, each kind in its section, with the first of them as the library's top result.
+        public void search(string query)
+        {
+            query = (query ?? "").Trim();
+            m_query.Target = query;
+            Dictionary<CollectionId, List<Result>> found = find(query);
+            GlobalSearchView v = view();
+            v.ViewTitle = m_only >= 0 ? LibraryPages.text(SectionKeys[m_only]) : query.Length == 0 ? LibraryPages.text("SearchTitle") : string.Format(LibraryPages.text("SearchResultsTitle"), query);
+            show(v, v.ResultAlbums, found, CollectionId.Albums);
+            show(v, v.ResultArtists, found, CollectionId.Artists);
+            show(v, v.ResultTracks, found, CollectionId.Tracks);
+            show(v, v.ResultComposers, found, CollectionId.Composers);
+            show(v, v.ResultPlaylists, found, CollectionId.Playlists);
+            v.TopResults.Clear();
+            GlobalSearchView.Item top = v.ResultAlbums.Concat(v.ResultArtists).Concat(v.ResultTracks).Concat(v.ResultComposers).Concat(v.ResultPlaylists).FirstOrDefault();
+            if (top != null && m_only < 0) v.TopResults.Add(new GlobalSearchView.TopResultItem { SourceTitle = LibraryPages.text("FtsSearchLocationLocalLibrary"), ResultItem = top });
+            v.HasAlbums = v.ResultAlbums.Count > 0;
+            v.HasArtists = v.ResultArtists.Count > 0;
+            v.HasTracks = v.ResultTracks.Count > 0;
+            v.HasComposers = v.ResultComposers.Count > 0;
+            v.HasPlaylists = v.ResultPlaylists.Count > 0;
+            v.HasAllResults = v.TopResults.Count > 0;
+            v.HasOnlyHistoricResults = query.Length == 0;
+            foreach (string name in new[] { "ViewTitle", "HasAlbums", "HasArtists", "HasTracks", "HasComposers", "HasPlaylists", "HasAllResults", "HasOnlyHistoricResults" })
+            {
+                v.NotifyPropertyChanged(name);
+            }
+        }
+
+        static void show(GlobalSearchView v, ObservableCollection<GlobalSearchView.Item> section, Dictionary<CollectionId, List<Result>> found, CollectionId id)
+        {
+            section.Clear();
+            foreach (Result r in found.GetValueOrDefault(id) ?? new List<Result>())
+            {
+                section.Add(new GlobalSearchView.Item
+                {
+                    Type = (int)r.type, localId = r.id, Title = r.title, Subtitle = r.subtitle, imageUrl = r.imagePath, HasNoImage = r.imagePath == null,
+                    IsComposer = id == CollectionId.Composers, collId = id, index = (ulong)section.Count, parentSearchView = v
+                });
+            }
+        }
+
+        // Resource keys of the sections' titles, by CollectionId.
+        static readonly string[] SectionKeys = { "HeaderTypeSelTracks", "AlbumSearchResultHeader", "ArtistSearchResultHeader", "ComposerSearchResultHeader", "HeaderTypeSelPlaylists", "SearchRadios", "SearchPodcasts" };
+
+        static bool contains(string name, string query) { return name.Contains(query, StringComparison.CurrentCultureIgnoreCase); }
+
+        static IEnumerable<PlaylistNode> playlists(PlaylistNode node, string query)
+        {
+            return node.children.SelectMany(child => playlists(child, query).Prepend(child)).Where(p => p.type != ClrPlaylist.Type.folder && contains(p.name, query));
+        }
+
+        // "See all": a page with every result of the kind.
+        public void showAll(CollectionId id)
+        {
+            GlobalSearchController* all = Create(m_db, m_playback, m_stack, m_playlists, (int)id);
+            all->search(query());
+            m_stack->push(new MainItemController*[] { (MainItemController*)all }, null);
+        }
+
+        public void showAll(ObjectType type, bool composers)
+        {
+            showAll(composers ? CollectionId.Composers : type == ObjectType.Album ? CollectionId.Albums : type == ObjectType.Track ? CollectionId.Tracks :
+                type == ObjectType.Artist ? CollectionId.Artists : CollectionId.Playlists);
+        }
+
+        // A track result plays the track results from it; an album, artist or composer opens as from the library's grids;
+        // a playlist opens a page with its tracks.
+        public void open(GlobalSearchView.Item result)
+        {
+            switch (result.collId)
+            {
+                case CollectionId.Tracks:
+                    List<Track> tracks = m_db->searchTracks(query());
+                    m_playback->setQueue(tracks.Select(t => t.path), tracks.FindIndex(t => t.id == result.localId));
+                    break;
+                case CollectionId.Albums: LibraryPages.openAlbum(m_db->album(result.localId)); break;
+                case CollectionId.Artists: LibraryPages.openArtist(m_db->artist(result.localId)); break;
+                case CollectionId.Composers: LibraryPages.openCategory(Category.Composer, result.Title); break;
+                case CollectionId.Playlists:
+                    LibraryDatabase* db = m_db;
+                    PlaylistsEditor* playlists = m_playlists;
+                    long id = result.localId;
+                    TrackSource source = new TrackSource("library", TracksListView.Type.Library,
+                        () => playlists->playlistTracks(id).Select(p => p.trackId != 0 ? db->track(p.trackId) : db->trackByPath(p.path)).Where(t => t != null).ToList()) { removable = false };
+                    m_stack->push(new MainItemController*[] { (MainItemController*)TracksListController.Create(m_db, m_playback, source, result.Title) }, null);
+                    break;
+            }
+        }
+    }
+}

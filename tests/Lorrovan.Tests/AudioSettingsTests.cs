@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using System.Threading;
+using Lorrovan.Audio;
+using Lorrovan.Controller.Item;
+using Lorrovan.Controller.Popup;
+using Lorrovan.Data;
+using Lorrovan.View;
+using Xunit;
+
+namespace Lorrovan.Tests
+{
+    // The audio settings as their views set them, kept in a library database in a temporary folder;
+    // playback runs on WAV files made here, with the output device's clock moved by hand.
+    public unsafe class AudioSettingsTests : IDisposable
+    {
+        readonly string m_dir = Directory.CreateTempSubdirectory("lorrovan-audio").FullName;
+        readonly PlaybackController* m_playback = PlaybackController.Create(false);
+        readonly ModalPopupController* m_popups = ModalPopupController.Create(() => { });
+        LibraryDatabase* m_db;
+        Lorrovan.Settings.Audio* m_settings;
+        AudioDeviceSelectionController* m_devices;
+        int m_lockedPopups;
+
+        public AudioSettingsTests()
+        {
+            start();
+        }
+
+        // The program's texts, read from its resources (a ResourceManager of the assembly would read its WPF attributes).
+        sealed class Texts : ResourceManager
+        {
+            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
+            public override string GetString(string name) { return m_set.GetString(name); }
+        }
+
+        // The core's start: the database, the audio settings and the device popup.
+        void start()
+        {
+            m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+            m_settings = Lorrovan.Settings.Audio.Create(m_db, () => m_playback->isPlaying(), () => m_lockedPopups++);
+            m_devices = AudioDeviceSelectionController.Create(m_popups, m_settings, m_playback, () => { });
+        }
+
+        void stop()
+        {
+            AudioDeviceSelectionController.Delete(m_devices);
+            Lorrovan.Settings.Audio.Delete(m_settings);
+            LibraryDatabase.Delete(m_db);
+        }
+
+        public void Dispose()
+        {
+            stop();
+            ModalPopupController.Delete(m_popups);
+            PlaybackController.Delete(m_playback);
+            Directory.Delete(m_dir, true);
+        }
+
+        DetailedAudioSettingsController* detailed() => DetailedAudioSettingsController.Create(m_settings, m_playback, m_devices, null, 0);
+
+        // A one-second stereo 16-bit WAV of a 440 Hz sine of this amplitude, with its album tag.
+        string wav(string name, string album, double amplitude)
+        {
+            string path = Path.Combine(m_dir, name + ".wav");
+            const int rate = 8000;
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF"u8); w.Write(36 + rate * 4); w.Write("WAVEfmt "u8);
+                w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(rate); w.Write(rate * 4); w.Write((short)4); w.Write((short)16);
+                w.Write("data"u8); w.Write(rate * 4);
+                for (int i = 0; i < rate * 2; i++) w.Write((short)(amplitude * 32767 * Math.Sin(2 * Math.PI * 440 * (i / 2) / rate)));
+            }
+            using (TagLib.File f = TagLib.File.Create(path))
+            {
+                f.Tag.Album = album;
+                f.Tag.Performers = new[] { "Band" };
+                f.Save();
+            }
+            return path;
+        }
+
+        // J26: upsampling by powers of two with SoX and its bandwidth, and the buffer size, are shown again
+        // by a reopened settings view and after a restart.
+        [Fact]
+        public void SettingsKeepTheirValuesAfterReopenAndRestart()
+        {
+            DetailedAudioSettingsController* c = detailed();
+            DetailedAudioSettingsView v = c->view();
+            v.UpsamplingType = (uint)ForceUpsamplingType.PowerOfTwo;
+            v.UpsamplingAlgorithm = 1;
+            v.UpsamplingSoxBandwidth = 91.5;
+            v.MaxAudioBufferSize = 2048;
+            Assert.Equal(2048u, v.MaxAudioBufferSize);
+            MainItemController.Delete((MainItemController*)c);
+
+            for (int reopen = 0; reopen < 2; reopen++)
+            {
+                if (reopen == 1) { stop(); start(); }
+                c = detailed();
+                v = c->view();
+                Assert.Equal((uint)ForceUpsamplingType.PowerOfTwo, v.UpsamplingType);
+                Assert.True(v.UpsamplingOn);
+                Assert.Equal(1u, v.UpsamplingAlgorithm);
+                Assert.Equal(91.5, v.UpsamplingSoxBandwidth);
+                Assert.Equal(2048u, v.MaxAudioBufferSize);
+                MainItemController.Delete((MainItemController*)c);
+            }
+        }
+
+        // J26: while a track plays the settings are locked: a change is refused with the popup and the view keeps
+        // the stored value; device and engine can't be chosen. Once stopped, the change goes through.
+        [Fact]
+        public void SettingsAreLockedWhilePlaying()
+        {
+            m_playback->setQueue(new[] { wav("Playing", "Album", 0.5) }, 0);
+            DetailedAudioSettingsController* c = detailed();
+            DetailedAudioSettingsView v = c->view();
+            Assert.False(v.IsEditable);
+            Assert.False(m_devices->view().SelectAudioDevice.CanExecute(m_devices->view().LocalDevicesList[0]));
+
+            v.VolumeUseSwControl = true;
+            Assert.Equal(1, m_lockedPopups);
+            Assert.False(v.VolumeUseSwControl);
+
+            v.stopPlayback();
+            Assert.True(v.IsEditable);
+            v.VolumeUseSwControl = true;
+            Assert.Equal(1, m_lockedPopups);
+            Assert.True(v.VolumeUseSwControl);
+            MainItemController.Delete((MainItemController*)c);
+        }
+
+        // J28: levelling by album and the software volume set in the volume popup show in the open detailed settings.
+        [Fact]
+        public void VolumePopupSettingsShowInDetailedSettings()
+        {
+            DetailedAudioSettingsController* c = detailed();
+            AudioVolumeSettingsController* popup = AudioVolumeSettingsController.Create(m_settings, () => false, () => { });
+            AudioVolumeSettingsView p = popup->view();
+            p.VolumeLevelingType = (uint)ReplayGainNormalization.EbuR128Album;
+            p.VolumeUseSwControl = true;
+            p.VolumeIncreaseStep.Execute(null);
+
+            DetailedAudioSettingsView v = c->view();
+            Assert.Equal((uint)ReplayGainNormalization.EbuR128Album, v.VolumeLevelingType);
+            Assert.True(v.VolumeLevelingOn);
+            Assert.True(v.VolumeUseSwControl);
+            Assert.Equal("1.5 dB", v.VolumeStepInDb);
+            AudioVolumeSettingsController.Delete(popup);
+            MainItemController.Delete((MainItemController*)c);
+        }
+
+        // J27: the device popup lists the default output; choosing it makes it the playback's output, also after
+        // a restart. A network rescan finds no renderer here and says so.
+        [Fact]
+        public void ChosenDeviceBecomesTheOutput()
+        {
+            m_playback->device().select("previous");
+            AudioDeviceSelectionView v = m_devices->view();
+            AudioDeviceSelectionView.Device device = Assert.Single(v.LocalDevicesList);
+            v.SelectAudioDevice.Execute(device);
+            Assert.Equal(device.Uid, m_playback->device().DeviceUid);
+            Assert.True(v.LocalDevicesList[0].IsTheActiveOne);
+
+            m_playback->device().select("previous");
+            stop();
+            start();
+            Assert.Equal(device.Uid, m_playback->device().DeviceUid);
+
+            Type localizedRm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
+            localizedRm.GetField("rm").SetValue(localizedRm.GetProperty("Instance").GetValue(null), new Texts());
+            m_devices->view().RescanUpnp.Execute(null);
+            Assert.Empty(m_devices->view().NetworkDevicesList);
+            Assert.False(m_devices->view().ShowNetworkDevicesList);
+            Assert.Equal("No network player found.", m_devices->view().UpnpWarning);
+        }
+
+        // J23: the selected albums' tracks are analysed; each album's gain is written into its tracks and shown
+        // at the end, the louder album getting the lower gain.
+        [Fact]
+        public void BatchAnalysisWritesEachAlbumsGain()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string[] quiet = { wav("A1", "Quiet", 0.1), wav("A2", "Quiet", 0.2) };
+            string[] loud = { wav("B1", "Loud", 0.8), wav("B2", "Loud", 0.6) };
+            m_db->addFolder(m_dir);
+            DynamicsBatchAnalyzeController* c = DynamicsBatchAnalyzeController.Create(m_db, m_popups);
+            DynamicsBatchAnalyzeView v = c->view();
+            Assert.Equal(2, v.Albums.Count);
+            v.SelectAll.Execute(null);
+            v.StartAnalysis.Execute(null);
+            c->running().Wait();
+
+            double gain(string path) { using TagLib.File f = TagLib.File.Create(path); return f.Tag.ReplayGainAlbumGain; }
+            Assert.Equal(gain(quiet[0]), gain(quiet[1]));
+            Assert.True(gain(quiet[0]) > gain(loud[0]));
+            Assert.Equal(gain(loud[0]), gain(loud[1]));
+            Assert.Equal(new[] { "Loud: " + gain(loud[0]).ToString("+0.00;-0.00") + " dB", "Quiet: " + gain(quiet[0]).ToString("+0.00;-0.00") + " dB" },
+                m_popups->view().Message.Split('\n').OrderBy(s => s));
+            MainItemController.Delete((MainItemController*)c);
+        }
+
+        // J23: cancelling once the first track is analysed stops the run: that track keeps its gain, the rest stays untouched.
+        [Fact]
+        public void CancelStopsTheAnalysisKeepingWhatWasWritten()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string[] files = { wav("A1", "A", 0.3), wav("A2", "A", 0.3), wav("B1", "B", 0.3) };
+            m_db->addFolder(m_dir);
+            ModalPopupController* popups = null;
+            DynamicsBatchAnalyzeController* c = null;
+            popups = ModalPopupController.Create(() => { if (popups->view().progressPercent > 0) c->onCancel(); });
+            c = DynamicsBatchAnalyzeController.Create(m_db, popups);
+            c->view().SelectAll.Execute(null);
+            c->view().StartAnalysis.Execute(null);
+            c->running().Wait();
+
+            List<double> trackGains = files.Select(p => { using TagLib.File f = TagLib.File.Create(p); return f.Tag.ReplayGainTrackGain; }).ToList();
+            Assert.Single(trackGains, g => !double.IsNaN(g));
+            Assert.True(double.IsNaN(trackGains[2]));
+            MainItemController.Delete((MainItemController*)c);
+            ModalPopupController.Delete(popups);
+        }
+    }
+}

@@ -1,0 +1,166 @@
+using System;
+using System.IO;
+using System.Linq;
+using Lorrovan.Audio;
+using Lorrovan.Controller.Item;
+using Lorrovan.Controller.Stack;
+using Lorrovan.Data;
+using Lorrovan.View;
+using Xunit;
+
+namespace Lorrovan.Tests
+{
+    public unsafe class LibraryTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "lorrovan-library-" + Guid.NewGuid().ToString("N"));
+        readonly LibraryDatabase* m_db;
+        readonly MainStackController* m_stack = MainStackController.Create(null);
+        readonly PlaybackController* m_playback = PlaybackController.Create(false);
+
+        public LibraryTests()
+        {
+            Directory.CreateDirectory(Path.Combine(m_dir, "music"));
+            m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+            LibraryPages.init(m_db, m_stack, m_playback);
+        }
+
+        public void Dispose()
+        {
+            MainStackController.Delete(m_stack);
+            PlaybackController.Delete(m_playback);
+            LibraryDatabase.Delete(m_db);
+            Directory.Delete(m_dir, true);
+        }
+
+        // The page a library item of the source list opens (0 albums, 1 artists, 3 genres), shown on the stack.
+        MainStackItemView open(ulong index)
+        {
+            m_stack->push(new[] { LibraryPages.itemPage(new ClrSourceListItem { type = ClrSourceListItem.Type.localLibrary, index = index, displayName = "page" }) }, null);
+            return m_stack->currentItem()->view();
+        }
+
+        // A one-second silent WAV file with these tags (none when title is null).
+        string wav(string name, string title, string artist = null, string album = null, uint track = 0, uint year = 0, string genre = null)
+        {
+            string path = Path.Combine(m_dir, "music", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
+                w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
+            }
+            if (title != null)
+            {
+                using (TagLib.File f = TagLib.File.Create(path))
+                {
+                    f.Tag.Title = title; f.Tag.Performers = new[] { artist }; f.Tag.Album = album; f.Tag.Track = track; f.Tag.Year = year;
+                    f.Tag.Genres = genre == null ? new string[0] : new[] { genre };
+                    f.Save();
+                }
+            }
+            return path;
+        }
+
+        void twoAlbums()
+        {
+            wav("a/2.wav", "Second", "Ann", "Blue", 2, 2001, "Jazz");
+            wav("a/1.wav", "First", "Ann", "Blue", 1, 2001, "Jazz");
+            wav("b/1.wav", "One", "Bob", "Red", 1, 1999, "Rock");
+            wav("b/2.wav", "Two", "Bob", "Red", 2, 1999, "Jazz");
+        }
+
+        // J6/J7: a scanned folder's files are the library's tracks with their tags, grouped in albums and artists.
+        [Fact]
+        public void ScannedFolderFillsTracksAlbumsAndArtists()
+        {
+            twoAlbums();
+            wav("untagged.wav", null);
+
+            Assert.Equal(5, m_db->addFolder(Path.Combine(m_dir, "music")));
+
+            Assert.Equal(new[] { "", "Ann", "Bob" }, m_db->albums().Select(a => a.artist));
+            Album blue = m_db->albums()[1];
+            Assert.Equal(("Blue", 2001, 2), (blue.title, blue.year, blue.trackCount));
+            Assert.Equal(new[] { "First", "Second" }, m_db->albumTracks(blue.id).Select(t => t.title));
+            Assert.Equal(new[] { "Ann", "Bob" }, m_db->artists().Select(a => a.name));
+            Assert.Equal(new[] { "Red" }, m_db->artistAlbums("Bob").Select(a => a.title));
+            Track untagged = m_db->tracks().Single(t => t.title == "");
+            Assert.Equal(("untagged", Library.UnknownAlbum, Library.UnknownArtist), (Library.displayTitle(untagged), Library.displayAlbum(untagged.album), Library.displayArtist(untagged.albumArtist)));
+        }
+
+        // Rescanning a folder adds its new files and drops the removed ones; removing the folder empties the library.
+        [Fact]
+        public void RescanAddsNewFilesAndDropsRemovedOnes()
+        {
+            twoAlbums();
+            string music = Path.Combine(m_dir, "music");
+            m_db->addFolder(music);
+            File.Delete(Path.Combine(music, "b", "1.wav"));
+            File.Delete(Path.Combine(music, "b", "2.wav"));
+            wav("a/3.wav", "Third", "Ann", "Blue", 3, 2001, "Jazz");
+
+            Assert.Equal((1, 2), m_db->rescanFolder(music));
+            Assert.Equal(new[] { "First", "Second", "Third" }, m_db->tracks().Select(t => t.title));
+            Assert.Equal(new[] { "Blue" }, m_db->albums().Select(a => a.title));
+            Assert.Equal(new[] { "Ann" }, m_db->artists().Select(a => a.name));
+
+            m_db->removeFolder(music);
+            Assert.Empty(m_db->tracks());
+            Assert.Empty(m_db->albums());
+            Assert.Empty(m_db->folders());
+        }
+
+        // J6: the album grid lists the library's albums with their index letters; Play album queues its tracks in order;
+        // favourite toggles and is kept in the library. (The grid's ClrAlbum items hold WPF images: the controller is asked.)
+        [Fact]
+        public void AlbumGridPlaysAnAlbumAndKeepsItsFavourite()
+        {
+            twoAlbums();
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            AlbumsListView view = (AlbumsListView)open(0);
+            AlbumsListController* albums = (AlbumsListController*)m_stack->currentItem();
+
+            Assert.Equal(2, view.Albums.Count);
+            Assert.Equal(new[] { "Blue", "Red" }, albums->albums().Select(a => a.title));
+            Assert.Equal(new[] { "A", "B" }, view.IndexLetters.Select(l => l.Letter));
+
+            albums->play(0, false);
+            Assert.Equal(new[] { "1.wav", "2.wav" }, m_playback->queue().Select(Path.GetFileName));
+            Assert.Equal(0, m_playback->playingIndex());
+            albums->enqueue(1, true);
+            Assert.Equal(new[] { "a", "b", "b", "a" }, m_playback->queue().Select(f => Path.GetFileName(Path.GetDirectoryName(f))));
+
+            albums->switchFavorite(0);
+            Assert.True(m_db->albums()[0].favorite);
+        }
+
+        // J7: the artist grid lists the artists; opening one shows that artist's albums.
+        [Fact]
+        public void OpeningAnArtistShowsItsAlbums()
+        {
+            twoAlbums();
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            ArtistsListView artists = (ArtistsListView)open(1);
+
+            Assert.Equal(new[] { "Ann", "Bob" }, Enumerable.Range(0, artists.Artists.Count).Select(i => ((ClrArtist)artists.Artists[i]).Name));
+            artists.OpenArtistCommand.Execute(artists.Artists[1]);
+
+            Assert.Equal("Bob", m_stack->currentItem()->view().ViewTitle);
+            Assert.Equal(new[] { "Red" }, ((AlbumsListController*)m_stack->currentItem())->albums().Select(a => a.title));
+        }
+
+        // J9: each genre is listed once; opening one shows the albums with a track of that genre.
+        [Fact]
+        public void OpeningAGenreShowsItsAlbums()
+        {
+            twoAlbums();
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+
+            Assert.Equal(new[] { "Jazz", "Rock" }, m_db->categoryValues(Category.Genre));
+            LibraryPages.openCategory(Category.Genre, "Jazz");
+
+            Assert.Equal(new[] { "Blue", "Red" }, ((AlbumsListController*)m_stack->currentItem())->albums().Select(a => a.title));
+        }
+    }
+}

@@ -1,0 +1,234 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Security;
+using Lorrovan.Controller;
+using Lorrovan.Controller.Popup;
+using Lorrovan.Data;
+using Lorrovan.Settings;
+using Lorrovan.View;
+using Xunit;
+using Code = Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode;
+using Service = Lorrovan.Streaming.Service;
+using StreamingSettings = Lorrovan.Settings.Streaming;
+
+namespace Lorrovan.Tests
+{
+    public unsafe class SettingsTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "lorrovan-settings-" + Guid.NewGuid().ToString("N"));
+        readonly LibraryDatabase* m_db;
+        readonly ModalPopupController* m_popups = ModalPopupController.Create(() => { });
+        readonly Local* m_local;
+        readonly StreamingSettings* m_streaming;
+
+        public SettingsTests()
+        {
+            m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.lorrovan_db"));
+            m_local = Local.Create(null, m_db, m_popups);
+            m_streaming = StreamingSettings.Create(null, m_db, m_popups);
+        }
+
+        public void Dispose()
+        {
+            Local.Delete(m_local);
+            StreamingSettings.Delete(m_streaming);
+            ModalPopupController.Delete(m_popups);
+            LibraryDatabase.Delete(m_db);
+            Directory.Delete(m_dir, true);
+        }
+
+        // A folder holding silent WAV files, each tagged as a track of the album "Blue".
+        string folder(string name, int tracks)
+        {
+            string path = Path.Combine(m_dir, name);
+            Directory.CreateDirectory(path);
+            for (int i = 1; i <= tracks; i++)
+            {
+                string file = Path.Combine(path, i + ".wav");
+                using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+                {
+                    w.Write("RIFF"u8); w.Write(36 + 800); w.Write("WAVE"u8);
+                    w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                    w.Write("data"u8); w.Write(800); w.Write(new byte[800]);
+                }
+                using (TagLib.File f = TagLib.File.Create(file))
+                {
+                    f.Tag.Title = "Track " + i; f.Tag.Album = "Blue"; f.Tag.Performers = new[] { "Ann" }; f.Tag.Track = (uint)i;
+                    f.Save();
+                }
+            }
+            return path;
+        }
+
+        // The login popup answered with this name and password.
+        void login(Service service, string name, string password)
+        {
+            StreamingSettings.login(m_streaming, service);
+            ModalPopupView v = m_popups->view();
+            Assert.Equal(ModalPopupView.Type.streamingLogin, v.ViewType);
+            v.UserName = name;
+            v.UserPassword = new SecureString();
+            foreach (char c in password) v.UserPassword.AppendChar(c);
+            m_popups->buttonPressed(0);
+        }
+
+        // J24: theme, font and language go to the local settings as the application reads them at start and on ReloadUI.
+        [Fact]
+        public void ThemeFontAndLanguageAreWrittenAsTheApplicationReadsThem()
+        {
+            object dark = LocalSettings.get("DarkMode"), large = LocalSettings.get("UseLargeFont"), language = LocalSettings.get("ApplicationLanguage");
+            Appearance* a = Appearance.Create(null, m_db, m_popups);
+            try
+            {
+                Appearance.setMainWindowDarkMode(a, true, false);
+                Assert.Equal(1L, Windows.Storage.ApplicationData.Current.LocalSettings.Values["DarkMode"]);
+                Appearance.setMainWindowDarkMode(a, false, false);
+                Assert.Equal(0L, Windows.Storage.ApplicationData.Current.LocalSettings.Values["DarkMode"]);
+                Appearance.setMainWindowLargeFont(a, true, false);
+                Assert.Equal(1L, Windows.Storage.ApplicationData.Current.LocalSettings.Values["UseLargeFont"]);
+
+                Appearance.setLanguage(a, (ulong)Array.IndexOf(Appearance.Languages, "fr"), false);
+                Assert.Equal("fr", Windows.Storage.ApplicationData.Current.LocalSettings.Values["ApplicationLanguage"]);
+                Assert.True(m_popups->view().IsOpen);
+                Appearance.setLanguage(a, 0, false);
+                Assert.False(Windows.Storage.ApplicationData.Current.LocalSettings.Values.ContainsKey("ApplicationLanguage"));
+            }
+            finally
+            {
+                LocalSettings.set("DarkMode", dark);
+                LocalSettings.set("UseLargeFont", large);
+                LocalSettings.set("ApplicationLanguage", language);
+                System.Runtime.InteropServices.NativeMemory.Free(a);
+            }
+        }
+
+        // J29: an added folder is scanned into the library and listed; removing it drops it and its tracks.
+        [Fact]
+        public void AddedFolderIsScannedAndListedRemovedFolderIsDropped()
+        {
+            string music = folder("music", 2);
+            m_local->addFolder(music);
+            Assert.Equal(new[] { music }, m_local->folders().Select(f => f.Path));
+            Assert.Equal(2, m_db->tracks().Count);
+
+            m_local->removeFolder(music);
+            Assert.Empty(m_local->folders());
+            Assert.Empty(m_db->tracks());
+        }
+
+        // J29: a backup restored into an emptied library brings it back; a file that is no backup changes nothing.
+        [Fact]
+        public void BackupRestoredIntoAnEmptiedLibraryBringsItBack()
+        {
+            string music = folder("music", 2);
+            m_local->addFolder(music);
+            string backup = Path.Combine(m_dir, "library.lorrovan_bck");
+            Assert.True(m_local->backup(backup));
+            m_local->removeFolder(music);
+            Assert.Empty(m_db->albums());
+
+            Assert.True(m_local->restore(backup));
+            Assert.Equal("Blue", m_db->albums().Single().title);
+            Assert.Equal(2, m_db->tracks().Count);
+            Assert.Equal(new[] { music }, m_local->folders().Select(f => f.Path));
+
+            File.WriteAllText(Path.Combine(m_dir, "notes.lorrovan_bck"), "not a library");
+            Assert.False(m_local->restore(Path.Combine(m_dir, "notes.lorrovan_bck")));
+            Assert.Equal(2, m_db->tracks().Count);
+        }
+
+        // J29: the integrity check finds the file sound; reindexing runs; defragmenting gives back the free pages.
+        [Fact]
+        public void MaintenanceActsOnTheDatabaseFile()
+        {
+            Assert.Equal("ok", Local.dbCheckIntegrity(m_local));
+            Local.dbRebuildIndexes(m_local);
+            Local.dbStartRecomputeSortKeys(m_local);
+            m_db->setSetting("big", new string('x', 100000));
+            m_db->execute("DELETE FROM settings WHERE key = 'big'");
+            Assert.NotEqual(0L, (long)m_db->scalar("PRAGMA freelist_count"));
+
+            Local.dbStartDefrag(m_local);
+            Assert.Equal(0L, (long)m_db->scalar("PRAGMA freelist_count"));
+        }
+
+        // J30: a name and password connect the service (its catalogue is empty); logout disconnects it.
+        [Fact]
+        public void StreamingLoginConnectsAndLogoutDisconnects()
+        {
+            login(Service.tidal, "ann", "secret");
+            SettingsService tidal = m_streaming->services()[(int)Service.tidal];
+            Assert.True(tidal.IsConnected);
+            Assert.Equal("ann", tidal.UserName);
+            Assert.False(m_popups->view().IsOpen);
+
+            StreamingSettings.logout(m_streaming, Service.tidal, false);
+            Assert.False(tidal.IsConnected);
+            Assert.False(m_streaming->anyConnected());
+        }
+
+        // J30: an empty password leaves the service disconnected and shows the login error.
+        [Fact]
+        public void StreamingLoginWithoutPasswordShowsTheLoginError()
+        {
+            login(Service.qobuz, "ann", "");
+            Assert.False(m_streaming->services()[(int)Service.qobuz].IsConnected);
+            Assert.True(m_popups->view().IsOpen);
+            Assert.Equal(ModalPopupView.Type.alert, m_popups->view().ViewType);
+        }
+
+        // J31: the account shows signed in, or signed out with the reason; a sign-out's answer (no token) signs out.
+        [Fact]
+        public void MyAccountShowsTheSignInState()
+        {
+            AppController* app = AppController.Create();
+            try
+            {
+                app->tokenRetrieved(app->beginTokenRequest(), (int)Code.success, "token", "", DateTimeOffset.UtcNow.AddHours(1), "");
+                string signedIn = MyAccount.status(app);
+                app->tokenRetrieved(app->beginTokenRequest(), (int)Code.networkError, "", "", DateTimeOffset.UtcNow, "server not reachable");
+                Assert.EndsWith("server not reachable", MyAccount.status(app));
+                Assert.NotEqual(signedIn, MyAccount.status(app));
+                app->tokenRetrieved(app->beginTokenRequest(), (int)Code.success, "token", "", DateTimeOffset.UtcNow.AddHours(1), "");
+                app->tokenRetrieved(app->beginTokenRequest(), (int)Code.success, "", "", DateTimeOffset.UtcNow, "");
+                Assert.False(app->isSignedIn());
+            }
+            finally
+            {
+                AppController.Delete(app);
+            }
+        }
+
+        // J3: an empty library needs the setup; two folders are listed, one removed; finishing scans the kept one
+        // and the setup is not needed again. The editorial box keeps the value it was given.
+        [Fact]
+        public void OnboardingScansTheKeptFolderAndCompletes()
+        {
+            OnboardingController* c = OnboardingController.Create(null, m_db, m_local, m_streaming);
+            try
+            {
+                Assert.True(OnboardingController.needed(m_db));
+                OnboardingView v = c->view();
+                string kept = folder("kept", 1), dropped = folder("dropped", 1);
+                v.AddFolder(kept);
+                v.AddFolder(dropped);
+                Assert.Equal(new[] { kept, dropped }, v.Folders.Select(f => f.Path));
+                v.RemoveFolder(v.Folders[1]);
+                Assert.Empty(m_db->folders());
+
+                v.setEditorial((int)Service.qobuz, false);
+                Assert.False(m_db->setting("Streaming.0.Editorial", true));
+
+                v.OnboardingCompleted(false);
+                Assert.Equal(new[] { kept }, m_db->folders());
+                Assert.Single(m_db->tracks());
+                Assert.False(OnboardingController.needed(m_db));
+            }
+            finally
+            {
+                OnboardingController.Delete(c);
+            }
+        }
+    }
+}

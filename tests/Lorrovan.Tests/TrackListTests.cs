@@ -1,0 +1,208 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Lorrovan.Audio;
+using Lorrovan.Controller.Editor;
+using Lorrovan.Controller.Item;
+using Lorrovan.Controller.Stack;
+using Lorrovan.Data;
+using Lorrovan.View;
+using Xunit;
+
+namespace Lorrovan.Tests
+{
+    public unsafe class TrackListTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "lorrovan-tracks-" + Guid.NewGuid().ToString("N"));
+        readonly LibraryDatabase* m_db;
+        readonly MainStackController* m_stack = MainStackController.Create(null);
+        readonly PlaybackController* m_playback = PlaybackController.Create(false);
+
+        public TrackListTests()
+        {
+            Directory.CreateDirectory(m_dir);
+            m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+        }
+
+        public void Dispose()
+        {
+            MainStackController.Delete(m_stack);
+            PlaybackController.Delete(m_playback);
+            LibraryDatabase.Delete(m_db);
+            Directory.Delete(m_dir, true);
+        }
+
+        // Tagged one-second silent WAV files under music/, scanned into the library.
+        void scan(params (string file, string title, string album)[] files)
+        {
+            foreach ((string file, string title, string album) in files)
+            {
+                string path = Path.Combine(m_dir, "music", file);
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
+                using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+                {
+                    w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
+                    w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                    w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
+                }
+                using (TagLib.File f = TagLib.File.Create(path))
+                {
+                    f.Tag.Title = title;
+                    f.Tag.Album = album;
+                    f.Save();
+                }
+            }
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+        }
+
+        TracksListController* m_list;
+
+        TracksListView libraryList()
+        {
+            LibraryDatabase* db = m_db;
+            m_list = TracksListController.Create(m_db, m_playback, new TrackSource("library", TracksListView.Type.Library, () => db->tracks()), "Tracks");
+            return m_list->view();
+        }
+
+        void close() { MainItemController.Delete((MainItemController*)m_list); }
+
+        static string[] titles(TracksListView view) { return view.Tracks.Select(t => t.Title).ToArray(); }
+
+        // A click on a column header as Tracks.ColumnHeader_Click makes it.
+        static void clickHeader(TracksListView view, int columnId)
+        {
+            view.setFirstSortedColumn(columnId, view.DisplaySettings[columnId].FirstSortCriteria != TracksListView.Sorted.Ascending);
+        }
+
+        // J8: the library's list shows every scanned track; Title sorts, a second click reverses.
+        [Fact]
+        public void LibraryListShowsEveryTrackAndSortsByTitle()
+        {
+            scan(("1.wav", "Beta", "X"), ("2.wav", "Alpha", "Y"), ("3.wav", "Gamma", "Z"));
+            TracksListView view = libraryList();
+
+            Assert.Equal(3, view.TotalRows);
+            Assert.Equal(new[] { "Beta", "Alpha", "Gamma" }, titles(view));
+            clickHeader(view, 0);
+            Assert.Equal(new[] { "Alpha", "Beta", "Gamma" }, titles(view));
+            clickHeader(view, 0);
+            Assert.Equal(new[] { "Gamma", "Beta", "Alpha" }, titles(view));
+            Assert.Equal(TracksListView.Sorted.Descending, view.DisplaySettings[0].FirstSortCriteria);
+            close();
+        }
+
+        // J8: rating, sort and the columns' visibility, order and width are kept when the list is opened again.
+        [Fact]
+        public void ReopenedListKeepsRatingSortAndColumns()
+        {
+            scan(("1.wav", "Beta", "X"), ("2.wav", "Alpha", "Y"));
+            TracksListView view = libraryList();
+            clickHeader(view, 0);
+            view.setTrackRating(view.Tracks[1], 4);
+            view.DisplaySettings[2].Visible = false;
+            view.DisplaySettings[1].Width = 321;
+            view.DisplaySettings[1].Order = 5;
+            close();
+
+            view = libraryList();
+            Assert.Equal(new int?[] { null, 4 }, view.Tracks.Select(t => t.Rating));
+            Assert.Equal("Beta", view.Tracks[1].Title);
+            Assert.False(view.DisplaySettings[2].Visible);
+            Assert.Equal((321.0, 5), (view.DisplaySettings[1].Width, view.DisplaySettings[1].Order));
+            close();
+        }
+
+        // J8: a double-click plays the list from that track.
+        [Fact]
+        public void DoubleClickPlaysThatTrack()
+        {
+            scan(("1.wav", "Beta", "X"), ("2.wav", "Alpha", "Y"));
+            TracksListView view = libraryList();
+
+            view.PlayTrack(view.Tracks[1]);
+            Assert.Equal(view.Tracks.Select(t => t.FileLocation), m_playback->queue());
+            Assert.Equal(1, m_playback->playingIndex());
+            Assert.True(m_playback->isPlaying());
+            close();
+        }
+
+        // Copy gives the tracks as the playlists take them; delete takes them out of the library.
+        [Fact]
+        public void CopiedTracksGoToPlaylistsAndDeletedOnesLeaveTheLibrary()
+        {
+            scan(("1.wav", "Beta", "X"), ("2.wav", "Alpha", "Y"));
+            TracksListView view = libraryList();
+            view.SelectedRows = new List<int> { 1 };
+
+            PlaylistTrack copied = PlaylistsEditor.parseTracks(view.copySelection()).Single();
+            Assert.Equal((view.Tracks[1].track_id, view.Tracks[1].FileLocation, "Alpha"), (copied.trackId, copied.path, copied.title));
+            view.deleteSelection();
+            Assert.Equal(new[] { "Beta" }, titles(view));
+            Assert.Single(m_db->tracks());
+            close();
+        }
+
+        GlobalSearchController* searchPage(GlobalSearchController.CollectionId? only = null)
+        {
+            GlobalSearchController* c = GlobalSearchController.Create(m_db, m_playback, m_stack, null, only == null ? -1 : (int)only);
+            m_stack->push(new[] { (MainItemController*)c }, null);
+            return c;
+        }
+
+        static string[] titles(Dictionary<GlobalSearchController.CollectionId, List<GlobalSearchController.Result>> found, GlobalSearchController.CollectionId id)
+        {
+            return found.GetValueOrDefault(id, new List<GlobalSearchController.Result>()).Select(r => r.title).ToArray();
+        }
+
+        // J10: a word in one album's title and one track's title finds both, each under its kind (the items the page
+        // shows are WPF objects, so the results are read from the core); an empty query shows no results.
+        [Fact]
+        public void SearchFindsMatchingAlbumAndTrackUnderTheirKinds()
+        {
+            scan(("1.wav", "Intro", "Moonlight"), ("2.wav", "Blue Moon", "Other"), ("3.wav", "Sun", "Other"));
+            GlobalSearchController* c = searchPage();
+
+            var found = c->find("moon");
+            Assert.Equal(new[] { "Moonlight" }, titles(found, GlobalSearchController.CollectionId.Albums));
+            Assert.Equal(new[] { "Blue Moon" }, titles(found, GlobalSearchController.CollectionId.Tracks));
+            Assert.Empty(titles(found, GlobalSearchController.CollectionId.Artists));
+
+            c->search("  ");
+            GlobalSearchView view = c->view();
+            Assert.Empty(c->find("  "));
+            Assert.Empty(view.ResultAlbums.Concat(view.ResultTracks).Concat(view.ResultArtists).Concat(view.ResultComposers).Concat(view.ResultPlaylists));
+            Assert.True(view.HasOnlyHistoricResults && !view.HasAllResults && !view.HasAlbums && !view.HasTracks);
+        }
+
+        // J10: a section keeps its first results; the "see all" page of a kind has every result of that kind only.
+        [Fact]
+        public void SeeAllListsTheWholeKind()
+        {
+            scan(Enumerable.Range(1, GlobalSearchController.SectionSize + 1).Select(n => (n + ".wav", "Wave " + n, "Sea " + n)).ToArray());
+
+            Assert.Equal(GlobalSearchController.SectionSize, titles(searchPage()->find("sea"), GlobalSearchController.CollectionId.Albums).Length);
+            var all = searchPage(GlobalSearchController.CollectionId.Albums)->find("sea");
+            Assert.Equal(GlobalSearchController.SectionSize + 1, titles(all, GlobalSearchController.CollectionId.Albums).Length);
+            Assert.Equal(new[] { GlobalSearchController.CollectionId.Albums }, all.Keys);
+        }
+
+        // J11: the tree shows the library folder; expanding it lists its subfolders; choosing one shows its tracks.
+        [Fact]
+        public void FolderBrowseShowsTheChosenFolderTracks()
+        {
+            scan(("a/1.wav", "One", "X"), ("b/2.wav", "Two", "Y"), ("b/c/3.wav", "Three", "Y"));
+            TreeBrowseController* c = TreeBrowseController.Create(m_db, m_playback, "Folders");
+            FoldersBrowseView view = c->view();
+
+            ClrFolder root = view.folders.Single();
+            Assert.Equal(Path.Combine(m_dir, "music"), root.name);
+            Assert.True(root.LazyLoading);
+            view.expandFolder(root, true);
+            Assert.Equal(new[] { "a", "b" }, root.children.Select(f => f.name));
+            view.selectFolder(root.children[1]);
+            Assert.Equal(new[] { "Two", "Three" }, titles((TracksListView)view.FolderContentsView));
+            MainItemController.Delete((MainItemController*)c);
+        }
+    }
+}
