@@ -58,7 +58,7 @@ namespace Lorrovan
         {
             TracksListController* c = (TracksListController*)item;
             s_metadataImpl->openTracksMetadataEditor(s_metadataImpl->mainStackController(), c->view().SelectedRows.Select(r => c->rows()[r]).ToList(), open);
-            s_metadataImpl->m_metadataItem = item;
+            if (open) s_metadataImpl->m_metadataItem = item;
         }
 
         static void startEditingHeaderMetadata(MainItemController* item, bool fromCore)

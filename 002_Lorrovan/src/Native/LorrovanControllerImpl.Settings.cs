@@ -100,11 +100,16 @@ namespace Lorrovan
             app().ShowOnboarding?.Invoke(4);
         }
 
-        // Asks the sign-in token again (after working offline).
+        // Asks the sign-in token again (after working offline); the browser sign-in page opens when
+        // the account must sign in again.
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void requestSignIn()
         {
-            app().RetrieveAzureAccessToken?.Invoke(m_appController->beginTokenRequest());
+            long tid = m_appController->beginTokenRequest();
+            if (m_appController->signInCode() == (int)Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.interactiveSignInNeeded)
+                app().AzureInteractiveSignIn?.Invoke(tid);
+            else
+                app().RetrieveAzureAccessToken?.Invoke(tid);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

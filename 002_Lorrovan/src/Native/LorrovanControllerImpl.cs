@@ -74,7 +74,7 @@ namespace Lorrovan
             generalSettingsChanged();
             if (completesStart)
             {
-                app().InitCompleted(true);
+                app().InitCompleted(!m_database->setting("StartInMiniPlayer", false));
             }
         }
 
@@ -104,6 +104,7 @@ namespace Lorrovan
         // Ends the program: every controller is closed, then the application is told it may shut down.
         public void closeApplication()
         {
+            m_database->setSetting("StartInMiniPlayer", app().IsMiniPlayerVisible());
             closeSettings();
             closeMetadata();
             closePopups();
