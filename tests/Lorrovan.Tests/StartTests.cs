@@ -3,6 +3,9 @@ using Lorrovan.Controller;
 using Xunit;
 using Code = Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode;
 
+// The core keeps its texts in one shared LocalizedRm: test classes run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Lorrovan.Tests
 {
     public unsafe class StartTests

@@ -1051,7 +1051,7 @@ private unsafe void undoActionRun(object parameter)
 [return: MarshalAs(UnmanagedType.U1)]
 private unsafe bool undoActionCanexecute(object parameter)
 {
-	bool result = m_impl->playlistController()->canUndo();
+	bool result = m_impl != null && m_impl->playlistController() != null && m_impl->playlistController()->canUndo();
 	GC.KeepAlive(this);
 	return result;
 }
@@ -1065,7 +1065,7 @@ private unsafe void redoActionRun(object parameter)
 [return: MarshalAs(UnmanagedType.U1)]
 private unsafe bool redoActionCanexecute(object parameter)
 {
-	bool result = m_impl->playlistController()->canRedo();
+	bool result = m_impl != null && m_impl->playlistController() != null && m_impl->playlistController()->canRedo();
 	GC.KeepAlive(this);
 	return result;
 }

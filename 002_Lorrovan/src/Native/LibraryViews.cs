@@ -78,10 +78,11 @@ namespace Lorrovan.Controller.Item
             s_playback->enqueue(tracks.Select(t => t.path), next);
         }
 
-        // The tracks as the track lists exchange them (copy, drag): a JSON array of their files.
+        // The tracks as the track lists, the playlists and the play queue exchange them (copy, drag):
+        // [{"id", "path", "title", "artist", "duration"}].
         public static string tracksJson(IEnumerable<Track> tracks)
         {
-            return JsonSerializer.Serialize(tracks.Select(t => t.path).ToArray());
+            return JsonSerializer.Serialize(tracks.Select(t => new { id = t.id, path = t.path, title = Library.displayTitle(t), artist = t.artists, duration = t.duration }));
         }
 
         // Each first letter of the names and the index of its first name (names in order).
@@ -151,8 +152,9 @@ namespace Lorrovan.Controller.Item
         public static AlbumsListController* Create(string title, List<Album> albums, AlbumsListView.Type type)
         {
             AlbumsListController* c = (AlbumsListController*)NativeMemory.AllocZeroed((nuint)sizeof(AlbumsListController));
-            c->m_albums = GCHandle.Alloc(albums);
+            c->m_albums = GCHandle.Alloc(new Editor.AlbumsShown(albums, LibraryPages.database()));
             c->m_zoom = 0.5;
+            LorrovanControllerImpl.setAlbumsEditors(&c->m_item);
             AlbumsListView v = new AlbumsListView(c)
             {
                 ViewTitle = title,

@@ -215,6 +215,7 @@ namespace Lorrovan.Controller.Stack
         void changed()
         {
             if (m_impl != null) fixed (MainStackController* self = &this) m_impl->metadataPageChanged(self);
+            if (m_impl != null) fixed (MainStackController* self = &this) m_impl->editorsPageChanged(self);
             if (m_view.IsAllocated) showCurrentPage();
             MainItemController* item = currentItem();
             if (item != null && item->pageShown != null)

@@ -61,6 +61,9 @@ namespace Lorrovan.Audio
         GCHandle m_order;     // List<int>: queue indexes in play order
         GCHandle m_device;    // OutputDevice
         GCHandle m_track;     // TrackInfo of the loaded track
+        GCHandle m_history;   // List<string>: files played, the oldest first
+        GCHandle m_changed;   // Action run after each change of the queue or of the playing track
+        GCHandle m_autoplay;  // Func<string>: a file to play once the queue has ended, null when none
         PlaybackTransportController* m_transport;
         int m_pos;            // place of the loaded track in the play order, -1 when none
         bool m_playing;
@@ -76,6 +79,7 @@ namespace Lorrovan.Audio
             PlaybackController* pc = (PlaybackController*)NativeMemory.AllocZeroed((nuint)sizeof(PlaybackController));
             pc->m_queue = GCHandle.Alloc(new List<string>());
             pc->m_order = GCHandle.Alloc(new List<int>());
+            pc->m_history = GCHandle.Alloc(new List<string>());
             IntPtr p = (IntPtr)pc;
             var device = new OutputDevice(realtimeClock);
             device.PositionChanged = () => ((PlaybackController*)p)->pushPosition();
@@ -89,7 +93,7 @@ namespace Lorrovan.Audio
         public static void Delete(PlaybackController* pc)
         {
             pc->device().Dispose();
-            foreach (GCHandle h in new[] { pc->m_view, pc->m_queue, pc->m_order, pc->m_device, pc->m_track })
+            foreach (GCHandle h in new[] { pc->m_view, pc->m_queue, pc->m_order, pc->m_device, pc->m_track, pc->m_history, pc->m_changed, pc->m_autoplay })
                 if (h.IsAllocated) h.Free();
             NativeMemory.Free(pc);
         }
@@ -110,7 +114,32 @@ namespace Lorrovan.Audio
         View.PlaybackTransportView view() { return m_view.IsAllocated ? (View.PlaybackTransportView)m_view.Target : null; }
         public OutputDevice device() { return (OutputDevice)m_device.Target; }
         public List<string> queue() { return (List<string>)m_queue.Target; }
-        List<int> order() { return (List<int>)m_order.Target; }
+        public List<int> order() { return (List<int>)m_order.Target; }
+        public List<string> history() { return (List<string>)m_history.Target; }
+
+        public void setChanged(Action changed) { m_changed = GCHandle.Alloc(changed); }
+
+        public void setAutoplay(Func<string> next)
+        {
+            if (m_autoplay.IsAllocated) m_autoplay.Free();
+            if (next != null) m_autoplay = GCHandle.Alloc(next);
+        }
+
+        // Takes the tracks at these indexes out of the play queue; the loaded track stays.
+        public void removeFromQueue(IEnumerable<int> indexes)
+        {
+            int playing = playingIndex(), count = queue().Count;
+            List<int> o = order();
+            foreach (int i in indexes.Where(i => i >= 0 && i < count && i != playing).Distinct().OrderByDescending(i => i).ToList())
+            {
+                queue().RemoveAt(i);
+                o.Remove(i);
+                for (int k = 0; k < o.Count; k++) if (o[k] > i) o[k]--;
+                if (i < playing) playing--;
+            }
+            m_pos = playing < 0 ? -1 : o.IndexOf(playing);
+            pushState();
+        }
         public TrackInfo track() { return m_track.IsAllocated ? (TrackInfo)m_track.Target : null; }
 
         public bool isPlaying() { return m_playing; }
@@ -249,6 +278,11 @@ namespace Lorrovan.Audio
         {
             if (m_loopMode == 2) load(m_pos, true);
             else if (nextPos() >= 0) load(nextPos(), true);
+            else if ((m_autoplay.IsAllocated ? ((Func<string>)m_autoplay.Target)() : null) is string next)
+            {
+                enqueue(new[] { next }, false);
+                load(nextPos(), true);
+            }
             else stop();
         }
 
@@ -262,7 +296,11 @@ namespace Lorrovan.Audio
             device().open(t?.SampleRate ?? 0, t?.Channels ?? 0, t?.BitsPerSample ?? 0, t?.Frames ?? 0);
             m_playing = t != null && play;
             m_paused = false;
-            if (m_playing) device().play();
+            if (m_playing)
+            {
+                device().play();
+                history().Add(t.Path);
+            }
             pushState();
             pushPosition();
         }
@@ -317,6 +355,7 @@ namespace Lorrovan.Audio
 
         void pushState()
         {
+            (m_changed.IsAllocated ? (Action)m_changed.Target : null)?.Invoke();
             View.PlaybackTransportView v = view();
             if (v == null) return;
             v.IsPlaying = m_playing;

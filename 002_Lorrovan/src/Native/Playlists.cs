@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.Json;
 using Lorrovan.Data;
+using Microsoft.Data.Sqlite;
 
 namespace Lorrovan.Controller.Editor
 {
@@ -22,13 +24,14 @@ namespace Lorrovan.Controller.Editor
         public ClrPlaylist.Type type;
         public bool expanded;
         public bool shortcut;
+        public string rules;   // a smart playlist's rules (SmartRules as JSON)
         public List<PlaylistNode> children = new List<PlaylistNode>();
         public List<PlaylistTrack> tracks = new List<PlaylistTrack>();
 
         // A deep copy; newId gives the copies new ids, null keeps them.
         public PlaylistNode clone(Func<long> newId)
         {
-            PlaylistNode copy = new PlaylistNode { id = newId == null ? id : newId(), name = name, type = type, expanded = expanded, shortcut = shortcut, tracks = new List<PlaylistTrack>(tracks) };
+            PlaylistNode copy = new PlaylistNode { id = newId == null ? id : newId(), name = name, type = type, expanded = expanded, shortcut = shortcut, rules = rules, tracks = new List<PlaylistTrack>(tracks) };
             foreach (PlaylistNode child in children) copy.children.Add(child.clone(newId));
             return copy;
         }
@@ -56,8 +59,8 @@ namespace Lorrovan.Controller.Editor
         }
     }
 
-    // The user's playlists: one tree under the local group (id 0), kept in memory while the program runs;
-    // the library database does not hold them yet.
+    // The user's playlists: one tree under the local group (id 0), kept in the library database
+    // (tables playlists and playlist_tracks) after each edit.
     public sealed class PlaylistStore
     {
         public PlaylistNode root;
@@ -75,16 +78,18 @@ namespace Lorrovan.Controller.Editor
         GCHandle m_undo;
         GCHandle m_redo;
         LorrovanControllerImpl* m_owner;
+        LibraryDatabase* m_db;
         double m_editorSavedWidth;
         bool m_panelVisible;
         long m_selectedId;
 
-        public static PlaylistsEditor* Create(LorrovanControllerImpl* owner, string groupName)
+        public static PlaylistsEditor* Create(LorrovanControllerImpl* owner, LibraryDatabase* db, string groupName)
         {
             PlaylistsEditor* editor = (PlaylistsEditor*)NativeMemory.AllocZeroed((nuint)sizeof(PlaylistsEditor));
             editor->m_owner = owner;
-            editor->m_editorSavedWidth = 250;
-            editor->m_store = GCHandle.Alloc(new PlaylistStore { root = new PlaylistNode { id = 0, name = groupName, type = ClrPlaylist.Type.sourceGroup, expanded = true } });
+            editor->m_db = db;
+            editor->m_editorSavedWidth = db->setting("PlaylistsEditorWidth", 250.0);
+            editor->m_store = GCHandle.Alloc(load(db, new PlaylistNode { id = 0, name = groupName, type = ClrPlaylist.Type.sourceGroup, expanded = true }));
             editor->m_undo = GCHandle.Alloc(new Stack<PlaylistStore>());
             editor->m_redo = GCHandle.Alloc(new Stack<PlaylistStore>());
             editor->m_view = GCHandle.Alloc(new View.PlaylistsView(editor));
@@ -110,13 +115,84 @@ namespace Lorrovan.Controller.Editor
         public PlaylistNode playlist(long id) => store().root.find(id);
 
         public double editorSavedWidth() => m_editorSavedWidth;
-        public void setEditorSavedWidth(double width) { m_editorSavedWidth = width; }
+        public void setEditorSavedWidth(double width) { m_editorSavedWidth = width; m_db->setSetting("PlaylistsEditorWidth", width); }
         public bool panelVisible() => m_panelVisible;
         public void setPanelVisible(bool visible) { m_panelVisible = visible; }
         public void requestClose() { m_owner->setPlaylistsPanelVisible(false); }
 
         public long selectedPlaylist() => m_selectedId;
-        public void selectPlaylist(long id) { m_selectedId = id; }
+
+        // A playlist newly selected opens its tracks in the main stack (the panel selects the row again after each edit).
+        public void selectPlaylist(long id)
+        {
+            bool again = id == m_selectedId;
+            m_selectedId = id;
+            if (!again && m_owner != null) m_owner->openPlaylistPage(id);
+        }
+
+        // The tree as the database keeps it: each row with its folder and its place there.
+        static PlaylistStore load(LibraryDatabase* db, PlaylistNode root)
+        {
+            db->execute("CREATE TABLE IF NOT EXISTS playlists (id INTEGER PRIMARY KEY, parent_id INTEGER, position INTEGER, name TEXT, type INTEGER, expanded INTEGER, shortcut INTEGER, rules TEXT)");
+            db->execute("CREATE TABLE IF NOT EXISTS playlist_tracks (playlist_id INTEGER, position INTEGER, track_id INTEGER, path TEXT, title TEXT, artist TEXT, duration REAL, image TEXT)");
+            PlaylistStore store = new PlaylistStore { root = root, lastId = db->setting("PlaylistsLastId", 0L) };
+            Dictionary<long, PlaylistNode> nodes = new Dictionary<long, PlaylistNode> { [0] = root };
+            List<(long parent, PlaylistNode node)> rows = new List<(long, PlaylistNode)>();
+            using (SqliteCommand c = db->command("SELECT id, parent_id, name, type, expanded, shortcut, rules FROM playlists ORDER BY parent_id, position"))
+            using (SqliteDataReader r = c.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    PlaylistNode node = new PlaylistNode { id = r.GetInt64(0), name = r.GetString(2), type = (ClrPlaylist.Type)r.GetInt32(3), expanded = r.GetInt32(4) != 0, shortcut = r.GetInt32(5) != 0, rules = r.IsDBNull(6) ? null : r.GetString(6) };
+                    nodes[node.id] = node;
+                    rows.Add((r.GetInt64(1), node));
+                }
+            }
+            foreach ((long parent, PlaylistNode node) in rows) nodes[parent].children.Add(node);
+            using (SqliteCommand c = db->command("SELECT playlist_id, track_id, path, title, artist, duration, image FROM playlist_tracks ORDER BY playlist_id, position"))
+            using (SqliteDataReader r = c.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    nodes[r.GetInt64(0)].tracks.Add(new PlaylistTrack(r.GetInt64(1), r.IsDBNull(2) ? null : r.GetString(2), r.IsDBNull(3) ? null : r.GetString(3),
+                        r.IsDBNull(4) ? null : r.GetString(4), r.GetDouble(5), r.IsDBNull(6) ? null : r.GetString(6)));
+                }
+            }
+            return store;
+        }
+
+        // Writes the whole tree in place of the one the database held.
+        void save()
+        {
+            LibraryDatabase* db = m_db;
+            using (SqliteTransaction transaction = db->connection().BeginTransaction())
+            {
+                db->execute("DELETE FROM playlist_tracks");
+                db->execute("DELETE FROM playlists");
+                saveChildren(db, store().root);
+                db->setSetting("PlaylistsLastId", store().lastId);
+                transaction.Commit();
+            }
+        }
+
+        static void saveChildren(LibraryDatabase* db, PlaylistNode parent)
+        {
+            for (int i = 0; i < parent.children.Count; i++)
+            {
+                PlaylistNode node = parent.children[i];
+                db->execute("INSERT INTO playlists (id, parent_id, position, name, type, expanded, shortcut, rules) VALUES ($id, $parent, $position, $name, $type, $expanded, $shortcut, $rules)",
+                    ("$id", node.id), ("$parent", parent.id), ("$position", i), ("$name", node.name), ("$type", (int)node.type), ("$expanded", node.expanded ? 1 : 0),
+                    ("$shortcut", node.shortcut ? 1 : 0), ("$rules", node.rules));
+                for (int t = 0; t < node.tracks.Count; t++)
+                {
+                    PlaylistTrack track = node.tracks[t];
+                    db->execute("INSERT INTO playlist_tracks (playlist_id, position, track_id, path, title, artist, duration, image) VALUES ($id, $position, $track, $path, $title, $artist, $duration, $image)",
+                        ("$id", node.id), ("$position", t), ("$track", track.trackId), ("$path", track.path), ("$title", track.title), ("$artist", track.artist),
+                        ("$duration", track.duration), ("$image", track.image));
+                }
+                saveChildren(db, node);
+            }
+        }
 
         // The state before each edit is kept so that the edit can be undone.
         void beginEdit()
@@ -224,12 +300,14 @@ namespace Lorrovan.Controller.Editor
         public bool setShortcut(long id, bool shortcut)
         {
             playlist(id).shortcut = shortcut;
+            save();
             return shortcut;
         }
 
         public void setExpand(long id, bool expanded)
         {
             playlist(id).expanded = expanded;
+            if (id != 0) save();
         }
 
         // Tracks as the track lists drag them ("LorrovanTracks"): a JSON array whose items are library track ids
@@ -263,10 +341,16 @@ namespace Lorrovan.Controller.Editor
 
         static string text(JsonElement item, string name) => item.TryGetProperty(name, out JsonElement value) && value.ValueKind == JsonValueKind.String ? value.GetString() : null;
 
-        public bool canDropTracksOnPlaylist(long id, string tracksJson)
+        // Only a normal playlist's tracks are edited by hand; a smart playlist's follow its rules.
+        public bool isEditable(long id)
         {
             PlaylistNode node = playlist(id);
-            return node != null && node.type == ClrPlaylist.Type.normal && parseTracks(tracksJson).Count > 0;
+            return node != null && node.type == ClrPlaylist.Type.normal;
+        }
+
+        public bool canDropTracksOnPlaylist(long id, string tracksJson)
+        {
+            return isEditable(id) && parseTracks(tracksJson).Count > 0;
         }
 
         // Adds the dropped tracks at the end of the playlist; returns how many were added.
@@ -274,23 +358,88 @@ namespace Lorrovan.Controller.Editor
         {
             if (!canDropTracksOnPlaylist(id, tracksJson)) return 0;
             List<PlaylistTrack> tracks = parseTracks(tracksJson);
-            beginEdit();
-            playlist(id).tracks.AddRange(tracks);
+            insertTracks(id, playlist(id).tracks.Count, tracks);
             return tracks.Count;
         }
 
-        // The tracks of a playlist, or of every playlist inside a folder, in tree order.
+        // Puts the tracks at this place of the playlist (its end when past it).
+        public void insertTracks(long id, int at, List<PlaylistTrack> tracks)
+        {
+            if (!isEditable(id) || tracks.Count == 0) return;
+            beginEdit();
+            List<PlaylistTrack> list = playlist(id).tracks;
+            list.InsertRange(Math.Clamp(at, 0, list.Count), tracks);
+            save();
+        }
+
+        // Takes the tracks at these places out of the playlist.
+        public void removeTracks(long id, IEnumerable<int> positions)
+        {
+            if (!isEditable(id)) return;
+            beginEdit();
+            List<PlaylistTrack> list = playlist(id).tracks;
+            foreach (int i in positions.Where(i => i >= 0 && i < list.Count).Distinct().OrderByDescending(i => i)) list.RemoveAt(i);
+            save();
+        }
+
+        // Moves the tracks at these places before the one at targetPosition (to the end when past it), keeping their order.
+        public void moveTracks(long id, IEnumerable<int> positions, int targetPosition)
+        {
+            if (!isEditable(id)) return;
+            beginEdit();
+            List<PlaylistTrack> list = playlist(id).tracks;
+            List<int> moved = positions.Where(i => i >= 0 && i < list.Count).Distinct().OrderBy(i => i).ToList();
+            List<PlaylistTrack> tracks = moved.Select(i => list[i]).ToList();
+            int at = Math.Clamp(targetPosition, 0, list.Count) - moved.Count(i => i < targetPosition);
+            foreach (int i in Enumerable.Reverse(moved)) list.RemoveAt(i);
+            list.InsertRange(at, tracks);
+            save();
+        }
+
+        // A smart playlist's rules (empty rules match every track when they are to be all met).
+        public SmartRules rules(long id) => SmartRules.parse(playlist(id).rules);
+
+        public void setRules(long id, SmartRules rules)
+        {
+            string json = rules.ToString();
+            if (playlist(id).rules == json) return;
+            beginEdit();
+            playlist(id).rules = json;
+            save();
+        }
+
+        // The tracks of a playlist, a smart playlist (the library's tracks its rules match), or of every playlist
+        // inside a folder, in tree order; none once the playlist is deleted.
         public List<PlaylistTrack> playlistTracks(long id)
         {
             List<PlaylistTrack> tracks = new List<PlaylistTrack>();
-            collectTracks(playlist(id), tracks);
+            PlaylistNode node = playlist(id);
+            if (node != null) collectTracks(node, tracks);
             return tracks;
         }
 
-        static void collectTracks(PlaylistNode node, List<PlaylistTrack> tracks)
+        void collectTracks(PlaylistNode node, List<PlaylistTrack> tracks)
         {
+            if (node.type == ClrPlaylist.Type.smart)
+            {
+                SmartRules rules = SmartRules.parse(node.rules);
+                tracks.AddRange(m_db->tracks().Where(rules.matches).Select(entry));
+            }
             tracks.AddRange(node.tracks);
             foreach (PlaylistNode child in node.children) collectTracks(child, tracks);
+        }
+
+        // A library track as a playlist keeps it.
+        public static PlaylistTrack entry(Track t) => new PlaylistTrack(t.id, t.path, Library.displayTitle(t), t.artists, t.duration, null);
+
+        // The library's track for an entry, or one made of what the entry tells when the library lacks it.
+        public static Track track(LibraryDatabase* db, PlaylistTrack p)
+        {
+            return (p.trackId != 0 ? db->track(p.trackId) : null) ?? (p.path != null ? db->trackByPath(p.path) : null) ?? new Track
+            {
+                path = p.path ?? "", title = p.title ?? "", artists = p.artist ?? "", album = "", albumArtist = "", genre = "", composer = "", label = "",
+                format = Path.GetExtension(p.path ?? "").TrimStart('.').ToUpperInvariant(), duration = p.duration
+            };
         }
 
         // Each readable M3U or M3U8 file becomes a playlist named after the file, in the folder given
@@ -390,9 +539,10 @@ namespace Lorrovan.Controller.Editor
             return relative && Path.IsPathRooted(entry) ? Path.GetRelativePath(folder, entry) : entry;
         }
 
-        // Rebuilds the tree the panel shows.
+        // Keeps the tree and rebuilds what the panel shows.
         void refreshView()
         {
+            save();
             View.PlaylistsView playlistsView = view();
             playlistsView.isReloading = true;
             playlistsView.selectedPlaylist = null;

@@ -299,10 +299,10 @@ namespace Lorrovan.Controller.Item
             return rowIndexes.Where(r => r >= 0 && r < tracks.Count).OrderBy(r => r).Select(r => tracks[r]).ToList();
         }
 
-        // The rows' tracks as the playlists and the play queue take them: [{"id", "path", "title", "artist", "duration"}].
+        // The rows' tracks as the playlists and the play queue take them (LibraryPages.tracksJson).
         public string tracksJson(List<int> rowIndexes)
         {
-            return JsonSerializer.Serialize(rowTracks(rowIndexes).Select(t => new { id = t.id, path = t.path, title = Library.displayTitle(t), artist = t.artists, duration = t.duration }));
+            return LibraryPages.tracksJson(rowTracks(rowIndexes));
         }
 
         public void removeRows(List<int> rowIndexes)

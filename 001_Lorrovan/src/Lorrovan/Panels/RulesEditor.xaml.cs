@@ -53,7 +53,7 @@ public partial class RulesEditor : UserControl
 
   private void DataSingleChoice_SelectionChanged(object sender, SelectionChangedEventArgs e) {
     var dataContext = (sender as ComboBox).DataContext as RulesEditorView.RulesPredicateRow;
-    if (dataContext == null || dataContext.ConstantType != RulesEditorView.RulesDataType.Enum) {
+    if (dataContext == null || dataContext.ConstantType != RulesEditorView.RulesDataType.singleChoice) {
       return;
     }
     bool indexChanged = false;

@@ -8,7 +8,7 @@ using Lorrovan.Common;
 
 namespace Lorrovan.View
 {
-	public class RulesEditorView : System.ComponentModel.INotifyPropertyChanged
+	public partial class RulesEditorView : System.ComponentModel.INotifyPropertyChanged
     {
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Lorrovan.View
 {
-    public class FiltersEditorView : INotifyPropertyChanged
+    public partial class FiltersEditorView : INotifyPropertyChanged
     {
         public class Filter : INotifyPropertyChanged
         {
@@ -49,7 +49,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.FiltersEditor_request_close(this.m_controller);
+                Controller.Editors.FiltersEditor_request_close(this.m_controller);
             }
         }
 
@@ -62,7 +62,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.FiltersEditor_remove_filter(this.m_controller, filterIndex);
+                Controller.Editors.FiltersEditor_remove_filter(this.m_controller, filterIndex);
             }
         }
         // <!-- Filters -->

@@ -4,7 +4,7 @@ using System.ComponentModel;
 
 namespace Lorrovan.View
 {
-    public class SortEditorView : INotifyPropertyChanged
+    public partial class SortEditorView : INotifyPropertyChanged
     {
         private string xtripple_group_header_value;
         private bool visible;
@@ -42,7 +42,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_request_close(this.m_controller);
+                Controller.Editors.SortEditor_request_close(this.m_controller);
             }
         }
 
@@ -89,7 +89,7 @@ namespace Lorrovan.View
                 if (criteriaIndex < (ulong)this.sortCriterias.Count
                     && this.sortCriterias[(int)criteriaIndex].Criteria >= 0)
                 {
-                    Controller.Editor.SortEditor_updateCriteria(this.m_controller, criteriaIndex, (ulong)this.sortCriterias[(int)criteriaIndex].Criteria);
+                    Controller.Editors.SortEditor_updateCriteria(this.m_controller, criteriaIndex, (ulong)this.sortCriterias[(int)criteriaIndex].Criteria);
                 }
             }
         }
@@ -101,7 +101,7 @@ namespace Lorrovan.View
                 if (criteriaIndex < (ulong)this.sortCriterias.Count
                     && this.sortCriterias[(int)criteriaIndex].Criteria >= 0)
                 {
-                    Controller.Editor.SortEditor_updateAscending(this.m_controller, criteriaIndex, (this.sortCriterias[(int)criteriaIndex].Ascending == 0));
+                    Controller.Editors.SortEditor_updateAscending(this.m_controller, criteriaIndex, (this.sortCriterias[(int)criteriaIndex].Ascending == 0));
                 }
             }
         }
@@ -117,7 +117,7 @@ namespace Lorrovan.View
                     index = index < (ulong)this.enumCriteriaNames.Count ? index : 0;
                 }
 
-                Controller.Editor.SortEditor_add_criteria(this.m_controller, index);
+                Controller.Editors.SortEditor_add_criteria(this.m_controller, index);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_removeCriteria_at(this.m_controller, criteriaIndex);
+                Controller.Editors.SortEditor_removeCriteria_at(this.m_controller, criteriaIndex);
             }
         }
 
@@ -133,7 +133,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_save_changes(this.m_controller);
+                Controller.Editors.SortEditor_save_changes(this.m_controller);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_revert_changes(this.m_controller);
+                Controller.Editors.SortEditor_revert_changes(this.m_controller);
             }
         }
 
@@ -152,7 +152,7 @@ namespace Lorrovan.View
                 this.isBaking = true;
                 const string name = "IsBaking";
                 this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
-                Controller.Editor.SortEditor_bake(this.m_controller);
+                Controller.Editors.SortEditor_bake(this.m_controller);
             }
         }
 
@@ -161,7 +161,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_update_sort_option(this.m_controller, newValue);
+                Controller.Editors.SortEditor_update_sort_option(this.m_controller, newValue);
             }
         }
         // <!-- sort step -->
@@ -171,7 +171,7 @@ namespace Lorrovan.View
         {
             if (this.m_controller != null)
             {
-                Controller.Editor.SortEditor_update_grouping(this.m_controller, newValue);
+                Controller.Editors.SortEditor_update_grouping(this.m_controller, newValue);
             }
         }
         // grouping step

@@ -27,7 +27,7 @@ namespace Lorrovan.View
 		unsafe public void importPlaylist(ClrPlaylist parent)
 		{
 			if (m_controller == null) { return; }
-			Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = true, Filter = "M3U (*.m3u, *.m3u8)|*.m3u;*.m3u8" };
+			Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog { Multiselect = true, Filter = Lorrovan.Common.LocalizedRm.Instance.rm.GetString("PlaylistsImportType") };
 			if (dialog.ShowDialog() == true)
 			{
 				m_controller->importPlaylists(idOf(parent), dialog.FileNames);

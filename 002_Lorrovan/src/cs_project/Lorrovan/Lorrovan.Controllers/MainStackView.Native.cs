@@ -11,6 +11,11 @@ namespace Lorrovan.View
 		// The metadata panel the toolbar shows (a MetadataView), null when it is closed.
 		public MetadataView MetadataEditor { get; set; }
 
+		// The rules, sort and filters editors the toolbar shows, null when closed.
+		public RulesEditorView RulesEditor { get; set; }
+		public SortEditorView SortEditor { get; set; }
+		public FiltersEditorView FiltersEditor { get; set; }
+
 		public IEnumerable<MenuElement> ToolbarMoreMenu
 		{
 			get

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using Lorrovan.Audio;
+using Lorrovan.Controller.Editor;
+using Lorrovan.Controller.Item;
+using Lorrovan.Controller.Stack;
+using Lorrovan.Data;
+using Lorrovan.View;
+using Xunit;
+
+namespace Lorrovan.Tests
+{
+    public unsafe class PlaylistTests : IDisposable
+    {
+        readonly string m_dir = Path.Combine(Path.GetTempPath(), "lorrovan-playlists-" + Guid.NewGuid().ToString("N"));
+        readonly LibraryDatabase* m_db;
+        readonly MainStackController* m_stack = MainStackController.Create(null);
+        readonly PlaybackController* m_playback = PlaybackController.Create(false);
+        PlaylistsEditor* m_playlists;
+
+        // The core's texts, as the application gives them.
+        sealed class Texts : ResourceManager
+        {
+            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
+            public override string GetString(string name) { return m_set.GetString(name); }
+        }
+
+        public PlaylistTests()
+        {
+            Type localizedRm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
+            localizedRm.GetField("rm").SetValue(localizedRm.GetProperty("Instance").GetValue(null), new Texts());
+            m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+            LibraryPages.init(m_db, m_stack, m_playback);
+            wav("1.wav", "Blue", "Miles", "Kind", 1959, "Jazz");
+            wav("2.wav", "So What", "Miles", "Kind", 1959, "Jazz");
+            wav("3.wav", "Rain", "Beatles", "Revolver", 1966, "Rock");
+            wav("4.wav", "Hey", "Adele", "Nineteen", 2008, "Pop");
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            m_playlists = PlaylistsEditor.Create(null, m_db, "Playlists");
+        }
+
+        public void Dispose()
+        {
+            PlaylistsEditor.Delete(m_playlists);
+            MainStackController.Delete(m_stack);
+            PlaybackController.Delete(m_playback);
+            LibraryDatabase.Delete(m_db);
+            Directory.Delete(m_dir, true);
+        }
+
+        void wav(string name, string title, string artist, string album, uint year, string genre)
+        {
+            string path = Path.Combine(m_dir, "music", name);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
+                w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
+                w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
+            }
+            using (TagLib.File f = TagLib.File.Create(path))
+            {
+                f.Tag.Title = title; f.Tag.Performers = new[] { artist }; f.Tag.Album = album; f.Tag.Year = year; f.Tag.Genres = new[] { genre };
+                f.Save();
+            }
+        }
+
+        ClrPlaylist root() { return m_playlists->view().playlists[0]; }
+
+        static string[] names(IEnumerable<ClrPlaylist> playlists) { return playlists.Select(p => p.name).ToArray(); }
+
+        string[] titles(long id) { return m_playlists->playlistTracks(id).Select(t => t.title).ToArray(); }
+
+        string[] tracks(params string[] titles) { return titles.Select(t => m_db->tracks().Single(x => x.title == t).path).ToArray(); }
+
+        TracksListController* page(TrackSource source)
+        {
+            TracksListController* c = TracksListController.Create(m_db, m_playback, source, "page");
+            m_stack->push(new[] { (MainItemController*)c }, null);
+            return c;
+        }
+
+        // J15: playlists and folders made in the panel are kept in the library database: renamed, moved into a folder
+        // (never into itself), with their dropped tracks, they are there again once the database is opened again.
+        [Fact]
+        public void PanelEditsAreKeptInTheDatabase()
+        {
+            PlaylistsView v = m_playlists->view();
+            v.createPlaylist(ClrPlaylist.Type.folder, root());
+            v.createPlaylist(ClrPlaylist.Type.normal, root());
+            Assert.Equal(new[] { new Texts().GetString("PlaylistsAddFolder"), new Texts().GetString("PlaylistsAddNormal") }, names(root().children));
+            v.RenamePlaylist(root().children[1], "Trip");
+            v.RenamePlaylist(root().children[1], " ");
+            v.dropTracksOnPlaylist(root().children[1], LibraryPages.tracksJson(m_db->tracks().Where(t => t.genre == "Jazz")));
+            Assert.False(v.CanMovePlaylist(root().children[0], root().children[0]));
+            Assert.True(v.MovePlaylist(root().children[1], root().children[0]));
+
+            PlaylistsEditor.Delete(m_playlists);
+            m_db->open(m_db->path());
+            m_playlists = PlaylistsEditor.Create(null, m_db, "Playlists");
+            ClrPlaylist folder = root().children.Single();
+            Assert.Equal(ClrPlaylist.Type.folder, folder.type);
+            Assert.Equal("Trip", folder.children.Single().name);
+            Assert.Equal(tracks("Blue", "So What"), m_playlists->playlistTracks(folder.children[0].localId).Select(t => t.path));
+            Assert.True(m_playlists->view().MovePlaylist(folder.children[0], null));
+            Assert.Equal(2, root().children.Count);
+        }
+
+        // J15: an album dragged from the album grid onto a playlist's page adds its tracks; rows reordered or deleted
+        // there change the playlist, not the library.
+        [Fact]
+        public void PlaylistPageEditsThePlaylist()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Road");
+            TracksListView list = page(new PlaylistTrackSource(m_playlists, m_db, id))->view();
+            AlbumsListController* albums = AlbumsListController.Create("Albums", m_db->albums(), AlbumsListView.Type.localLibrary);
+            string dragged = albums->view().selectedAlbumTracksJson(m_db->albums().FindIndex(a => a.title == "Kind"));
+            MainItemController.Delete((MainItemController*)albums);
+
+            Assert.True(list.canPaste(dragged));
+            list.pasteTracks(dragged);
+            list.reorderTracks(new List<int> { 1 }, 0);
+            Assert.Equal(new[] { "So What", "Blue" }, list.Tracks.Select(t => t.Title));
+            list.SelectedRows = new List<int> { 0 };
+            list.deleteSelection();
+            Assert.Equal(new[] { "Blue" }, titles(id));
+            Assert.Equal(4, m_db->tracks().Count);
+        }
+
+        // J15: a playlist exported to M3U and imported back is a new playlist with the same tracks in the same order.
+        [Fact]
+        public void ExportedPlaylistImportsWithTheSameTracks()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Road");
+            m_playlists->insertTracks(id, 0, tracks("Rain", "Blue", "Hey").Select(p => PlaylistTrackSource.entry(m_db, p)).ToList());
+            string file = Path.Combine(m_dir, "export", "Road.m3u8");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+
+            Assert.True(m_playlists->exportPlaylist(id, file, true, false));
+            Assert.Equal(1, m_playlists->importPlaylists(0, new[] { file, Path.Combine(m_dir, "missing.m3u") }));
+            ClrPlaylist imported = root().children[1];
+            Assert.Equal("Road", imported.name);
+            Assert.Equal(tracks("Rain", "Blue", "Hey"), m_playlists->playlistTracks(imported.localId).Select(t => t.path));
+            Assert.Equal(titles(id), titles(imported.localId));
+        }
+
+        // J14: undo brings a deleted playlist back, redo deletes it again; a new edit drops what could be redone.
+        [Fact]
+        public void UndoAndRedoPlaylistEdits()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Road");
+            m_playlists->deletePlaylist(id);
+            Assert.Empty(root().children);
+
+            m_playlists->undoLastAction();
+            Assert.Equal("Road", root().children.Single().name);
+            Assert.True(m_playlists->canRedo());
+            m_playlists->redoLastAction();
+            Assert.Empty(root().children);
+            m_playlists->undoLastAction();
+            m_playlists->renamePlaylist(id, "Trip");
+            Assert.False(m_playlists->canRedo());
+
+            PlaylistsEditor.Delete(m_playlists);
+            m_playlists = PlaylistsEditor.Create(null, m_db, "Playlists");
+            Assert.Equal("Trip", root().children.Single().name);
+        }
+
+        // J14: the pane's play queue lists the queue in play order and loses the tracks deleted there;
+        // the history lists the tracks played, the latest first; prune leaves the played ones out.
+        [Fact]
+        public void PlayQueueAndHistoryFollowPlayback()
+        {
+            TracksListController* queue = page(new QueueTrackSource(m_playback, m_db, m_playlists, false));
+            TracksListController* history = page(new QueueTrackSource(m_playback, m_db, m_playlists, true));
+            m_playback->setQueue(tracks("Blue", "Rain", "Hey"), 0);
+            m_playback->nextTrack(false);
+            queue->reload();
+            history->reload();
+            Assert.Equal(new[] { "Blue", "Rain", "Hey" }, queue->view().Tracks.Select(t => t.Title));
+            Assert.Equal(new[] { "Rain", "Blue" }, history->view().Tracks.Select(t => t.Title));
+
+            queue->view().SelectedRows = new List<int> { 2 };
+            queue->view().deleteSelection();
+            Assert.Equal(tracks("Blue", "Rain"), m_playback->queue());
+            m_playback->removeFromQueue(new[] { 0 });
+            Assert.Equal(tracks("Rain"), m_playback->queue());
+            Assert.Equal(0, m_playback->playingIndex());
+        }
+
+        // J16: a smart playlist lists the library tracks its rules match: "Genre is Jazz", then none of them, then any of two.
+        [Fact]
+        public void SmartPlaylistFollowsItsRules()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.smart, 0, "Smart");
+            RulesEditor* editor = RulesEditor.Create(null, m_playlists, id, null);
+            RulesEditorView v = editor->view();
+            RulesEditorView.RulesPredicateRow add(int key, string text, long number)
+            {
+                RulesEditorView.RulesPredicateRow row = new RulesEditorView.RulesPredicateRow();
+                v.RulesRows.Insert(v.RulesRows.Count - 1, row);
+                row.SelectedKey = key;
+                v.RulesRowKeyChanged(row);
+                (row.DataString, row.DataInt) = (text, number);
+                v.commitRulesChanges();
+                return row;
+            }
+
+            add(3, "jazz", 0);
+            Assert.Equal(new[] { "Blue", "So What" }, titles(id).OrderBy(t => t));
+            v.setRulesCompound(2);
+            Assert.Equal(new[] { "Hey", "Rain" }, titles(id).OrderBy(t => t));
+            v.setRulesCompound(1);
+            add(5, null, 2000).SelectedComparison = 2;
+            v.commitRulesChanges();
+            Assert.Equal(new[] { "Blue", "Hey", "So What" }, titles(id).OrderBy(t => t));
+            Assert.Equal(RulesEditorView.RulesDataType.integer, v.RulesRows[1].ConstantType);
+            RulesEditor.Delete(editor);
+
+            RulesEditor* again = RulesEditor.Create(null, m_playlists, id, null);
+            Assert.Equal(3, again->view().RulesRows.Count);
+            Assert.Equal(1, again->view().RulesCompound);
+            RulesEditor.Delete(again);
+        }
+
+        string[] albumTitles(AlbumsListController* c) { return c->albums().Select(a => a.title).ToArray(); }
+
+        // J16: the album grid follows the sort criteria (artist, then year; descending reverses); revert restores the saved sort.
+        [Fact]
+        public void AlbumGridFollowsTheSortCriteria()
+        {
+            wav("5.wav", "Early", "Miles", "Birth", 1949, "Jazz");
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            AlbumsListController* c = AlbumsListController.Create("Albums", m_db->albums(), AlbumsListView.Type.localLibrary);
+            SortEditor* editor = SortEditor.Create(null, m_db, c);
+            SortEditorView v = editor->view();
+
+            v.AddCriteria();
+            v.AddCriteria();
+            v.SortItems[1].Criteria = 2;
+            v.SortCriteriaUpdated(1);
+            v.saveAll();
+            Assert.Equal(new[] { "Nineteen", "Revolver", "Birth", "Kind" }, albumTitles(c));
+            v.SortItems[0].Ascending = 1;
+            v.SortAscendingUpdated(0);
+            Assert.Equal(new[] { "Birth", "Kind", "Revolver", "Nineteen" }, albumTitles(c));
+            Assert.True(v.MoveSortItem(v.SortItems[1], v.SortItems[0]));
+            Assert.Equal(new[] { "Birth", "Kind", "Revolver", "Nineteen" }, albumTitles(c));
+            Assert.True(v.HasUnsavedChanges);
+            v.revertChanges();
+            Assert.Equal(new[] { "Nineteen", "Revolver", "Birth", "Kind" }, albumTitles(c));
+            SortEditor.Delete(editor);
+            MainItemController.Delete((MainItemController*)c);
+        }
+
+        // J16: filtering the album grid by a genre shows only its albums; the "all" line shows them all again.
+        [Fact]
+        public void AlbumGridShowsOnlyTheChosenFilterValues()
+        {
+            AlbumsListController* c = AlbumsListController.Create("Albums", m_db->albums(), AlbumsListView.Type.localLibrary);
+            FiltersEditor* editor = FiltersEditor.Create(null, c);
+            FiltersEditorView v = editor->view();
+
+            v.ChangeCriteria(v.Filters[0], 3);
+            v.SelectValue(v.Filters[0], v.Filters[0].Values.Single(x => x.Name == "Rock"), true);
+            Assert.Equal(new[] { "Revolver" }, albumTitles(c));
+            Assert.Equal(1, c->view().TotalAlbums);
+            v.SelectValue(v.Filters[0], v.Filters[0].Values.Single(x => x.Name == "Pop"), true);
+            Assert.Equal(new[] { "Nineteen", "Revolver" }, albumTitles(c));
+            v.SelectValue(v.Filters[0], v.Filters[0].Values[0], true);
+            Assert.Equal(3, albumTitles(c).Length);
+            FiltersEditor.Delete(editor);
+            MainItemController.Delete((MainItemController*)c);
+        }
+    }
+}
