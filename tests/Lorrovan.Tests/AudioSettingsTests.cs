@@ -65,21 +65,8 @@ namespace Lorrovan.Tests
         // A one-second stereo 16-bit WAV of a 440 Hz sine of this amplitude, with its album tag.
         string wav(string name, string album, double amplitude)
         {
-            string path = Path.Combine(m_dir, name + ".wav");
-            const int rate = 8000;
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write("RIFF"u8); w.Write(36 + rate * 4); w.Write("WAVEfmt "u8);
-                w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(rate); w.Write(rate * 4); w.Write((short)4); w.Write((short)16);
-                w.Write("data"u8); w.Write(rate * 4);
-                for (int i = 0; i < rate * 2; i++) w.Write((short)(amplitude * 32767 * Math.Sin(2 * Math.PI * 440 * (i / 2) / rate)));
-            }
-            using (TagLib.File f = TagLib.File.Create(path))
-            {
-                f.Tag.Album = album;
-                f.Tag.Performers = new[] { "Band" };
-                f.Save();
-            }
+            string path = TestAudio.Wav(Path.Combine(m_dir, name + ".wav"), 1, 8000, 16, 2, t => amplitude * Math.Sin(2 * Math.PI * 440 * t));
+            TestAudio.Tag(path, tag => { tag.Album = album; tag.Performers = new[] { "Band" }; });
             return path;
         }
 

@@ -42,22 +42,14 @@ namespace Lorrovan.Tests
         // A one-second silent WAV file with these tags (none when title is null).
         string wav(string name, string title, string artist = null, string album = null, uint track = 0, uint year = 0, string genre = null)
         {
-            string path = Path.Combine(m_dir, "music", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
-                w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
-            }
+            string path = TestAudio.Wav(Path.Combine(m_dir, "music", name), 1, 8000, 16, 1, t => 0);
             if (title != null)
             {
-                using (TagLib.File f = TagLib.File.Create(path))
+                TestAudio.Tag(path, tag =>
                 {
-                    f.Tag.Title = title; f.Tag.Performers = new[] { artist }; f.Tag.Album = album; f.Tag.Track = track; f.Tag.Year = year;
-                    f.Tag.Genres = genre == null ? new string[0] : new[] { genre };
-                    f.Save();
-                }
+                    tag.Title = title; tag.Performers = new[] { artist }; tag.Album = album; tag.Track = track; tag.Year = year;
+                    tag.Genres = genre == null ? new string[0] : new[] { genre };
+                });
             }
             return path;
         }

@@ -35,25 +35,12 @@ namespace Lorrovan.Tests
         // A 48 kHz stereo WAV file of a 1 kHz sine at amplitude for seconds, with these tags.
         string wav(string name, string title, double amplitude = 0, double seconds = 0.5)
         {
-            string path = Path.Combine(m_dir, "music", name);
-            int frames = (int)(48000 * seconds);
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            string path = TestAudio.Wav(Path.Combine(m_dir, "music", name), seconds, 48000, 16, 2, t => amplitude * Math.Sin(2 * Math.PI * 1000 * t));
+            TestAudio.Tag(path, tag =>
             {
-                w.Write("RIFF"u8); w.Write(36 + frames * 4); w.Write("WAVE"u8);
-                w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)2); w.Write(48000); w.Write(48000 * 4); w.Write((short)4); w.Write((short)16);
-                w.Write("data"u8); w.Write(frames * 4);
-                for (int i = 0; i < frames; i++)
-                {
-                    short s = (short)Math.Round(32767 * amplitude * Math.Sin(2 * Math.PI * 1000 * i / 48000));
-                    w.Write(s); w.Write(s);
-                }
-            }
-            using (TagLib.File f = TagLib.File.Create(path))
-            {
-                f.Tag.Title = title; f.Tag.Performers = new[] { "Ann", "Bob" }; f.Tag.Album = "Blue"; f.Tag.Year = 2001; f.Tag.Genres = new[] { "Jazz" };
-                f.Tag.Track = title == "Two" ? 2u : 1u;
-                f.Save();
-            }
+                tag.Title = title; tag.Performers = new[] { "Ann", "Bob" }; tag.Album = "Blue"; tag.Year = 2001; tag.Genres = new[] { "Jazz" };
+                tag.Track = title == "Two" ? 2u : 1u;
+            });
             return path;
         }
 

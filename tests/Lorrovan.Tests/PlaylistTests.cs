@@ -53,19 +53,10 @@ namespace Lorrovan.Tests
 
         void wav(string name, string title, string artist, string album, uint year, string genre)
         {
-            string path = Path.Combine(m_dir, "music", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            using (BinaryWriter w = new BinaryWriter(File.Create(path)))
+            TestAudio.Tagged(Path.Combine(m_dir, "music", name), 1, tag =>
             {
-                w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
-                w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
-            }
-            using (TagLib.File f = TagLib.File.Create(path))
-            {
-                f.Tag.Title = title; f.Tag.Performers = new[] { artist }; f.Tag.Album = album; f.Tag.Year = year; f.Tag.Genres = new[] { genre };
-                f.Save();
-            }
+                tag.Title = title; tag.Performers = new[] { artist }; tag.Album = album; tag.Year = year; tag.Genres = new[] { genre };
+            });
         }
 
         ClrPlaylist root() { return m_playlists->view().playlists[0]; }

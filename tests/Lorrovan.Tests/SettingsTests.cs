@@ -45,18 +45,8 @@ namespace Lorrovan.Tests
             Directory.CreateDirectory(path);
             for (int i = 1; i <= tracks; i++)
             {
-                string file = Path.Combine(path, i + ".wav");
-                using (BinaryWriter w = new BinaryWriter(File.Create(file)))
-                {
-                    w.Write("RIFF"u8); w.Write(36 + 800); w.Write("WAVE"u8);
-                    w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                    w.Write("data"u8); w.Write(800); w.Write(new byte[800]);
-                }
-                using (TagLib.File f = TagLib.File.Create(file))
-                {
-                    f.Tag.Title = "Track " + i; f.Tag.Album = "Blue"; f.Tag.Performers = new[] { "Ann" }; f.Tag.Track = (uint)i;
-                    f.Save();
-                }
+                int n = i;
+                TestAudio.Tagged(Path.Combine(path, i + ".wav"), 0.1, tag => { tag.Title = "Track " + n; tag.Album = "Blue"; tag.Performers = new[] { "Ann" }; tag.Track = (uint)n; });
             }
             return path;
         }

@@ -38,20 +38,7 @@ namespace Lorrovan.Tests
         {
             foreach ((string file, string title, string album) in files)
             {
-                string path = Path.Combine(m_dir, "music", file);
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                using (BinaryWriter w = new BinaryWriter(File.Create(path)))
-                {
-                    w.Write("RIFF"u8); w.Write(36 + 8000); w.Write("WAVE"u8);
-                    w.Write("fmt "u8); w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(8000); w.Write((short)1); w.Write((short)8);
-                    w.Write("data"u8); w.Write(8000); w.Write(new byte[8000]);
-                }
-                using (TagLib.File f = TagLib.File.Create(path))
-                {
-                    f.Tag.Title = title;
-                    f.Tag.Album = album;
-                    f.Save();
-                }
+                TestAudio.Tagged(Path.Combine(m_dir, "music", file), 1, tag => { tag.Title = title; tag.Album = album; });
             }
             m_db->addFolder(Path.Combine(m_dir, "music"));
         }

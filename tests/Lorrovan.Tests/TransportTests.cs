@@ -46,22 +46,9 @@ namespace Lorrovan.Tests
             Directory.Delete(m_dir, true);
         }
 
-        // A WAV file of the given length, format and signal (of the time in seconds, -1 to 1).
         string wav(string name, double seconds, int rate, int bits, int channels, Func<double, double> signal)
         {
-            string path = Path.Combine(m_dir, name + ".wav");
-            int frames = (int)(seconds * rate), bytes = bits / 8;
-            using var w = new BinaryWriter(File.Create(path));
-            w.Write("RIFF"u8); w.Write(36 + frames * channels * bytes); w.Write("WAVEfmt "u8);
-            w.Write(16); w.Write((short)1); w.Write((short)channels); w.Write(rate); w.Write(rate * channels * bytes);
-            w.Write((short)(channels * bytes)); w.Write((short)bits);
-            w.Write("data"u8); w.Write(frames * channels * bytes);
-            for (int i = 0; i < frames * channels; i++)
-            {
-                long v = (long)Math.Round(signal((double)(i / channels) / rate) * (Math.Pow(2, bits - 1) - 1));
-                for (int b = 0; b < bytes; b++) w.Write((byte)(v >> (8 * b)));
-            }
-            return path;
+            return TestAudio.Wav(Path.Combine(m_dir, name + ".wav"), seconds, rate, bits, channels, signal);
         }
 
         void advanceSeconds(double seconds) { m_pc->device().advance((ulong)(seconds * Rate)); }
