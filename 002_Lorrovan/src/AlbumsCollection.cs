@@ -58,10 +58,13 @@ namespace Lorrovan.Data
 
         public void loadImage(ClrAlbum album)
         {
-            unsafe
+            View.Imaging.later(() =>
             {
-                if (m_controller != null) m_controller->loadImage((ulong)IndexOf(album, false));
-            }
+                unsafe
+                {
+                    if (m_controller != null) m_controller->loadImage((ulong)IndexOf(album, false));
+                }
+            });
         }
 
         // Makes the item at this index again (its album changed).

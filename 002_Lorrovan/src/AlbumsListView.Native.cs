@@ -12,7 +12,7 @@ namespace Lorrovan.View
         private double m_vignetteWidth = 240.0;
         private bool m_showGroups;
 
-        public double VignetteWidth { get { return m_vignetteWidth; } set { m_vignetteWidth = value; NotifyPropertyChanged("VignetteWidth"); } }
+        public double VignetteWidth { get { return m_vignetteWidth; } set { m_vignetteWidth = value; NotifyPropertyChanged("VignetteWidth"); NotifyPropertyChanged("VignetteHeight"); } }
 
         public double VignetteHeight { get { return m_vignetteWidth / m_vignetteAspectRatio; } }
 
@@ -104,6 +104,12 @@ namespace Lorrovan.View
     // Pictures of the library (embedded covers) as images the views show.
     public static class Imaging
     {
+        // Reads a picture once the binding that asked for it has its value (null until then): the picture comes as a change.
+        public static void later(System.Action load)
+        {
+            System.Windows.Threading.Dispatcher.CurrentDispatcher.BeginInvoke(load, System.Windows.Threading.DispatcherPriority.Background);
+        }
+
         public static BitmapImage bitmap(byte[] data)
         {
             if (data == null) return null;

@@ -29,6 +29,7 @@ namespace Lorrovan.Tests
             MainStackController.Delete(m_stack);
             PlaybackController.Delete(m_playback);
             LibraryDatabase.Delete(m_db);
+            LibraryPages.init(null, null, null);
             Directory.Delete(m_dir, true);
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Lorrovan.Audio;
 using Lorrovan.Controller;
 using Lorrovan.Controller.Item;
 using Lorrovan.Controller.SourceList;
@@ -113,44 +114,46 @@ namespace Lorrovan.Tests
             LibraryDatabase.Delete(db);
         }
 
-        // J20: an inline text shows its text and has the control refresh when the core changes it; "see all" of a
-        // section fills the area with it and hides the others, a second click brings them back.
-        [Fact]
-        public void InlineTextRefreshesAndSeeAllExpandsOneSection()
+        // An album page of the library, opened as the album grid opens it, for one file with this comment.
+        void openAlbumPage(string comment)
         {
-            InlineTextController* text = InlineTextController.Create("Biography", "Born in 1960, https://example.com");
-            m_stack->push(new[] { empty("Albums"), (MainItemController*)text }, null);
-            InlineTextView bio = (InlineTextView)m_stack->currentViews()[1];
-            Assert.Equal("Born in 1960, https://example.com", bio.InlineText);
-            int refreshed = 0;
-            bio.UpdateInlineText += () => refreshed++;
-            text->setText("Born in 1961");
-            Assert.Equal(1, refreshed);
-            Assert.Equal("Born in 1961", bio.InlineText);
-
-            EmptyView section = (EmptyView)m_stack->currentViews()[0];
-            Assert.False(section.ViewIsAlone);
-            m_stack->seeAllClicked(0);
-            Assert.True(section.ViewExpanded && bio.OtherExpanded);
-            m_stack->seeAllClicked(0);
-            Assert.False(section.ViewExpanded || bio.OtherExpanded);
+            LibraryDatabase* db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+            PlaybackController* playback = PlaybackController.Create(false);
+            LibraryPages.init(db, m_stack, playback);
+            TestAudio.Tagged(Path.Combine(m_dir, "music", "1.wav"), 1, tag => { tag.Album = "Blue"; tag.Comment = comment; });
+            db->addFolder(Path.Combine(m_dir, "music"));
+            LibraryPages.openAlbum(db->albums()[0]);
+            PlaybackController.Delete(playback);
+            LibraryDatabase.Delete(db);
+            LibraryPages.init(null, null, null);
         }
 
-        static string booklet(MainItemController* item) => "/tmp/booklet.pdf";
+        // J20: an album's page shows its files' comment as an inline text under its tracks, which keep their own scrolling.
+        [Fact]
+        public void AlbumPageShowsItsDescriptionUnderItsTracks()
+        {
+            openAlbumPage("Recorded in 1960, https://example.com");
+            TracksListView tracks = (TracksListView)m_stack->currentViews()[0];
+            InlineTextView description = (InlineTextView)m_stack->currentViews()[1];
+            Assert.Equal("Recorded in 1960, https://example.com", description.InlineText);
+            Assert.True(description.InlineExpandable && tracks.ViewExpanded && !tracks.ViewIsAlone);
+        }
 
-        // J19: the booklet of the page's album opens as a PDF page whose zoom slider reaches the core;
-        // a page without a booklet opens none.
+        // J19: the PDF beside an album's files opens as a PDF page whose zoom slider reaches the core;
+        // an album without one opens none.
         [Fact]
         public void BookletOpensInAPdfPageAndTheSliderSetsItsZoom()
         {
-            m_stack->push(new[] { empty("Album") }, null);
+            openAlbumPage(null);
+            Assert.Single(m_stack->currentViews());
             Module1.dje(m_stack);
             Assert.Equal(1, m_stack->pageCount());
 
-            m_stack->currentItem()->bookletUrl = &booklet;
+            string booklet = Path.Combine(m_dir, "music", "booklet.pdf");
+            File.WriteAllText(booklet, "%PDF-1.4");
             Module1.dje(m_stack);
             PdfView pdf = (PdfView)m_stack->currentViews()[0];
-            Assert.Equal("file:///tmp/booklet.pdf", pdf.PdfUrl.AbsoluteUri);
+            Assert.Equal(new Uri(booklet), pdf.PdfUrl);
             pdf.updateZoomSlider(2.5);
             Assert.Equal(2.5, pdf.ZoomFactor);
             Assert.True(m_stack->canGoBack());

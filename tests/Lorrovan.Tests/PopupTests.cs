@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Resources;
 using Lorrovan.Controller.Popup;
 using Lorrovan.View;
 using Xunit;
@@ -7,6 +9,12 @@ namespace Lorrovan.Tests
 {
     public unsafe class PopupTests
     {
+        sealed class Texts : ResourceManager
+        {
+            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
+            public override string GetString(string name) { return m_set.GetString(name); }
+        }
+
         // J32: an alert shows its title, text and buttons; the pressed button's index reaches the asker and the popup closes.
         [Fact]
         public void AlertButtonReachesTheAskerAndClosesThePopup()
@@ -33,10 +41,13 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J32: a text-input popup hands the typed text back with the pressed button; an empty input comes back empty.
+        // J32: a text-input popup hands the typed text back with the pressed button; an empty input comes back empty;
+        // Escape presses the button that bears the core's CancelButton text.
         [Fact]
         public void TextInputHandsTheTypedTextBack()
         {
+            Type rm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
+            rm.GetField("rm").SetValue(rm.GetProperty("Instance").GetValue(null), new Texts());
             List<(int, string)> answers = new List<(int, string)>();
             string[] buttons = { "OK", "Cancel" };
             ModalPopupController* c = ModalPopupController.Create(() => { });
@@ -49,7 +60,11 @@ namespace Lorrovan.Tests
 
                 c->show(ModalPopupView.Type.textInput, "New playlist", "Name", buttons, (i, t) => answers.Add((i, t)));
                 v.ButtonPressedCommand.Execute("OK");
-                Assert.Equal(new[] { (0, "Road trip"), (0, "") }, answers);
+
+                c->show(ModalPopupView.Type.textInput, "New playlist", "Name", buttons, (i, t) => answers.Add((i, t)));
+                v.PopupCancel.Execute(null);
+                Assert.Equal(new[] { (0, "Road trip"), (0, ""), (1, "") }, answers);
+                Assert.False(v.IsOpen);
             }
             finally
             {

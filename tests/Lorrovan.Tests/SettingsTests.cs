@@ -107,18 +107,24 @@ namespace Lorrovan.Tests
             Assert.Empty(m_db->tracks());
         }
 
-        // J29: a backup restored into an emptied library brings it back; a file that is no backup changes nothing.
+        // J29: a backup restored into an emptied library brings it back, its playlists too; a file that is no backup changes nothing.
         [Fact]
         public void BackupRestoredIntoAnEmptiedLibraryBringsItBack()
         {
             string music = folder("music", 2);
             m_local->addFolder(music);
+            Lorrovan.Controller.Editor.PlaylistsEditor* playlists = Lorrovan.Controller.Editor.PlaylistsEditor.Create(null, m_db, "Playlists");
+            long id = playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Evening");
             string backup = Path.Combine(m_dir, "library.lorrovan_bck");
             Assert.True(m_local->backup(backup));
             m_local->removeFolder(music);
+            playlists->deletePlaylist(id);
             Assert.Empty(m_db->albums());
 
             Assert.True(m_local->restore(backup));
+            playlists->reload();
+            Assert.Equal("Evening", playlists->playlist(id).name);
+            Lorrovan.Controller.Editor.PlaylistsEditor.Delete(playlists);
             Assert.Equal("Blue", m_db->albums().Single().title);
             Assert.Equal(2, m_db->tracks().Count);
             Assert.Equal(new[] { music }, m_local->folders().Select(f => f.Path));

@@ -100,7 +100,7 @@ namespace Lorrovan.Tests
             close();
         }
 
-        // J8: a double-click plays the list from that track.
+        // J8: a double-click plays the list from that track; "go to playing item" scrolls to its row.
         [Fact]
         public void DoubleClickPlaysThatTrack()
         {
@@ -111,7 +111,11 @@ namespace Lorrovan.Tests
             Assert.Equal(view.Tracks.Select(t => t.FileLocation), m_playback->queue());
             Assert.Equal(1, m_playback->playingIndex());
             Assert.True(m_playback->isPlaying());
-            close();
+            int scrolled = -1;
+            view.ScrollToTrack += (row, middle) => scrolled = row;
+            m_stack->push(new[] { (MainItemController*)m_list }, null);
+            m_stack->scrollToPlayingItem();
+            Assert.Equal(1, scrolled);
         }
 
         // Copy gives the tracks as the playlists take them; delete takes them out of the library.

@@ -547,7 +547,7 @@ public unsafe void PreviewKeyDown(object sender, KeyEventArgs e)
   {
     Type textBoxType = typeof(global::System.Windows.Controls.TextBox);
     
-    if(e.OriginalSource.GetType() != textBoxType)
+    if(!textBoxType.IsInstanceOfType(e.OriginalSource))
     {
 	  m_impl->playbackController()->prevTrack(false, true);
 	  e.Handled = true;
@@ -559,7 +559,7 @@ public unsafe void PreviewKeyDown(object sender, KeyEventArgs e)
   if(e.Key == Key.Right && Keyboard.Modifiers == ModifierKeys.Control)
   {
     Type textBoxType = typeof(global::System.Windows.Controls.TextBox);
-    if(e.OriginalSource.GetType() != textBoxType)
+    if(!textBoxType.IsInstanceOfType(e.OriginalSource))
     {
 	  m_impl->playbackController()->nextTrack(false);
 	  e.Handled = true;

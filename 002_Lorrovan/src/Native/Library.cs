@@ -126,6 +126,16 @@ namespace Lorrovan.Data
             catch (Exception) { return null; }
         }
 
+        // The comment of the file (an album's description), null when it can't be read.
+        public static string readComment(string path)
+        {
+            try
+            {
+                using (TagLib.File f = TagLib.File.Create(path)) return f.Tag.Comment;
+            }
+            catch (Exception) { return null; }
+        }
+
         // The name shown for a track: its title, else its file name.
         public static string displayTitle(Track t)
         {

@@ -47,12 +47,25 @@ namespace Lorrovan.Controller.Item
             s_stack->push(new MainItemController*[] { item }, null);
         }
 
-        // An album's page: its tracks.
+        // An album's page: its tracks, then its description (the comment of its files) when they have one.
         public static void openAlbum(Album album)
         {
             LibraryDatabase* db = s_db;
             long id = album.id;
-            push((MainItemController*)TracksListController.Create(db, s_playback, new TrackSource("album", TracksListView.Type.AlbumView, () => db->albumTracks(id)), Library.displayAlbum(album.title)));
+            TracksListController* tracks = TracksListController.Create(db, s_playback, new TrackSource("album", TracksListView.Type.AlbumView, () => db->albumTracks(id)), Library.displayAlbum(album.title));
+            ((MainItemController*)tracks)->bookletUrl = &albumBooklet;
+            tracks->view().HideSeeAllButton = true;
+            string description = tracks->rows().Select(t => Library.readComment(t.path)).FirstOrDefault(c => !string.IsNullOrWhiteSpace(c));
+            s_stack->push(description == null ? new[] { (MainItemController*)tracks }
+                : new[] { (MainItemController*)tracks, (MainItemController*)InlineTextController.Create(text("StackAlbumDetailsItemDescription"), description) }, null);
+        }
+
+        // The album's booklet: a PDF file in the folder of its first track.
+        static string albumBooklet(MainItemController* item)
+        {
+            List<Track> rows = ((TracksListController*)item)->rows();
+            string folder = rows.Count > 0 ? System.IO.Path.GetDirectoryName(rows[0].path) : null;
+            return folder == null || !System.IO.Directory.Exists(folder) ? null : System.IO.Directory.EnumerateFiles(folder, "*.pdf").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
         }
 
         public static void openArtist(Artist artist)
@@ -134,6 +147,14 @@ namespace Lorrovan.Controller.Item
         public static void toggleShufflePlayback(MainItemController* item)
         {
             s_playback->toggleShuffle();
+            if (s_stack->hasView()) showShuffle(s_stack);
+        }
+
+        // The toolbar's shuffle button follows the playback (the toolbar asks for the value again).
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void showShuffle(Stack.MainStackController* stack)
+        {
+            stack->view().PlaybackIsShuffling = s_playback->isShuffle();
         }
 
         // The vignettes' width for a zoom value of 0..1.

@@ -63,7 +63,7 @@ namespace Lorrovan
         }
 
         // A playlist page shown lists the playlist as it now is.
-        void playlistsChanged()
+        internal void playlistsChanged()
         {
             MainItemController* item = m_mainStack->currentItem();
             if (item != null && item->view() is View.TracksListView v && v.ViewType == View.TracksListView.Type.PlaylistView) ((TracksListController*)item)->reload();

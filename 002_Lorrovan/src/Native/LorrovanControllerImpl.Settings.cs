@@ -118,6 +118,12 @@ namespace Lorrovan
             app().AzureSignOut?.Invoke(m_appController->beginTokenRequest());
         }
 
+        // A backup replaced the database: the playlists panel reads its playlists from it again.
+        internal void libraryRestored()
+        {
+            m_playlistsEditor->reload();
+        }
+
         // The library's folders changed outside the library's pages: its page is opened again.
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void libraryChanged()

@@ -370,6 +370,7 @@ namespace Lorrovan.Controller.Editor
             List<PlaylistTrack> list = playlist(id).tracks;
             list.InsertRange(Math.Clamp(at, 0, list.Count), tracks);
             save();
+            if (m_owner != null) m_owner->playlistsChanged();
         }
 
         // Takes the tracks at these places out of the playlist.
@@ -537,6 +538,15 @@ namespace Lorrovan.Controller.Editor
         static string written(string folder, string entry, bool relative)
         {
             return relative && Path.IsPathRooted(entry) ? Path.GetRelativePath(folder, entry) : entry;
+        }
+
+        // The database was replaced (a backup restored): the tree is read from it again.
+        public void reload()
+        {
+            m_store.Target = load(m_db, new PlaylistNode { id = 0, name = store().root.name, type = ClrPlaylist.Type.sourceGroup, expanded = true });
+            undoStack().Clear();
+            redoStack().Clear();
+            refreshView();
         }
 
         // Keeps the tree and rebuilds what the panel shows.

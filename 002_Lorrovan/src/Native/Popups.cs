@@ -226,13 +226,14 @@ namespace Lorrovan.Controller.Popup
             }
         }
 
-        // The chosen device becomes the playback's output.
+        // The chosen device becomes the playback's output; the audio settings' pages show it.
         public void selectDevice(string uid)
         {
             m_active.Target = uid;
             m_settings->store("OutputDevice", uid);
             m_playback->device().select(uid);
             reload();
+            m_settings->changed();
         }
 
         public void selectLocalEngine(ulong index)

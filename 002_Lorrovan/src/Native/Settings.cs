@@ -247,6 +247,7 @@ namespace Lorrovan.Settings
             {
                 using (SqliteConnection source = open(file, SqliteOpenMode.ReadOnly)) source.BackupDatabase(m_db->connection());
                 reloadFolders();
+                if (m_impl != null) m_impl->libraryRestored();
                 m_popups->showAlert(LocalSettings.text("SettingsLocalRestoreTitle"), LocalSettings.text("SettingsLocalRestoreSuccess"));
                 return true;
             }
@@ -609,7 +610,7 @@ namespace Lorrovan.Controller.Item
             v.AvailableLanguages = new Collection<string>();
             foreach (string name in Lorrovan.Settings.Appearance.Languages) v.AvailableLanguages.Add(name.Length == 0 ? text("SettingsLanguageSystem") : CultureInfo.GetCultureInfo(name).NativeName);
             v.AppearanceSourceListStartupViewItems = texts(StartupViewKeys);
-            v.AppearanceSourceListOrder = new Collection<View.GeneralSettingsView.SourceListItem>();
+            v.AppearanceSourceListOrder = new ObservableCollection<View.GeneralSettingsView.SourceListItem>();
             foreach (string index in db->setting("AppearanceSourceListOrder", "0,1,2,3,4").Split(','))
             {
                 v.AppearanceSourceListOrder.Add(new View.GeneralSettingsView.SourceListItem { Index = index, Name = text(SectionKeys[int.Parse(index, CultureInfo.InvariantCulture)]) });

@@ -113,6 +113,7 @@ namespace Lorrovan.Controller.Item
             c->m_item.playAll = &playAll;
             c->m_item.pageShown = &pageShown;
             c->m_item.toggleShufflePlayback = &LibraryPages.toggleShufflePlayback;
+            c->m_item.scrollToPlayingItem = &scrollToPlayingItem;
             LorrovanControllerImpl.setMetadataOperations(&c->m_item, source.type == TracksListView.Type.AlbumView);
             c->loadSettings();
             c->reload();
@@ -139,11 +140,20 @@ namespace Lorrovan.Controller.Item
             if ((menuElement as MenuElement)?.Tag as string == MenuPlay && selected.Count > 0) c->playRow(selected.Min());
         }
 
-        // A list alone on its page fills it and scrolls its own rows.
+        // The row of the playing track is scrolled to the middle of the list.
+        static void scrollToPlayingItem(MainItemController* item)
+        {
+            TracksListController* c = (TracksListController*)item;
+            string playing = c->m_playback->track()?.Path;
+            int row = c->rows().FindIndex(t => t.path == playing);
+            if (row >= 0) c->view().ScrollToTrack?.Invoke(row, true);
+        }
+
+        // A list alone on its page, or without "see all" (an album's tracks above its description), fills it and scrolls its own rows.
         static void pageShown(MainItemController* item, Stack.MainStackController* stack)
         {
             TracksListController* c = (TracksListController*)item;
-            c->view().ViewExpanded = c->view().ViewIsAlone;
+            c->view().ViewExpanded = c->view().ViewIsAlone || c->view().HideSeeAllButton;
             c->view().NotifyPropertyChanged("ViewExpanded");
             LibraryPages.showToolbar(stack, c->view().ViewTitle, c->rows().Count > 0, 0.5);
         }

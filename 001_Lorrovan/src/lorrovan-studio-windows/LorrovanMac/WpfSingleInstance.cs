@@ -21,7 +21,9 @@ namespace Lorrovan
             if (!firstInstance)
             {
                 activateEvent.Set();
-                System.Environment.Exit(0);
+                // A restart starts this instance while the previous one is still ending: it goes on once that one has ended.
+                try { firstInstance = instanceMutex.WaitOne(3000); } catch (AbandonedMutexException) { firstInstance = true; }
+                if (!firstInstance) System.Environment.Exit(0);
             }
 
             System.Windows.Threading.Dispatcher dispatcher = System.Windows.Application.Current.Dispatcher;

@@ -22,7 +22,7 @@ namespace Lorrovan.View
 
         public void LoadItemImage(Data.ClrSelectionItem item)
         {
-            if (m_controller != null) ((ItemsSelectionController*)m_controller)->loadImage(item);
+            Imaging.later(() => { if (m_controller != null) ((ItemsSelectionController*)m_controller)->loadImage(item); });
         }
 
         // Shows the item's image (none when data is null).

@@ -73,6 +73,7 @@ public partial class Tracks : UserControl, MainView
 
     void InitHeaderHeight()
     {
+        if (ViewData == null) return;
         ViewData.EmbeddedHeaderHeight = 55;
         if (ParentStackViewData != null)
         {

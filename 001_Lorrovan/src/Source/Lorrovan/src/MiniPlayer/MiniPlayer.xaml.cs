@@ -27,7 +27,7 @@ namespace Lorrovan.MiniPlayer
         {
             DataContext = lorrovanController;
             InitializeComponent();
-            this.Closed += OnWindowClosed;
+            this.Closing += OnWindowClosed;
 
             // Prevent the window to be moved behind Windows taskbar when maximized.
             this.MaxHeight = System.Windows.SystemParameters.MaximizedPrimaryScreenHeight;
