@@ -30,13 +30,6 @@ namespace Lorrovan.Tests
             start();
         }
 
-        // The program's texts, read from its resources (a ResourceManager of the assembly would read its WPF attributes).
-        sealed class Texts : ResourceManager
-        {
-            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
-            public override string GetString(string name) { return m_set.GetString(name); }
-        }
-
         // The core's start: the database, the audio settings and the device popup.
         void start()
         {
@@ -158,8 +151,7 @@ namespace Lorrovan.Tests
             start();
             Assert.Equal(device.Uid, m_playback->device().DeviceUid);
 
-            Type localizedRm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
-            localizedRm.GetField("rm").SetValue(localizedRm.GetProperty("Instance").GetValue(null), new Texts());
+            TestTexts.Use();
             m_devices->view().RescanUpnp.Execute(null);
             Assert.Empty(m_devices->view().NetworkDevicesList);
             Assert.False(m_devices->view().ShowNetworkDevicesList);

@@ -21,17 +21,9 @@ namespace Lorrovan.Tests
         readonly PlaybackController* m_playback = PlaybackController.Create(false);
         PlaylistsEditor* m_playlists;
 
-        // The core's texts, as the application gives them.
-        sealed class Texts : ResourceManager
-        {
-            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
-            public override string GetString(string name) { return m_set.GetString(name); }
-        }
-
         public PlaylistTests()
         {
-            Type localizedRm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
-            localizedRm.GetField("rm").SetValue(localizedRm.GetProperty("Instance").GetValue(null), new Texts());
+            TestTexts.Use();
             m_db = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
             LibraryPages.init(m_db, m_stack, m_playback);
             wav("1.wav", "Blue", "Miles", "Kind", 1959, "Jazz");
@@ -82,7 +74,7 @@ namespace Lorrovan.Tests
             PlaylistsView v = m_playlists->view();
             v.createPlaylist(ClrPlaylist.Type.folder, root());
             v.createPlaylist(ClrPlaylist.Type.normal, root());
-            Assert.Equal(new[] { new Texts().GetString("PlaylistsAddFolder"), new Texts().GetString("PlaylistsAddNormal") }, names(root().children));
+            Assert.Equal(new[] { new TestTexts().GetString("PlaylistsAddFolder"), new TestTexts().GetString("PlaylistsAddNormal") }, names(root().children));
             v.RenamePlaylist(root().children[1], "Trip");
             v.RenamePlaylist(root().children[1], " ");
             v.dropTracksOnPlaylist(root().children[1], LibraryPages.tracksJson(m_db->tracks().Where(t => t.genre == "Jazz")));

@@ -9,12 +9,6 @@ namespace Lorrovan.Tests
 {
     public unsafe class PopupTests
     {
-        sealed class Texts : ResourceManager
-        {
-            readonly ResourceSet m_set = new ResourceSet(typeof(ModalPopupView).Assembly.GetManifestResourceStream("Lorrovan.Resources.CoreResources.resources"));
-            public override string GetString(string name) { return m_set.GetString(name); }
-        }
-
         // J32: an alert shows its title, text and buttons; the pressed button's index reaches the asker and the popup closes.
         [Fact]
         public void AlertButtonReachesTheAskerAndClosesThePopup()
@@ -46,8 +40,7 @@ namespace Lorrovan.Tests
         [Fact]
         public void TextInputHandsTheTypedTextBack()
         {
-            Type rm = typeof(ModalPopupView).Assembly.GetType("Lorrovan.Common.LocalizedRm");
-            rm.GetField("rm").SetValue(rm.GetProperty("Instance").GetValue(null), new Texts());
+            TestTexts.Use();
             List<(int, string)> answers = new List<(int, string)>();
             string[] buttons = { "OK", "Cancel" };
             ModalPopupController* c = ModalPopupController.Create(() => { });

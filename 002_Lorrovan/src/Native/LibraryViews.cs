@@ -133,6 +133,7 @@ namespace Lorrovan.Controller.Item
             View.MainStackView v = stack->view();
             v.HeaderTitle = title;
             v.ShowToolbar = v.ToolbarIsNormal = true;
+            v.ToolbarIsSearch = false;
             v.ToolbarCanPlayAll = v.ToolbarCanPlayShuffle = canPlay;
             v.ToolbarCanSetFavorite = false;
             v.ToolbarCanZoom = true;
@@ -140,7 +141,7 @@ namespace Lorrovan.Controller.Item
             v.ToolbarMoreMenu = null;
             v.PlaybackIsShuffling = s_playback->isShuffle();
             foreach (string n in new[] { "HeaderTitle", "ShowToolbar", "ToolbarIsNormal", "ToolbarCanPlayAll", "ToolbarCanPlayShuffle", "ToolbarCanSetFavorite",
-                "ToolbarCanZoom", "ToolbarZoomValue", "ToolbarMoreMenu", "PlaybackIsShuffling" })
+                "ToolbarCanZoom", "ToolbarZoomValue", "ToolbarMoreMenu", "PlaybackIsShuffling", "ToolbarIsSearch" })
                 v.NotifyPropertyChanged(n);
         }
 
@@ -185,7 +186,7 @@ namespace Lorrovan.Controller.Item
                 CanFavorite = true,
                 PlaylistPlayAllEnabled = albums.Count > 0,
                 VignetteWidth = LibraryPages.vignetteWidth(0.5),
-                IndexLetters = LibraryPages.indexLetters(albums.Select(a => type == AlbumsListView.Type.localLibrary ? Library.displayArtist(a.artist) : Library.displayAlbum(a.title)).ToList()),
+                IndexLetters = LibraryPages.indexLetters(albums.Select(a => type == AlbumsListView.Type.localLibrary ? a.artist : a.title).ToList()),
                 MoreMenu = new[] { MenuPlay, MenuPlayNext, MenuAddToQueue, MenuOpen }.Select(k => new MenuElement { Name = LibraryPages.text(k), Tag = k }).ToList()
             };
             c->m_item.m_view = GCHandle.Alloc(v);

@@ -7,8 +7,8 @@ namespace Lorrovan
         Audio.PlaybackController* m_playbackController;
         PlaybackTransportController* m_transportController;
 
-        // Playback and the transport bar: their controllers, the transport view, the lyrics shown on the application
-        // and the media keys (volume keys included) captured for the transport.
+        // Playback and the transport bar: their controllers, the transport view and the lyrics shown on the application.
+        // The media keys are captured as the settings ask once the window is there (settingsUiReady).
         partial void initTransport()
         {
             m_playbackController = Audio.PlaybackController.Create(true);
@@ -19,7 +19,6 @@ namespace Lorrovan
             IntPtr transport = (IntPtr)m_transportController;
             m_transportController->setLyricsChanged(() => application.lyricsTrackView = ((PlaybackTransportController*)transport)->lyricsView());
             application.playbackTransportView = view;
-            application.EnableMediaKeys(true, true);
         }
 
         // Playback stops and the device's clock ends; the controllers stay for the views until the process ends.

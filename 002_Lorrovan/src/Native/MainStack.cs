@@ -234,6 +234,11 @@ namespace Lorrovan.Controller.Stack
             // The toolbar's booklet button is shown for a page whose main item has a booklet.
             MainItemController* item = currentItem();
             v.ToolbarHasBooklet = item != null && item->bookletUrl != null && item->bookletUrl(item) != null;
+            // The title is the page's; the pages that have a toolbar show it again (pageShown).
+            v.HeaderTitle = item != null ? item->view().ViewTitle : null;
+            v.ShowToolbar = false;
+            v.NotifyPropertyChanged("HeaderTitle");
+            v.NotifyPropertyChanged("ShowToolbar");
             v.NotifyPropertyChanged("StackViews");
             v.NotifyPropertyChanged("HasAViewExpanded");
             v.NotifyPropertyChanged("ToolbarHasBooklet");
