@@ -21,7 +21,7 @@ namespace Lorrovan.View
         // An album's or a track's picture is the one embedded in its file (imageUrl).
         public void loadImage(Item item)
         {
-            Imaging.later(() => item.setImage(Data.CoverImage.read(item.imageUrl)));
+            Imaging.later(() => item.setImage(Imaging.bitmap(item.imageUrl == null ? null : Data.Library.readCover(item.imageUrl))));
         }
     }
 }
