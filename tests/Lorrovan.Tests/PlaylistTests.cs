@@ -239,6 +239,31 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
+        // J6: the sort editor's grouping option shows the album grid in sections, one per value of the first criterion; save keeps it.
+        [Fact]
+        public void AlbumGridGroupsByTheFirstCriterion()
+        {
+            wav("5.wav", "Early", "Miles", "Birth", 1949, "Jazz");
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            AlbumsListController* c = AlbumsListController.Create("Albums", m_db->albums(), AlbumsListView.Type.localLibrary);
+            SortEditor* editor = SortEditor.Create(null, m_db, c);
+            AlbumsShown shown = (AlbumsShown)c->albums();
+
+            editor->view().AddCriteria();
+            Assert.False(c->view().ShowGroups);
+            editor->view().changeGroupByFirstKey(true);
+            Assert.True(c->view().ShowGroups);
+            Assert.Equal(new ulong[] { 1, 1, 2 }, c->view().GroupsSizes);
+            Assert.Equal(new[] { "Adele", "Beatles", "Miles", "Miles" }, Enumerable.Range(0, 4).Select(shown.groupKey));
+            Assert.Equal(2, c->view().sectionFromAlbumIndex(3));
+            editor->view().saveAll();
+            AlbumsListController* again = AlbumsListController.Create("Albums", m_db->albums(), AlbumsListView.Type.localLibrary);
+            Assert.Equal(new ulong[] { 1, 1, 2 }, again->view().GroupsSizes);
+            SortEditor.Delete(editor);
+            MainItemController.Delete((MainItemController*)c);
+            MainItemController.Delete((MainItemController*)again);
+        }
+
         // J16: filtering the album grid by a genre shows only its albums; the "all" line shows them all again.
         [Fact]
         public void AlbumGridShowsOnlyTheChosenFilterValues()

@@ -160,7 +160,8 @@ namespace Lorrovan.Controller.Editor
     }
 
     // What an album grid shows: the albums it was opened with that match its filters, in the order of its sort
-    // (the saved sort of the album grids, "AlbumsSort", at first).
+    // (the saved sort of the album grids, "AlbumsSort", at first); grouped (saved as "AlbumsGrouping"), the grid shows
+    // them in sections, one per value of the first criterion.
     public sealed unsafe class AlbumsShown : List<Album>
     {
         // The album fields the grids sort and filter by (resource key of the name).
@@ -175,11 +176,15 @@ namespace Lorrovan.Controller.Editor
         public readonly List<Album> all;
         public List<(int key, bool ascending)> sort;
         public readonly List<Filter> filters = new List<Filter>();
+        public bool grouped;
+        public List<ulong> groupSizes;   // the sections' sizes in order; null when the grid shows no sections
+        readonly List<string> groupKeys = new List<string>();
 
         public AlbumsShown(List<Album> albums, LibraryDatabase* db)
         {
             all = albums;
             sort = parseSort(db == null ? "" : db->setting("AlbumsSort", ""));
+            grouped = db != null && db->setting("AlbumsGrouping", false);
             apply();
         }
 
@@ -220,7 +225,22 @@ namespace Lorrovan.Controller.Editor
             List<Album> list = (ordered ?? shown).ToList();
             Clear();
             AddRange(list);
+            groupKeys.Clear();
+            groupSizes = grouped && sort.Count > 0 ? new List<ulong>() : null;
+            if (groupSizes == null) return;
+            // A section holds the albums next to one another whose first criterion sorts alike; its key is the first one's value.
+            foreach (Album a in list)
+            {
+                string key = text(a, sort[0].key);
+                bool same = groupKeys.Count > 0 && string.Compare(key, groupKeys[groupKeys.Count - 1], StringComparison.CurrentCultureIgnoreCase) == 0;
+                groupKeys.Add(same ? groupKeys[groupKeys.Count - 1] : key);
+                if (same) groupSizes[groupSizes.Count - 1]++;
+                else groupSizes.Add(1);
+            }
         }
+
+        // The section key of the album at this index; null when the grid shows no sections.
+        public string groupKey(int index) => index < groupKeys.Count ? groupKeys[index] : null;
 
         // The grid shows its albums again.
         public static void refresh(AlbumsListController* page)
@@ -229,12 +249,14 @@ namespace Lorrovan.Controller.Editor
             v.Albums = new AlbumsCollection(page);
             v.TotalAlbums = page->albums().Count;
             v.IsEmpty = v.TotalAlbums == 0;
-            foreach (string n in new[] { "Albums", "TotalAlbums", "IsEmpty" }) v.NotifyPropertyChanged(n);
+            v.GroupsSizes = ((AlbumsShown)page->albums()).groupSizes;
+            v.ShowGroups = v.GroupsSizes != null;
+            foreach (string n in new[] { "ShowGroups", "GroupsSizes", "Albums", "TotalAlbums", "IsEmpty" }) v.NotifyPropertyChanged(n);
         }
     }
 
-    // The sort editor of an album grid: the criteria order the grid; save keeps them for the album grids, revert
-    // goes back to the saved ones.
+    // The sort editor of an album grid: the criteria order the grid, the grouping option shows it in sections by the
+    // first criterion; save keeps both for the album grids, revert goes back to the saved ones.
     public unsafe struct SortEditor
     {
         GCHandle m_view;
@@ -252,7 +274,9 @@ namespace Lorrovan.Controller.Editor
             {
                 CategoryTitle = page->view().ViewTitle,
                 SelectableCriterias = new Collection<string>(AlbumsShown.Keys.Select(LibraryPages.text).ToList()),
-                SortTableEnabled = true
+                SortTableEnabled = true,
+                HasGroupingOption = true,
+                GroupingOptionTitle = LibraryPages.text("SettingsSortAlbumsGroupTitle")
             });
             e->showCriteria();
             return e;
@@ -279,8 +303,9 @@ namespace Lorrovan.Controller.Editor
             List<(int key, bool ascending)> sort = criteria();
             v.SortItems = new Collection<SortEditorView.SortItem>(sort.Select((c, i) => new SortEditorView.SortItem { Index = (i + 1).ToString(CultureInfo.CurrentUICulture), Criteria = c.key, Ascending = c.ascending ? 0 : 1 }).ToList());
             v.HasSingleCriteria = sort.Count == 1;
-            v.HasUnsavedChanges = AlbumsShown.sortText(sort) != saved();
-            foreach (string n in new[] { "SortItems", "HasSingleCriteria", "HasUnsavedChanges" }) v.NotifyPropertyChanged(n);
+            v.GroupingOption = shown().grouped;
+            v.HasUnsavedChanges = AlbumsShown.sortText(sort) != saved() || shown().grouped != m_db->setting("AlbumsGrouping", false);
+            foreach (string n in new[] { "SortItems", "HasSingleCriteria", "GroupingOption", "HasUnsavedChanges" }) v.NotifyPropertyChanged(n);
         }
 
         // The grid follows the criteria.
@@ -330,15 +355,23 @@ namespace Lorrovan.Controller.Editor
             return true;
         }
 
+        public void updateGrouping(bool grouped)
+        {
+            shown().grouped = grouped;
+            changed();
+        }
+
         public void saveChanges()
         {
             m_db->setSetting("AlbumsSort", AlbumsShown.sortText(criteria()));
+            m_db->setSetting("AlbumsGrouping", shown().grouped);
             showCriteria();
         }
 
         public void revertChanges()
         {
             shown().sort = AlbumsShown.parseSort(saved());
+            shown().grouped = m_db->setting("AlbumsGrouping", false);
             changed();
         }
 
@@ -462,10 +495,10 @@ namespace Lorrovan.Controller
         public static void SortEditor_removeCriteria_at(Editor.SortEditor* e, ulong index) { e->removeCriteriaAt(index); }
         public static void SortEditor_save_changes(Editor.SortEditor* e) { e->saveChanges(); }
         public static void SortEditor_revert_changes(Editor.SortEditor* e) { e->revertChanges(); }
-        // The album grids have nothing to bake, no sort option and no grouping (CanBake, HasSortOption and HasGroupingOption stay off).
+        // The album grids have nothing to bake and no sort option (CanBake and HasSortOption stay off).
         public static void SortEditor_bake(Editor.SortEditor* e) { }
         public static void SortEditor_update_sort_option(Editor.SortEditor* e, bool value) { }
-        public static void SortEditor_update_grouping(Editor.SortEditor* e, bool value) { }
+        public static void SortEditor_update_grouping(Editor.SortEditor* e, bool value) { e->updateGrouping(value); }
         public static void FiltersEditor_request_close(Editor.FiltersEditor* e) { e->requestClose(); }
         public static void FiltersEditor_remove_filter(Editor.FiltersEditor* e, ulong index) { e->removeFilter(index); }
     }

@@ -174,7 +174,8 @@ namespace Lorrovan.Controller.Item
         public static AlbumsListController* Create(string title, List<Album> albums, AlbumsListView.Type type)
         {
             AlbumsListController* c = (AlbumsListController*)NativeMemory.AllocZeroed((nuint)sizeof(AlbumsListController));
-            c->m_albums = GCHandle.Alloc(new Editor.AlbumsShown(albums, LibraryPages.database()));
+            Editor.AlbumsShown shown = new Editor.AlbumsShown(albums, LibraryPages.database());
+            c->m_albums = GCHandle.Alloc(shown);
             c->m_zoom = 0.5;
             LorrovanControllerImpl.setAlbumsEditors(&c->m_item);
             AlbumsListView v = new AlbumsListView(c)
@@ -184,6 +185,8 @@ namespace Lorrovan.Controller.Item
                 TotalAlbums = albums.Count,
                 IsEmpty = albums.Count == 0,
                 CanFavorite = true,
+                ShowGroups = shown.groupSizes != null,
+                GroupsSizes = shown.groupSizes,
                 PlaylistPlayAllEnabled = albums.Count > 0,
                 VignetteWidth = LibraryPages.vignetteWidth(0.5),
                 IndexLetters = LibraryPages.indexLetters(albums.Select(a => type == AlbumsListView.Type.localLibrary ? a.artist : a.title).ToList()),
@@ -223,7 +226,7 @@ namespace Lorrovan.Controller.Item
                 album_id = (ulong)a.id,
                 title = Library.displayAlbum(a.title),
                 subtitle = Library.displayArtist(a.artist) + (a.year > 0 ? " · " + a.year : ""),
-                groupingKeyValue = Library.displayArtist(a.artist),
+                groupingKeyValue = ((Editor.AlbumsShown)albums()).groupKey(index),
                 hasCover = a.coverPath != null,
                 favorite = a.favorite,
                 canFavorite = true,
