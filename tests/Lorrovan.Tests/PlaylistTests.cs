@@ -211,7 +211,7 @@ namespace Lorrovan.Tests
 
         string[] albumTitles(AlbumsListController* c) { return c->albums().Select(a => a.title).ToArray(); }
 
-        // J16: the album grid follows the sort criteria (artist, then year; descending reverses); revert restores the saved sort.
+        // J16: the album grid follows the sort criteria (artist, then year; descending reverses), its index letters too; revert restores the saved sort.
         [Fact]
         public void AlbumGridFollowsTheSortCriteria()
         {
@@ -230,6 +230,7 @@ namespace Lorrovan.Tests
             v.SortItems[0].Ascending = 1;
             v.SortAscendingUpdated(0);
             Assert.Equal(new[] { "Birth", "Kind", "Revolver", "Nineteen" }, albumTitles(c));
+            Assert.Equal(new[] { ("M", 0), ("B", 2), ("A", 3) }, c->view().IndexLetters.Select(l => (l.Letter, l.Index)));
             Assert.True(v.MoveSortItem(v.SortItems[1], v.SortItems[0]));
             Assert.Equal(new[] { "Birth", "Kind", "Revolver", "Nineteen" }, albumTitles(c));
             Assert.True(v.HasUnsavedChanges);

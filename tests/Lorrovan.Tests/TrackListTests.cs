@@ -134,6 +134,35 @@ namespace Lorrovan.Tests
             close();
         }
 
+        // J29: a track deleted from the library's list goes to the trash (a rescan leaves it there), is counted on the Local
+        // page and listed in the trash page, where "Delete" removes it for good.
+        [Fact]
+        public void DeletedTrackGoesToTheTrashAndIsDeletedThere()
+        {
+            TestTexts.Use();
+            LibraryPages.init(m_db, m_stack, m_playback);
+            Lorrovan.Settings.Local* local = Lorrovan.Settings.Local.Create(null, m_db, null);
+            scan(("1.wav", "Beta", "X"), ("2.wav", "Alpha", "Y"));
+            TracksListView view = libraryList();
+            view.SelectedRows = new List<int> { 1 };
+            view.deleteSelection();
+            close();
+            m_db->rescanFolder(Path.Combine(m_dir, "music"));
+            Assert.Equal(new[] { "Beta" }, m_db->tracks().Select(t => t.title));
+            Assert.Equal("1 track in the trash", local->trashText());
+
+            TracksListController* trash = TracksListController.CreateTrash();
+            Assert.Equal(new[] { "Alpha" }, titles(trash->view()));
+            Assert.True(trash->view().Tracks[0].IsInLocalTrash);
+            trash->view().SelectedRows = new List<int> { 0 };
+            trash->view().deleteSelection();
+            Assert.Empty(trash->view().Tracks);
+            Assert.Equal("The trash is empty", local->trashText());
+            MainItemController.Delete((MainItemController*)trash);
+            Lorrovan.Settings.Local.Delete(local);
+            LibraryPages.init(null, null, null);
+        }
+
         GlobalSearchController* searchPage(GlobalSearchController.CollectionId? only = null)
         {
             GlobalSearchController* c = GlobalSearchController.Create(m_db, m_playback, m_stack, null, only == null ? -1 : (int)only);

@@ -242,6 +242,9 @@ namespace Lorrovan.Controller.Editor
         // The section key of the album at this index; null when the grid shows no sections.
         public string groupKey(int index) => index < groupKeys.Count ? groupKeys[index] : null;
 
+        // The index letters of the albums in their order: by artist in the library, by title elsewhere.
+        public List<ClrIndexLetter> indexLetters(AlbumsListView.Type type) => LibraryPages.indexLetters(this.Select(a => type == AlbumsListView.Type.localLibrary ? a.artist : a.title).ToList());
+
         // The grid shows its albums again.
         public static void refresh(AlbumsListController* page)
         {
@@ -251,7 +254,8 @@ namespace Lorrovan.Controller.Editor
             v.IsEmpty = v.TotalAlbums == 0;
             v.GroupsSizes = ((AlbumsShown)page->albums()).groupSizes;
             v.ShowGroups = v.GroupsSizes != null;
-            foreach (string n in new[] { "ShowGroups", "GroupsSizes", "Albums", "TotalAlbums", "IsEmpty" }) v.NotifyPropertyChanged(n);
+            v.IndexLetters = ((AlbumsShown)page->albums()).indexLetters(v.ViewType);
+            foreach (string n in new[] { "ShowGroups", "GroupsSizes", "Albums", "TotalAlbums", "IsEmpty", "IndexLetters" }) v.NotifyPropertyChanged(n);
         }
     }
 

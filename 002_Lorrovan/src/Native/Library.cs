@@ -14,6 +14,7 @@ using Microsoft.Data.Sqlite;
 //   artists:    artists() (by name); artist(id)
 //   categories: categoryValues(category) → each genre, composer, label or year once, sorted
 //   search:     searchTracks(text), searchAlbums(text), searchArtists(text) (case-insensitive "contains")
+//   trash:      moveToTrash(tracks) (out of every view and search, kept in the table trash); trashTracks(); deleteFromTrash(tracks)
 //   edits:      setTrackRating(id, rating or null); setTrackFavorite(id, bool); setAlbumFavorite(id, bool);
 //               setArtistFavorite(id, bool); updateTrack(Track) (after its tags were written to the file)
 //   Library.readTrack(path) reads one file's tags (null when it is not audio); Library.isAudioFile(path).
@@ -189,7 +190,7 @@ namespace Lorrovan.Data
                 foreach (string file in present.Where(f => !known.Contains(f)).OrderBy(f => f, StringComparer.Ordinal))
                 {
                     Track t = Library.readTrack(file);
-                    if (t == null || scalar("SELECT id FROM tracks WHERE path = $p", ("$p", file)) != null) continue;
+                    if (t == null || scalar("SELECT id FROM tracks WHERE path = $p UNION SELECT id FROM trash WHERE path = $p", ("$p", file)) != null) continue;
                     t.folderId = folderId;
                     insertTrack(t);
                     added++;
@@ -208,6 +209,7 @@ namespace Lorrovan.Data
             if (folder == null) return;
             execute("DELETE FROM track_artists WHERE track_id IN (SELECT id FROM tracks WHERE folder_id = $f)", ("$f", folder));
             execute("DELETE FROM tracks WHERE folder_id = $f", ("$f", folder));
+            execute("DELETE FROM trash WHERE folder_id = $f", ("$f", folder));
             execute("DELETE FROM folders WHERE id = $f", ("$f", folder));
             dropEmpty();
         }
@@ -252,6 +254,25 @@ namespace Lorrovan.Data
         {
             execute("DELETE FROM track_artists WHERE track_id IN (SELECT id FROM tracks WHERE path = $p)", ("$p", path));
             execute("DELETE FROM tracks WHERE path = $p", ("$p", path));
+        }
+
+        // Takes the tracks out of the library into its trash (their files stay; a rescan doesn't add them again).
+        public void moveToTrash(IEnumerable<Track> tracks)
+        {
+            foreach (Track t in tracks)
+            {
+                execute("INSERT INTO trash SELECT * FROM tracks WHERE path = $p", ("$p", t.path));
+                deleteTrack(t.path);
+            }
+            dropEmpty();
+        }
+
+        public List<Track> trashTracks() { return readTracks("SELECT " + TrackColumns + " FROM trash" + TrackOrder); }
+
+        // Removes the trashed tracks from the database (their files stay).
+        public void deleteFromTrash(IEnumerable<Track> tracks)
+        {
+            foreach (Track t in tracks) execute("DELETE FROM trash WHERE path = $p", ("$p", t.path));
         }
 
         // Drops the albums and artists left without tracks.

@@ -48,6 +48,7 @@ namespace Lorrovan.Data
                 "year INTEGER, genre TEXT, composer TEXT, label TEXT, track_number INTEGER, disc_number INTEGER, duration REAL, format TEXT, sample_rate INTEGER, " +
                 "bits_per_sample INTEGER, channels INTEGER, rating INTEGER, favorite INTEGER DEFAULT 0, added TEXT, album_id INTEGER, has_cover INTEGER)");
             execute("CREATE TABLE IF NOT EXISTS track_artists (track_id INTEGER, artist_id INTEGER)");
+            execute("CREATE TABLE IF NOT EXISTS trash AS SELECT * FROM tracks WHERE 0");
         }
 
         public void close()

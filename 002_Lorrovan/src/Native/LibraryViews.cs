@@ -189,7 +189,7 @@ namespace Lorrovan.Controller.Item
                 GroupsSizes = shown.groupSizes,
                 PlaylistPlayAllEnabled = albums.Count > 0,
                 VignetteWidth = LibraryPages.vignetteWidth(0.5),
-                IndexLetters = LibraryPages.indexLetters(albums.Select(a => type == AlbumsListView.Type.localLibrary ? a.artist : a.title).ToList()),
+                IndexLetters = shown.indexLetters(type),
                 MoreMenu = new[] { MenuPlay, MenuPlayNext, MenuAddToQueue, MenuOpen }.Select(k => new MenuElement { Name = LibraryPages.text(k), Tag = k }).ToList()
             };
             c->m_item.m_view = GCHandle.Alloc(v);

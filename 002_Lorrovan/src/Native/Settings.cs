@@ -216,6 +216,14 @@ namespace Lorrovan.Settings
             m_db->rescanFolder(path);
         }
 
+        // How many tracks the library's trash holds, as the page tells it.
+        public string trashText()
+        {
+            int count = m_db->trashTracks().Count;
+            return count == 0 ? LocalSettings.text("SettingsLibTrashEmpty") : count == 1 ? LocalSettings.text("SettingsLibTrash1Track")
+                : string.Format(CultureInfo.CurrentCulture, LocalSettings.text("SettingsLibTrashTracks"), count);
+        }
+
         // Rescans every folder when the user asked for it at start.
         public void syncAtStart()
         {
@@ -601,7 +609,8 @@ namespace Lorrovan.Controller.Item
             v.Folders = m_impl->settingsLocal()->folders();
             v.LocalAvailableSortOrders = texts(SortOrderKeys);
             v.DatabasePath = db->path();
-            v.TrashSizeText = text("SettingsLibTrashEmpty");
+            v.TrashSizeText = m_impl->settingsLocal()->trashText();
+            v.CanShowTrashButton = db->trashTracks().Count > 0;
             v.Services = m_impl->settingsStreaming()->services();
             string lastfmUser = m_impl->settingsStreaming()->lastfmUser();
             v.StreamingLastfmUsername = lastfmUser;
@@ -663,8 +672,8 @@ namespace Lorrovan.Controller.Item
         public static void setSortOrder(GeneralSettingsController* c, ulong order) { c->m_impl->database()->setSetting("LocalCurrentSortOrder", (long)order); }
         public static void appearanceProductTour(GeneralSettingsController* c) { c->m_impl->startProductTour(); }
 
-        // The library keeps no trash: the button is hidden and there is nothing to show.
-        public static void trash(GeneralSettingsController* c) { }
+        // Opens the library's trash: a list of its tracks.
+        public static void trash(GeneralSettingsController* c) { c->m_impl->mainStackController()->push(new[] { (MainItemController*)TracksListController.CreateTrash() }, null); }
 
         // No MQA decoder is part of the program.
         public static bool presentationHasMqaFeature() { return false; }

@@ -8,24 +8,11 @@ using System.Text.Json;
 using Lorrovan.Data;
 using Lorrovan.View;
 
-namespace Lorrovan.Data
-{
-    public unsafe partial struct LibraryDatabase
-    {
-        // Takes the tracks out of the library (their files stay).
-        public void removeTracks(IEnumerable<Track> tracks)
-        {
-            foreach (Track t in tracks) deleteTrack(t.path);
-            dropEmpty();
-        }
-    }
-}
-
 namespace Lorrovan.Controller.Item
 {
     // Where a track list's tracks come from, and what the user may do to them there. The library's lists
-    // (all tracks, a folder's, an album's, search results) read the library and remove tracks from it;
-    // a list of another kind (the play queue, a playlist) gives a source of its own.
+    // (all tracks, a folder's, an album's, search results) read the library and move tracks to its trash;
+    // a list of another kind (the trash, the play queue, a playlist) gives a source of its own.
     public unsafe class TrackSource
     {
         public string settingsKey;
@@ -41,7 +28,7 @@ namespace Lorrovan.Controller.Item
         }
 
         public virtual bool canRemove() { return removable; }
-        public virtual void remove(LibraryDatabase* db, List<Track> tracks) { db->removeTracks(tracks); }
+        public virtual void remove(LibraryDatabase* db, List<Track> tracks) { db->moveToTrash(tracks); }
         public virtual bool canReorder() { return false; }
         public virtual void reorder(List<Track> moved, int targetRow) { }
         public virtual bool canDropFiles() { return false; }
@@ -50,6 +37,14 @@ namespace Lorrovan.Controller.Item
         public virtual void dropTracks(string tracksJson, int targetRow) { }
         public virtual bool canDropPlaylist(ClrPlaylist playlist) { return false; }
         public virtual void dropPlaylist(ClrPlaylist playlist, int targetRow) { }
+    }
+
+    // The library's trash: "Delete" removes its tracks from the library for good.
+    public unsafe class TrashTrackSource : TrackSource
+    {
+        public TrashTrackSource(LibraryDatabase* db) : base("trash", TracksListView.Type.Library, () => db->trashTracks()) { }
+
+        public override void remove(LibraryDatabase* db, List<Track> tracks) { db->deleteFromTrash(tracks); }
     }
 
     // A list of tracks: sorted by the column the user chose, with the columns arranged as the user left them
@@ -101,7 +96,9 @@ namespace Lorrovan.Controller.Item
             c->m_source = GCHandle.Alloc(source);
             c->m_rows = GCHandle.Alloc(new List<Track>());
             // Copy, cut and delete are done by the list itself; the other entries come back to moreMenuAction.
-            string[] menu = source.canRemove() ? new[] { MenuPlay, "MoreMenuCopy", "MoreMenuCut", "MoreMenuDelete" } : new[] { MenuPlay, "MoreMenuCopy" };
+            // The library's own lists move tracks to the trash; the others (the trash, playlists, the queue) delete them.
+            string delete = source.GetType() == typeof(TrackSource) ? "MoreMenuMoveToTrash" : "MoreMenuDelete";
+            string[] menu = source.canRemove() ? new[] { MenuPlay, "MoreMenuCopy", "MoreMenuCut", delete } : new[] { MenuPlay, "MoreMenuCopy" };
             c->m_item.m_view = GCHandle.Alloc(new TracksListView(c)
             {
                 ViewTitle = title,
@@ -114,7 +111,8 @@ namespace Lorrovan.Controller.Item
             c->m_item.pageShown = &pageShown;
             c->m_item.toggleShufflePlayback = &LibraryPages.toggleShufflePlayback;
             c->m_item.scrollToPlayingItem = &scrollToPlayingItem;
-            LorrovanControllerImpl.setMetadataOperations(&c->m_item, source.type == TracksListView.Type.AlbumView);
+            // The trash's tracks are out of the library: their tags are not edited there.
+            if (!(source is TrashTrackSource)) LorrovanControllerImpl.setMetadataOperations(&c->m_item, source.type == TracksListView.Type.AlbumView);
             c->loadSettings();
             c->reload();
             return c;
@@ -163,6 +161,13 @@ namespace Lorrovan.Controller.Item
         {
             LibraryDatabase* db = LibraryPages.database();
             return Create(db, LibraryPages.playback(), new TrackSource("library", TracksListView.Type.Library, () => db->tracks()), title);
+        }
+
+        // The tracks in the library's trash, as the Local settings page opens them.
+        public static TracksListController* CreateTrash()
+        {
+            LibraryDatabase* db = LibraryPages.database();
+            return Create(db, LibraryPages.playback(), new TrashTrackSource(db), LibraryPages.text("LocalTrashViewTitle"));
         }
 
         public TracksListView view() { return (TracksListView)m_item.view(); }
@@ -218,7 +223,8 @@ namespace Lorrovan.Controller.Item
             m_rows.Target = tracks;
             TracksListView v = view();
             TracksCollection collection = new TracksCollection();
-            for (int i = 0; i < tracks.Count; i++) collection.Add(clrTrack(tracks[i], i, collection));
+            bool trash = source() is TrashTrackSource;
+            for (int i = 0; i < tracks.Count; i++) collection.Add(clrTrack(tracks[i], i, collection, trash));
             v.Tracks = collection;
             v.TotalRows = tracks.Count;
             v.SelectedRows = new List<int>();
@@ -248,7 +254,7 @@ namespace Lorrovan.Controller.Item
             }
         }
 
-        static ClrTrack clrTrack(Track t, int row, TracksCollection parent)
+        static ClrTrack clrTrack(Track t, int row, TracksCollection parent, bool trash)
         {
             string artists = Library.displayArtist(t.artists);
             return new ClrTrack
@@ -257,7 +263,8 @@ namespace Lorrovan.Controller.Item
                 Artists = new Collection<ClrItem>(t.artistNames().DefaultIfEmpty(artists).Select(n => new ClrItem(0, null, 0, n) { AllNames = artists }).ToList()),
                 Album = new ClrItem(0, null, t.albumId, Library.displayAlbum(t.album)) { artist = false }, Composer = new ClrItem(0, null, 0, t.composer) { artist = false, composer = true },
                 Genre = t.genre, Rating = t.rating, Duration = Audio.TrackInfo.time((ulong)t.duration), TrackNumber = t.trackNumber, DiscNumber = t.discNumber,
-                Year = t.year, AddedDate = t.added, FileType = t.format, FileLocation = t.path, Favorite = t.favorite, IsPlayable = true, CanFavorite = true
+                Year = t.year, AddedDate = t.added, FileType = t.format, FileLocation = t.path, Favorite = t.favorite, IsPlayable = true, CanFavorite = true,
+                IsInLocalTrash = trash
             };
         }
 
