@@ -113,6 +113,28 @@ namespace Lorrovan.Tests
             Assert.Equal(4, m_db->tracks().Count);
         }
 
+        // A track moved to the trash from the Tracks page leaves the album's page and the playlist's page when they are
+        // shown again; the playlist's rows still move its own tracks.
+        [Fact]
+        public void TrashedTrackLeavesThePagesShownAgain()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Road");
+            m_playlists->insertTracks(id, 0, tracks("Blue", "So What", "Rain").Select(p => PlaylistTrackSource.entry(m_db, p)).ToList());
+            TracksListView playlist = page(new PlaylistTrackSource(m_playlists, m_db, id))->view();
+            LibraryPages.openAlbum(m_db->albums().Single(a => a.title == "Kind"));
+            TracksListView album = (TracksListView)m_stack->currentViews()[0];
+            TracksListView library = page(new TrackSource("library", TracksListView.Type.Library, () => m_db->tracks()))->view();
+            library.SelectedRows = new List<int> { library.Tracks.ToList().FindIndex(t => t.Title == "Blue") };
+            library.deleteSelection();
+
+            m_stack->goBack(1);
+            Assert.Equal(new[] { "So What" }, album.Tracks.Select(t => t.Title));
+            m_stack->goBack(1);
+            Assert.Equal(new[] { "So What", "Rain" }, playlist.Tracks.Select(t => t.Title));
+            playlist.reorderTracks(new List<int> { 1 }, 0);
+            Assert.Equal(new[] { "Blue", "Rain", "So What" }, titles(id));
+        }
+
         // J15: a playlist exported to M3U and imported back is a new playlist with the same tracks in the same order.
         [Fact]
         public void ExportedPlaylistImportsWithTheSameTracks()

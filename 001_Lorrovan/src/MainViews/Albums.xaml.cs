@@ -382,6 +382,12 @@ namespace Lorrovan.MainViews
             OpenMoreMenu(sender);
         }
 
+        // A click on the cover opens the album; a press that moves drags it instead (Item_MouseMove).
+        private void Album_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+            ViewData.OpenAlbumCommand.Execute((sender as FrameworkElement).DataContext);
+        }
+
         private void MoreMenu_Click(object sender, RoutedEventArgs e)
         {
             OpenMoreMenu(sender);

@@ -96,9 +96,11 @@ namespace Lorrovan
             m_headerEditing = false;
         }
 
-        // Tags were written: the track list shows them.
+        // Tags were written: the track list, the transport and the playing-tracks pane show them.
         internal void metadataSaved()
         {
+            foreach (Data.Track t in m_metadataEditor->tracks()) m_playbackController->tagsChanged(t.path);
+            playingTracksChanged();
             if (m_metadataItem != null) ((TracksListController*)m_metadataItem)->reload();
         }
 

@@ -149,6 +149,7 @@ namespace Lorrovan
             closeEditors();
             if (!stack->hasView()) return;
             MainItemController* item = stack->currentItem();
+            if (!(item != null && item->view() is View.TracksListView && ((TracksListController*)item)->source() is PlaylistTrackSource p && p.id == m_playlistsEditor->selectedPlaylist())) m_playlistsEditor->deselect();
             if (item != null && item->toolbarAction0 == null) item->toolbarAction0 = &togglePlaylistsPanel;
             showEditors();
         }
@@ -284,20 +285,21 @@ namespace Lorrovan
 namespace Lorrovan.Controller.Item
 {
     // A playlist's tracks in a track list: a normal playlist takes dropped, pasted or reordered tracks
-    // and loses the deleted ones; a smart playlist or a folder is only listed.
+    // and loses the deleted ones; a smart playlist or a folder is only listed. Tracks in the library's trash are not listed.
     public unsafe class PlaylistTrackSource : TrackSource
     {
         readonly Editor.PlaylistsEditor* m_playlists;
         readonly LibraryDatabase* m_db;
         public readonly long id;
-        List<Track> m_loaded = new List<Track>();
+        List<Track> m_loaded = new List<Track>(), m_shown = new List<Track>();   // the playlist's tracks; those listed
 
         public PlaylistTrackSource(Editor.PlaylistsEditor* playlists, LibraryDatabase* db, long id) : base("playlist", View.TracksListView.Type.PlaylistView, null)
         {
             m_playlists = playlists;
             m_db = db;
             this.id = id;
-            load = () => m_loaded = m_playlists->playlistTracks(this.id).Select(p => Editor.PlaylistsEditor.track(m_db, p)).ToList();
+            load = () => m_shown = (m_loaded = m_playlists->playlistTracks(this.id).Select(p => Editor.PlaylistsEditor.track(m_db, p)).ToList())
+                .Where(t => t.id != 0 || m_db->scalar("SELECT 1 FROM trash WHERE path = $p", ("$p", t.path)) == null).ToList();
             removable = playlists->isEditable(id);
         }
 
@@ -314,20 +316,21 @@ namespace Lorrovan.Controller.Item
         }
 
         List<int> positions(List<Track> tracks) { return tracks.Select(t => m_loaded.IndexOf(t)).ToList(); }
+        int position(int row) { return row >= 0 && row < m_shown.Count ? m_loaded.IndexOf(m_shown[row]) : m_loaded.Count; }
 
         public override void remove(LibraryDatabase* db, List<Track> tracks) { m_playlists->removeTracks(id, positions(tracks)); }
         public override bool canReorder() { return removable; }
-        public override void reorder(List<Track> moved, int targetRow) { m_playlists->moveTracks(id, positions(moved), targetRow); }
+        public override void reorder(List<Track> moved, int targetRow) { m_playlists->moveTracks(id, positions(moved), position(targetRow)); }
         public override bool canDropFiles() { return removable; }
         public override void dropFiles(List<string> paths, int targetRow)
         {
             LibraryDatabase* db = m_db;
-            m_playlists->insertTracks(id, targetRow, paths.Where(Library.isAudioFile).Select(p => entry(db, p)).ToList());
+            m_playlists->insertTracks(id, position(targetRow), paths.Where(Library.isAudioFile).Select(p => entry(db, p)).ToList());
         }
         public override bool canDropTracks(string tracksJson) { return m_playlists->canDropTracksOnPlaylist(id, tracksJson); }
-        public override void dropTracks(string tracksJson, int targetRow) { m_playlists->insertTracks(id, targetRow, Editor.PlaylistsEditor.parseTracks(tracksJson)); }
+        public override void dropTracks(string tracksJson, int targetRow) { m_playlists->insertTracks(id, position(targetRow), Editor.PlaylistsEditor.parseTracks(tracksJson)); }
         public override bool canDropPlaylist(ClrPlaylist playlist) { return removable && playlist.localId != id; }
-        public override void dropPlaylist(ClrPlaylist playlist, int targetRow) { m_playlists->insertTracks(id, targetRow, m_playlists->playlistTracks(playlist.localId)); }
+        public override void dropPlaylist(ClrPlaylist playlist, int targetRow) { m_playlists->insertTracks(id, position(targetRow), m_playlists->playlistTracks(playlist.localId)); }
     }
 
     // The playing-tracks pane's lists: the play queue in play order, or the history (the latest first).

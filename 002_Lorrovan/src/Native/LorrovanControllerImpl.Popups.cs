@@ -75,8 +75,17 @@ namespace Lorrovan
                 return;
             }
             int profile = publicNetwork ? 4 : 2; // NET_FW_PROFILE2_PUBLIC, NET_FW_PROFILE2_PRIVATE
-            dynamic policy = Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwPolicy2", true));
-            app().HeaderWarningMsg = policy.FirewallEnabled[profile] && policy.BlockAllInboundTraffic[profile] ? text : null;
+            bool blocked;
+            try
+            {
+                dynamic policy = Activator.CreateInstance(Type.GetTypeFromProgID("HNetCfg.FwPolicy2", true));
+                blocked = policy.FirewallEnabled[profile] && policy.BlockAllInboundTraffic[profile];
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                blocked = false; // the firewall service doesn't answer (stopped): there is nothing to warn of
+            }
+            app().HeaderWarningMsg = blocked ? text : null;
             app().NotifyPropertyChanged("HeaderWarningMsg");
         }
 

@@ -118,10 +118,11 @@ namespace Lorrovan
             app().AzureSignOut?.Invoke(m_appController->beginTokenRequest());
         }
 
-        // A backup replaced the database: the playlists panel reads its playlists from it again.
+        // A backup replaced the database: the playlists panel and the settings page read it again.
         internal void libraryRestored()
         {
             m_playlistsEditor->reload();
+            generalSettingsChanged();
         }
 
         // The library's folders changed outside the library's pages: its page is opened again.

@@ -177,7 +177,8 @@ namespace Lorrovan.Controller.Editor
                     Data.Track track = tracks()[i];
                     saved()[i].edit((TrackTags)m_shown.Target, v.tags()).write(track.path);
                     Data.Track read = Data.Library.readTrack(track.path);
-                    read.id = track.id; read.folderId = track.folderId; read.rating = track.rating; read.favorite = track.favorite; read.added = track.added;
+                    Data.Track now = (m_database != null ? m_database->track(track.id) : null) ?? track;
+                    read.id = track.id; read.folderId = track.folderId; read.rating = now.rating; read.favorite = now.favorite; read.added = track.added;
                     if (m_database != null) m_database->updateTrack(read);
                     tracks()[i] = read;
                 }

@@ -142,6 +142,9 @@ namespace Lorrovan.Audio
         }
         public TrackInfo track() { return m_track.IsAllocated ? (TrackInfo)m_track.Target : null; }
 
+        // The file's tags were saved: when it is the loaded track, the views show them.
+        public void tagsChanged(string path) { if (track()?.Path == path) setTrack(TrackInfo.read(path)); }
+
         public bool isPlaying() { return m_playing; }
         public bool isPaused() { return m_paused; }
         public bool isShuffle() { return m_shuffle; }

@@ -130,6 +130,17 @@ namespace Lorrovan.Controller.Editor
             if (!again && m_owner != null) m_owner->openPlaylistPage(id);
         }
 
+        // The main stack shows another page than the selected playlist's: the panel selects none, so that a click on it opens it again.
+        public void deselect()
+        {
+            m_selectedId = 0;
+            View.PlaylistsView v = view();
+            if (v.selectedPlaylist == null) return;
+            v.selectedPlaylist.Selected = false;
+            v.selectedPlaylist.NotifyPropertyChanged("Selected");
+            v.selectedPlaylist = null;
+        }
+
         // The tree as the database keeps it: each row with its folder and its place there.
         static PlaylistStore load(LibraryDatabase* db, PlaylistNode root)
         {

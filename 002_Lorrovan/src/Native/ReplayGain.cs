@@ -18,9 +18,10 @@ namespace Lorrovan.Controller.Editor
             public double peak;
         }
 
-        // Analyses the PCM samples of a WAV file; null when the file is not WAV PCM.
+        // Analyses the PCM samples of a WAV file; null when the file is missing or not WAV PCM.
         public static Analysis analyse(string path)
         {
+            if (!File.Exists(path)) return null;
             using BinaryReader r = new BinaryReader(File.OpenRead(path));
             if (r.BaseStream.Length < 12 || new string(r.ReadChars(4)) != "RIFF") return null;
             r.ReadInt32();

@@ -34,6 +34,7 @@ namespace Lorrovan.Controller.Item
         GCHandle m_query;
         int m_only;          // -1: every kind; else the one CollectionId the page shows whole
         bool m_libraryOff;   // the library switched off among the search sources
+        long m_changes;      // the database's count of changes when the results were found
 
         public static GlobalSearchController* Create(LibraryDatabase* db, Audio.PlaybackController* playback, Stack.MainStackController* stack, PlaylistsEditor* playlists, int only)
         {
@@ -57,9 +58,11 @@ namespace Lorrovan.Controller.Item
             ((GlobalSearchController*)item)->m_query.Free();
         }
 
+        // Shown again after the database changed (tags saved, tracks trashed), the page searches again.
         static void pageShown(MainItemController* item, Stack.MainStackController* stack)
         {
             GlobalSearchController* c = (GlobalSearchController*)item;
+            if (c->m_changes != (long)c->m_db->scalar("SELECT total_changes()")) c->search(c->query());
             if (stack->hasView()) showSources(stack, c->view().ViewTitle, !c->m_libraryOff);
         }
 
@@ -116,6 +119,7 @@ namespace Lorrovan.Controller.Item
         {
             query = (query ?? "").Trim();
             m_query.Target = query;
+            m_changes = (long)m_db->scalar("SELECT total_changes()");
             Dictionary<CollectionId, List<Result>> found = find(query);
             GlobalSearchView v = view();
             v.ViewTitle = m_only >= 0 ? LibraryPages.text(SectionKeys[m_only]) : query.Length == 0 ? LibraryPages.text("SearchTitle") : string.Format(LibraryPages.text("SearchResultsTitle"), query);

@@ -87,6 +87,7 @@ namespace Lorrovan.Controller.Item
         int m_sortColumn;    // -1: the source's order
         bool m_sortAscending;
         uint m_letterSlots;
+        long m_changes;      // the database's count of changes when the rows were read
 
         public static TracksListController* Create(LibraryDatabase* db, Audio.PlaybackController* playback, TrackSource source, string title)
         {
@@ -148,9 +149,11 @@ namespace Lorrovan.Controller.Item
         }
 
         // A list alone on its page, or without "see all" (an album's tracks above its description), fills it and scrolls its own rows.
+        // Shown again after the database changed (tags saved, tracks trashed, playlists edited), it reads its tracks again.
         static void pageShown(MainItemController* item, Stack.MainStackController* stack)
         {
             TracksListController* c = (TracksListController*)item;
+            if (c->m_changes != (long)c->m_db->scalar("SELECT total_changes()")) c->reload();
             c->view().ViewExpanded = c->view().ViewIsAlone || c->view().HideSeeAllButton;
             c->view().NotifyPropertyChanged("ViewExpanded");
             LibraryPages.showToolbar(stack, c->view().ViewTitle, c->rows().Count > 0, 0.5);
@@ -213,6 +216,7 @@ namespace Lorrovan.Controller.Item
         // Reads the tracks again from the source and shows them in the chosen order.
         public void reload()
         {
+            m_changes = (long)m_db->scalar("SELECT total_changes()");
             List<Track> tracks = source().load();
             if (m_sortColumn >= 0)
             {
