@@ -174,6 +174,33 @@ namespace Lorrovan.Tests
             Assert.Equal("Trip", root().children.Single().name);
         }
 
+        // A playlist made a shortcut in the panel is listed in the source list: selected there it opens its page,
+        // tracks dropped on it go at its end, its button takes it out again.
+        [Fact]
+        public void ShortcutIsListedInTheSourceList()
+        {
+            Controller.PreferencesController* prefs = Controller.PreferencesController.Create(null);
+            Controller.SourceList.SourceListController* list = Controller.SourceList.SourceListController.Create(m_stack, prefs, null);
+            SourceListView sources = new SourceListView(list);
+            list->setView(sources);
+            list->setPlaylists(m_playlists);
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "Road");
+            m_playlists->view().shortcutPlaylist(root().children[0]);
+
+            ClrSourceListItem road = sources.items[1].children.Single();
+            Assert.Equal("Road", road.displayName);
+            sources.selectItem(road);
+            Assert.Equal(id, ((PlaylistTrackSource)((TracksListController*)m_stack->currentItem())->source()).id);
+            sources.dropTracksOnItem(road, LibraryPages.tracksJson(m_db->tracks().Where(t => t.genre == "Jazz")));
+            Assert.Equal(new[] { "Blue", "So What" }, titles(id));
+            sources.unsetShortcut(road);
+            Assert.Single(sources.items);
+            Assert.False(root().children[0].hasShortcut);
+
+            Controller.SourceList.SourceListController.Delete(list);
+            Controller.PreferencesController.Delete(prefs);
+        }
+
         // J14: the pane's play queue lists the queue in play order and loses the tracks deleted there;
         // the history lists the tracks played, the latest first; prune leaves the played ones out.
         [Fact]

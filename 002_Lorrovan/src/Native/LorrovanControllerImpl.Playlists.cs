@@ -28,6 +28,7 @@ namespace Lorrovan
             s_playlistsImpl = (LorrovanControllerImpl*)Unsafe.AsPointer(ref this);
             m_playlistsEditor = Controller.Editor.PlaylistsEditor.Create(s_playlistsImpl, m_database, Lorrovan.Common.LocalizedRm.Instance.rm.GetString("PlaylistsPlaylists"));
             app().playlistsView = m_playlistsEditor->view();
+            m_sourceList->setPlaylists(m_playlistsEditor);
             PlaylistsEditor* playlists = m_playlistsEditor;
             LibraryDatabase* db = m_database;
             m_transportController->setPlaylistsMenu(
@@ -85,14 +86,21 @@ namespace Lorrovan
         // The toolbar's playlists button of the pages that have no first action of their own.
         static void togglePlaylistsPanel(MainItemController* item) { s_playlistsImpl->switchPlaylistsPanel(); }
 
-        // A page of the playlist's tracks in the main stack; a smart playlist's page has the rules editor.
+        // A page of the playlist's tracks in the main stack.
         public void openPlaylistPage(long id)
         {
-            PlaylistNode node = m_playlistsEditor->playlist(id);
-            if (id == 0 || node == null) return;
-            TracksListController* page = TracksListController.Create(m_database, m_playbackController, new PlaylistTrackSource(m_playlistsEditor, m_database, id), node.name);
+            MainItemController* page = playlistPage(m_playlistsEditor, id);
+            if (page != null) m_mainStack->push(new MainItemController*[] { page }, null);
+        }
+
+        // The page of the playlist's tracks (none for the group or a playlist no longer there); a smart playlist's page has the rules editor.
+        public static MainItemController* playlistPage(PlaylistsEditor* playlists, long id)
+        {
+            PlaylistNode node = playlists->playlist(id);
+            if (id == 0 || node == null) return null;
+            TracksListController* page = TracksListController.Create(LibraryPages.database(), LibraryPages.playback(), new PlaylistTrackSource(playlists, LibraryPages.database(), id), node.name);
             if (node.type == ClrPlaylist.Type.smart) ((MainItemController*)page)->setRulesEditorOpen = &setRulesEditorOpen;
-            m_mainStack->push(new MainItemController*[] { (MainItemController*)page }, null);
+            return (MainItemController*)page;
         }
 
         // Album grids sort and filter their albums with the toolbar's editors.

@@ -79,6 +79,7 @@ namespace Lorrovan.Controller.Editor
         GCHandle m_redo;
         LorrovanControllerImpl* m_owner;
         LibraryDatabase* m_db;
+        SourceList.SourceListController* m_sourceList;
         double m_editorSavedWidth;
         bool m_panelVisible;
         long m_selectedId;
@@ -311,9 +312,17 @@ namespace Lorrovan.Controller.Editor
         public bool setShortcut(long id, bool shortcut)
         {
             playlist(id).shortcut = shortcut;
-            save();
+            refreshView();
             return shortcut;
         }
+
+        // The playlists made shortcuts of, in tree order: the source list lists them.
+        public List<PlaylistNode> shortcuts() => nodes(store().root).Where(n => n.shortcut).ToList();
+
+        static IEnumerable<PlaylistNode> nodes(PlaylistNode node) => node.children.SelectMany(nodes).Prepend(node);
+
+        // The source list follows each change of the tree.
+        public void setSourceList(SourceList.SourceListController* sourceList) { m_sourceList = sourceList; }
 
         public void setExpand(long id, bool expanded)
         {
@@ -570,6 +579,7 @@ namespace Lorrovan.Controller.Editor
             playlistsView.playlists.Clear();
             playlistsView.playlists.Add(toClr(store().root, playlistsView));
             playlistsView.isReloading = false;
+            if (m_sourceList != null) m_sourceList->showShortcuts();
         }
 
         ClrPlaylist toClr(PlaylistNode node, View.PlaylistsView playlistsView)

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Lorrovan.Controller.Item;
 using Lorrovan.Data;
@@ -12,6 +14,7 @@ namespace Lorrovan.Controller.SourceList
         Stack.MainStackController* m_stack;
         PreferencesController* m_preferences;
         LorrovanControllerImpl* m_impl;
+        Editor.PlaylistsEditor* m_playlists;
 
         // Makes the main item of the page a source-list item opens; while it is null
         // (the library is not there yet) the page only shows the item's name.
@@ -68,6 +71,42 @@ namespace Lorrovan.Controller.SourceList
             return root;
         }
 
+        // The playlists of the panel: those made shortcuts of are listed under the Playlists root, after the library.
+        public void setPlaylists(Editor.PlaylistsEditor* playlists)
+        {
+            m_playlists = playlists;
+            playlists->setSourceList((SourceListController*)Unsafe.AsPointer(ref this));
+            showShortcuts();
+        }
+
+        // Lists the shortcuts again (in the panel's order); the Playlists root is there while there are any.
+        public void showShortcuts()
+        {
+            List<Editor.PlaylistNode> shortcuts = m_playlists->shortcuts();
+            Collection<ClrSourceListItem> items = view().items;
+            ClrSourceListItem root = new ClrSourceListItem
+            {
+                displayName = text("SourceListPlaylists"),
+                type = ClrSourceListItem.Type.playlists,
+                isRootItem = true,
+                expanded = items.Count < 2 || items[1].expanded,
+                rootIndex = 1,
+                children = new Collection<ClrSourceListItem>()
+            };
+            for (int i = 0; i < shortcuts.Count; i++)
+            {
+                root.children.Add(new ClrSourceListItem { displayName = shortcuts[i].name, type = ClrSourceListItem.Type.playlists, specialType = ClrSourceListItem.SpecialType.playlistShortcut, rootIndex = 1, index = (ulong)i });
+            }
+            view().items = shortcuts.Count == 0 ? new Collection<ClrSourceListItem> { items[0] } : new Collection<ClrSourceListItem> { items[0], root };
+            view().NotifyPropertyChanged("items");
+        }
+
+        // The playlist a shortcut item stands for; 0 for any other item.
+        long playlistId(ClrSourceListItem item)
+        {
+            return item.specialType == ClrSourceListItem.SpecialType.playlistShortcut ? m_playlists->shortcuts()[(int)item.index].id : 0;
+        }
+
         // Text of the core's resources (null before the application has given them).
         static string text(string key)
         {
@@ -78,7 +117,7 @@ namespace Lorrovan.Controller.SourceList
         public void selectItem(ClrSourceListItem item)
         {
             markSelected(item);
-            MainItemController* page = itemPage != null ? itemPage(item) : null;
+            MainItemController* page = playlistId(item) != 0 ? LorrovanControllerImpl.playlistPage(m_playlists, playlistId(item)) : itemPage != null ? itemPage(item) : null;
             if (page == null) page = (MainItemController*)EmptyItemController.Create(item.displayName);
             m_stack->push(new MainItemController*[] { page }, item);
         }
@@ -135,22 +174,26 @@ namespace Lorrovan.Controller.SourceList
             item.NotifyPropertyChanged("expanded");
         }
 
-        // The library's sections are no playlist shortcuts, have no accessory button and take no dropped tracks.
+        // A shortcut's button takes it out of the source list; the playlist stays in the panel.
         public void unsetShortcut(ClrSourceListItem item)
         {
+            if (playlistId(item) != 0) m_playlists->setShortcut(playlistId(item), false);
         }
 
+        // No item has an accessory button.
         public void accessoryAction(ClrSourceListItem item)
         {
         }
 
+        // Tracks dropped on a shortcut go at the end of its playlist (a normal one); the library's sections take none.
         public bool canDropTracksOnItem(ClrSourceListItem item, string tracksData)
         {
-            return false;
+            return playlistId(item) != 0 && m_playlists->canDropTracksOnPlaylist(playlistId(item), tracksData);
         }
 
         public void dropTracksOnItem(ClrSourceListItem item, string tracksData)
         {
+            if (playlistId(item) != 0) m_playlists->dropTracksOnPlaylist(playlistId(item), tracksData);
         }
 
         // The settings button: the settings open in the main stack.
