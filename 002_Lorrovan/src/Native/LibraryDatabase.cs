@@ -44,7 +44,7 @@ namespace Lorrovan.Data
             execute("CREATE TABLE IF NOT EXISTS folders (id INTEGER PRIMARY KEY, path TEXT UNIQUE)");
             execute("CREATE TABLE IF NOT EXISTS albums (id INTEGER PRIMARY KEY, title TEXT, artist TEXT, year INTEGER, genre TEXT, label TEXT, favorite INTEGER DEFAULT 0, UNIQUE (title, artist))");
             execute("CREATE TABLE IF NOT EXISTS artists (id INTEGER PRIMARY KEY, name TEXT UNIQUE, favorite INTEGER DEFAULT 0)");
-            execute("CREATE TABLE IF NOT EXISTS tracks (id INTEGER PRIMARY KEY, folder_id INTEGER, path TEXT UNIQUE, title TEXT, artists TEXT, album TEXT, album_artist TEXT, " +
+            execute("CREATE TABLE IF NOT EXISTS tracks (id INTEGER PRIMARY KEY AUTOINCREMENT, folder_id INTEGER, path TEXT UNIQUE, title TEXT, artists TEXT, album TEXT, album_artist TEXT, " +
                 "year INTEGER, genre TEXT, composer TEXT, label TEXT, track_number INTEGER, disc_number INTEGER, duration REAL, format TEXT, sample_rate INTEGER, " +
                 "bits_per_sample INTEGER, channels INTEGER, rating INTEGER, favorite INTEGER DEFAULT 0, added TEXT, album_id INTEGER, has_cover INTEGER)");
             execute("CREATE TABLE IF NOT EXISTS track_artists (track_id INTEGER, artist_id INTEGER)");
