@@ -136,6 +136,8 @@ namespace Lorrovan
         private void SetPopupFields()
         {
             bool open = ((View.ModalPopupView)m_modalPopupHost.DataContext).IsOpen;
+            // The popup belongs to this window: one raised while the mini player is shown brings the window back.
+            if (open && !IsVisible) ((App)System.Windows.Application.Current).SwitchToMiniPlayer(false);
             if (open && !ModalPopupPopup.IsOpen) m_modalPopupHost.PasswordInput.Clear();
             ModalPopupShade.Visibility = open ? Visibility.Visible : Visibility.Collapsed;
             ModalPopupPopup.IsOpen = open;

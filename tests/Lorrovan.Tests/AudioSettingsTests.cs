@@ -183,6 +183,24 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
+        // A damaged file (cut short) is passed over: the run ends with its alert and the album's other track gets its gain.
+        [Fact]
+        public void DamagedFileDoesNotStopTheAnalysis()
+        {
+            SynchronizationContext.SetSynchronizationContext(null);
+            string[] files = { wav("A1", "A", 0.3), wav("A2", "A", 0.3) };
+            m_db->addFolder(m_dir);
+            using (FileStream f = File.OpenWrite(files[0])) f.SetLength(f.Length / 2);
+            DynamicsBatchAnalyzeController* c = DynamicsBatchAnalyzeController.Create(m_db, m_popups);
+            c->view().SelectAll.Execute(null);
+            c->view().StartAnalysis.Execute(null);
+            c->running().Wait();
+
+            Assert.Equal(ModalPopupView.Type.alert, m_popups->view().ViewType);
+            using (TagLib.File f = TagLib.File.Create(files[1])) Assert.False(double.IsNaN(f.Tag.ReplayGainAlbumGain));
+            MainItemController.Delete((MainItemController*)c);
+        }
+
         // J23: cancelling once the first track is analysed stops the run: that track keeps its gain, the rest stays untouched.
         [Fact]
         public void CancelStopsTheAnalysisKeepingWhatWasWritten()

@@ -143,6 +143,21 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { "Red" }, ((AlbumsListController*)m_stack->currentItem())->albums().Select(a => a.title));
         }
 
+        // An artist's album grid shown again (Back from an album's page) shows the album as the library has it since.
+        [Fact]
+        public void AlbumGridShownAgainRereadsItsAlbums()
+        {
+            twoAlbums();
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            LibraryPages.openArtist(m_db->artists()[1]);
+            AlbumsListController* grid = (AlbumsListController*)m_stack->currentItem();
+            grid->open(0);
+            m_db->execute("UPDATE albums SET title = 'Crimson' WHERE title = 'Red'");
+
+            m_stack->goBack(1);
+            Assert.Equal(new[] { "Crimson" }, grid->albums().Select(a => a.title));
+        }
+
         // J9: each genre is listed once; opening one shows the albums with a track of that genre.
         [Fact]
         public void OpeningAGenreShowsItsAlbums()

@@ -145,7 +145,9 @@ namespace Lorrovan.Tests
             Directory.CreateDirectory(Path.GetDirectoryName(file));
 
             Assert.True(m_playlists->exportPlaylist(id, file, true, false));
-            Assert.Equal(1, m_playlists->importPlaylists(0, new[] { file, Path.Combine(m_dir, "missing.m3u") }));
+            string binary = Path.Combine(m_dir, "cover.m3u");
+            File.WriteAllText(binary, "\0\u0001PNG");
+            Assert.Equal(1, m_playlists->importPlaylists(0, new[] { file, Path.Combine(m_dir, "missing.m3u"), binary }));
             ClrPlaylist imported = root().children[1];
             Assert.Equal("Road", imported.name);
             Assert.Equal(tracks("Rain", "Blue", "Hey"), m_playlists->playlistTracks(imported.localId).Select(t => t.path));

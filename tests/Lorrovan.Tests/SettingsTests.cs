@@ -107,6 +107,30 @@ namespace Lorrovan.Tests
             Assert.Empty(m_db->tracks());
         }
 
+        // A folder that no longer exists is not added: an alert says so.
+        [Fact]
+        public void MissingFolderIsNotAdded()
+        {
+            m_local->addFolder(Path.Combine(m_dir, "gone"));
+            Assert.Empty(m_local->folders());
+            Assert.Equal(ModalPopupView.Type.alert, m_popups->view().ViewType);
+            Assert.True(m_popups->view().IsOpen);
+        }
+
+        // Reconnect: the browser sign-in after a sign-out or a cancelled sign-in, the silent one after a network error.
+        [Fact]
+        public void ReconnectSignsInThroughTheBrowserUnlessOffline()
+        {
+            AppController* app = AppController.Create();
+            app->tokenRetrieved(app->beginTokenRequest(), (int)Code.success, "", "", DateTimeOffset.UtcNow, "");
+            Assert.True(app->needsInteractiveSignIn());
+            app->tokenRetrieved(app->beginTokenRequest(), (int)Code.networkError, "", "", DateTimeOffset.UtcNow, "");
+            Assert.False(app->needsInteractiveSignIn());
+            app->tokenRetrieved(app->beginTokenRequest(), (int)Code.userCancelled, "", "", DateTimeOffset.UtcNow, "");
+            Assert.True(app->needsInteractiveSignIn());
+            AppController.Delete(app);
+        }
+
         // J29: a backup restored into an emptied library brings it back, its playlists too; a file that is no backup changes nothing.
         [Fact]
         public void BackupRestoredIntoAnEmptiedLibraryBringsItBack()
@@ -131,6 +155,9 @@ namespace Lorrovan.Tests
 
             File.WriteAllText(Path.Combine(m_dir, "notes.lorrovan_bck"), "not a library");
             Assert.False(m_local->restore(Path.Combine(m_dir, "notes.lorrovan_bck")));
+            string other = Path.Combine(m_dir, "other.db");
+            using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + other + ";Pooling=False")) { c.Open(); new Microsoft.Data.Sqlite.SqliteCommand("CREATE TABLE notes (t TEXT)", c).ExecuteNonQuery(); }
+            Assert.False(m_local->restore(other));
             Assert.Equal(2, m_db->tracks().Count);
         }
 

@@ -246,6 +246,17 @@ namespace Lorrovan.Tests
             Assert.False(m_view.PlayingTrackCanShowLyrics);
         }
 
+        // Mini player: opening the lyrics closes the technical view, whose place they take.
+        [Fact]
+        public void LyricsReplaceTheTechnicalView()
+        {
+            m_pc->playQueueIndex(0);
+            m_view.switchMiniPlayerTechMode(true);
+            m_ptc->toggleLyrics();
+            Assert.True(m_view.LyricsPaneShown);
+            Assert.False(m_view.TechnicalView || m_view.ShowHdAnalyzer);
+        }
+
         // Favourite: a library track's heart is kept in its row of the database; a file outside the library has none.
         [Fact]
         public void FavouriteIsKeptInTheDatabase()
@@ -258,6 +269,18 @@ namespace Lorrovan.Tests
             m_view.ToggleTrackFavorite.Execute(null);
             Assert.True(m_view.PlayingTrackFavorite);
             Assert.Equal(1L, m_db->scalar("SELECT favorite FROM tracks WHERE path = $p", ("$p", m_files[0])));
+        }
+
+        // A queued track whose file was deleted before it plays: nothing plays and the file is told for the alert.
+        [Fact]
+        public void DeletedFileIsToldAndNotPlayed()
+        {
+            string failed = null;
+            m_pc->setLoadFailed(file => failed = file);
+            File.Delete(m_files[1]);
+            m_pc->playQueueIndex(1);
+            Assert.Equal(m_files[1], failed);
+            Assert.False(m_view.IsPlaying || m_view.IsPlayingTrack);
         }
 
         // Waveform: the toggle draws the playing WAV file's peaks, top and bottom per column of the position bar.

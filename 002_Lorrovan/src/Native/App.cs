@@ -104,6 +104,9 @@ namespace Lorrovan.Controller
 
         public int signInCode() { return m_signInCode; }
 
+        // Signed out other than by a network error (signed out by the user, cancelled, sign-in needed): only the browser sign-in can sign in.
+        public bool needsInteractiveSignIn() { return !m_signedIn && m_signInCode != (int)Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.networkError; }
+
         public string accessToken() { return m_accessToken.IsAllocated ? (string)m_accessToken.Target : null; }
 
         public string idToken() { return m_idToken.IsAllocated ? (string)m_idToken.Target : null; }

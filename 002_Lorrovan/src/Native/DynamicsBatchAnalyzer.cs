@@ -118,13 +118,17 @@ namespace Lorrovan.Controller.Item
                 foreach (Track t in tracks)
                 {
                     if (cancel.IsCancellationRequested) return gains;
-                    ReplayGain.Analysis a = ReplayGain.analyse(t.path);
-                    double? gain = a == null ? null : ReplayGain.gain(a.blocks);
-                    if (gain != null)
+                    try
                     {
-                        analysed.Add((t, a));
-                        writeGain(t.path, gain.Value, a.peak, null, 0);
+                        ReplayGain.Analysis a = ReplayGain.analyse(t.path);
+                        double? gain = a == null ? null : ReplayGain.gain(a.blocks);
+                        if (gain != null)
+                        {
+                            writeGain(t.path, gain.Value, a.peak, null, 0);
+                            analysed.Add((t, a));
+                        }
                     }
+                    catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a damaged or read-only file is passed over
                     done++;
                     progress(100.0 * done / total, album + " - " + Library.displayTitle(t));
                 }

@@ -178,7 +178,7 @@ namespace Lorrovan.Data
             long folderId = (long)folder;
             HashSet<string> known = new HashSet<string>(strings("SELECT path FROM tracks WHERE folder_id = $f", ("$f", folderId)));
             HashSet<string> present = new HashSet<string>(Directory.Exists(path)
-                ? Directory.EnumerateFiles(path, "*", SearchOption.AllDirectories).Where(Library.isAudioFile) : Enumerable.Empty<string>());
+                ? Directory.EnumerateFiles(path, "*", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 }).Where(Library.isAudioFile) : Enumerable.Empty<string>());
             int added = 0, removed = 0;
             using (SqliteTransaction transaction = connection().BeginTransaction())
             {

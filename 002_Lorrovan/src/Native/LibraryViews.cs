@@ -158,6 +158,19 @@ namespace Lorrovan.Controller.Item
             stack->view().PlaybackIsShuffling = s_playback->isShuffle();
         }
 
+        // Ctrl+wheel: the grid's zoom a step up or down, and the toolbar's slider with it.
+        public static void zoomIn(MainItemController* item) { stepZoom(item, 0.1); }
+        public static void zoomOut(MainItemController* item) { stepZoom(item, -0.1); }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void stepZoom(MainItemController* item, double step)
+        {
+            View.MainStackView v = s_stack->view();
+            v.ToolbarZoomValue = Math.Clamp(v.ToolbarZoomValue + step, 0, 1);
+            item->zoom(item, v.ToolbarZoomValue, false);
+            v.NotifyPropertyChanged("ToolbarZoomValue");
+        }
+
         // The vignettes' width for a zoom value of 0..1.
         public static double vignetteWidth(double zoom) { return 120 + 240 * Math.Clamp(zoom, 0, 1); }
     }
@@ -170,6 +183,7 @@ namespace Lorrovan.Controller.Item
         MainItemController m_item;
         GCHandle m_albums;  // List<Data.Album>
         double m_zoom;
+        long m_changes;      // the database's count of changes when the albums were read
 
         public static AlbumsListController* Create(string title, List<Album> albums, AlbumsListView.Type type)
         {
@@ -177,6 +191,7 @@ namespace Lorrovan.Controller.Item
             Editor.AlbumsShown shown = new Editor.AlbumsShown(albums, LibraryPages.database());
             c->m_albums = GCHandle.Alloc(shown);
             c->m_zoom = 0.5;
+            c->m_changes = (long)LibraryPages.database()->scalar("SELECT total_changes()");
             LorrovanControllerImpl.setAlbumsEditors(&c->m_item);
             AlbumsListView v = new AlbumsListView(c)
             {
@@ -199,8 +214,8 @@ namespace Lorrovan.Controller.Item
             c->m_item.playAll = &playAll;
             c->m_item.toggleShufflePlayback = &LibraryPages.toggleShufflePlayback;
             c->m_item.zoom = &zoom;
-            c->m_item.zoomIn = &zoomIn;
-            c->m_item.zoomOut = &zoomOut;
+            c->m_item.zoomIn = &LibraryPages.zoomIn;
+            c->m_item.zoomOut = &LibraryPages.zoomOut;
             return c;
         }
 
@@ -307,6 +322,17 @@ namespace Lorrovan.Controller.Item
         static void pageShown(MainItemController* item, Stack.MainStackController* stack)
         {
             AlbumsListController* c = (AlbumsListController*)item;
+            // Shown again after the database changed (an album's tags saved), it reads its albums again.
+            LibraryDatabase* db = LibraryPages.database();
+            if (c->m_changes != (long)db->scalar("SELECT total_changes()"))
+            {
+                c->m_changes = (long)db->scalar("SELECT total_changes()");
+                Editor.AlbumsShown shown = (Editor.AlbumsShown)c->albums();
+                for (int i = 0; i < shown.all.Count; i++) shown.all[i] = db->album(shown.all[i].id);
+                shown.all.RemoveAll(a => a == null);
+                shown.apply();
+                Editor.AlbumsShown.refresh(c);
+            }
             LibraryPages.showToolbar(stack, c->view().ViewTitle, c->albums().Count > 0, c->m_zoom);
         }
 
@@ -335,9 +361,6 @@ namespace Lorrovan.Controller.Item
             c->m_zoom = Math.Clamp(value, 0, 1);
             c->view().VignetteWidth = LibraryPages.vignetteWidth(c->m_zoom);
         }
-
-        static void zoomIn(MainItemController* item) { zoom(item, ((AlbumsListController*)item)->m_zoom + 0.1, false); }
-        static void zoomOut(MainItemController* item) { zoom(item, ((AlbumsListController*)item)->m_zoom - 0.1, false); }
     }
 
     // A grid of artists; opening one shows its albums.
@@ -365,6 +388,8 @@ namespace Lorrovan.Controller.Item
             c->m_item.playAll = &playAll;
             c->m_item.toggleShufflePlayback = &LibraryPages.toggleShufflePlayback;
             c->m_item.zoom = &zoom;
+            c->m_item.zoomIn = &LibraryPages.zoomIn;
+            c->m_item.zoomOut = &LibraryPages.zoomOut;
             return c;
         }
 
@@ -443,6 +468,8 @@ namespace Lorrovan.Controller.Item
             c->m_item.playAll = &playAll;
             c->m_item.toggleShufflePlayback = &LibraryPages.toggleShufflePlayback;
             c->m_item.zoom = &zoom;
+            c->m_item.zoomIn = &LibraryPages.zoomIn;
+            c->m_item.zoomOut = &LibraryPages.zoomOut;
             return c;
         }
 

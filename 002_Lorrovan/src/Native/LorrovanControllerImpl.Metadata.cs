@@ -49,9 +49,14 @@ namespace Lorrovan
             View.MainStackView v = stack->view();
             v.ToolbarCanOpenMetadataEditor = item != null && item->openTracksMetadataEditor != null;
             v.HeaderCanEditMetadata = item != null && item->startEditingHeaderMetadata != null;
-            v.HeaderImage = null;   // a cover the header's editing showed
-            v.HeaderHasNoImage = true;
-            foreach (string n in new[] { "ToolbarCanOpenMetadataEditor", "HeaderCanEditMetadata", "HeaderImage", "HeaderHasNoImage" }) v.NotifyPropertyChanged(n);
+            // An album page's header shows the album's cover, its artist and its year.
+            List<Data.Track> rows = item != null && item->startEditingHeaderMetadata != null ? ((TracksListController*)item)->rows() : new List<Data.Track>();
+            Data.Album album = rows.Count > 0 ? m_database->album(rows[0].albumId) : null;
+            v.HeaderImage = View.Imaging.bitmap(album?.coverPath == null ? null : Data.Library.readCover(album.coverPath));
+            v.HeaderHasNoImage = v.HeaderImage == null;
+            v.HeaderAlbumArtists = album == null ? null : new System.Collections.ObjectModel.Collection<Data.ClrItem> { new Data.ClrItem(0, null, 0, Data.Library.displayArtist(album.artist)) };
+            v.HeaderAlbumReleaseDate = album == null || album.year == 0 ? null : album.year.ToString();
+            foreach (string n in new[] { "ToolbarCanOpenMetadataEditor", "HeaderCanEditMetadata", "HeaderImage", "HeaderHasNoImage", "HeaderAlbumArtists", "HeaderAlbumReleaseDate" }) v.NotifyPropertyChanged(n);
         }
 
         static void openTracksMetadataEditor(MainItemController* item, bool open)
@@ -146,6 +151,7 @@ namespace Lorrovan
             m_metadataEditor->save();
             v.HeaderMetadataSaving = null;
             v.NotifyPropertyChanged("HeaderMetadataSaving");
+            if (editor.SavingError == null && m_metadataItem != null) m_metadataItem->view().ViewTitle = Data.Library.displayAlbum(editor.Album);   // the page's title when shown again
             if (editor.SavingError == null) closeMetadataEditor();
         }
 

@@ -32,6 +32,7 @@ namespace Lorrovan
                 });
                 m_audioDeviceSelection = Controller.Popup.AudioDeviceSelectionController.Create(m_modalPopup, audioSettings(), m_playbackController, openAudioSettings);
                 m_audioVolumeSettings = Controller.Popup.AudioVolumeSettingsController.Create(audioSettings(), playing, openAudioSettings);
+                m_playbackController->setLoadFailed(file => impl->m_modalPopup->showAlert(Controller.Popup.ModalPopupController.text("TransportMsgErrorLoadingTrack"), file));
             }
             a.modalPopupView = m_modalPopup->view();
             a.audioDeviceSelectionView = m_audioDeviceSelection->view();

@@ -101,12 +101,12 @@ namespace Lorrovan
         }
 
         // Asks the sign-in token again (after working offline); the browser sign-in page opens when
-        // the account must sign in again.
+        // the account must sign in again (after a sign-out too).
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal void requestSignIn()
         {
             long tid = m_appController->beginTokenRequest();
-            if (m_appController->signInCode() == (int)Lorrovan.Application.LorrovanController.AzureTokenRetrievalCode.interactiveSignInNeeded)
+            if (m_appController->needsInteractiveSignIn())
                 app().AzureInteractiveSignIn?.Invoke(tid);
             else
                 app().RetrieveAzureAccessToken?.Invoke(tid);

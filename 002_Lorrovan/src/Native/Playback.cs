@@ -64,6 +64,7 @@ namespace Lorrovan.Audio
         GCHandle m_history;   // List<string>: files played, the oldest first
         GCHandle m_changed;   // Action run after each change of the queue or of the playing track
         GCHandle m_autoplay;  // Func<string>: a file to play once the queue has ended, null when none
+        GCHandle m_loadFailed; // Action<string>: told the file of a track that can't be loaded (deleted, unreadable)
         PlaybackTransportController* m_transport;
         int m_pos;            // place of the loaded track in the play order, -1 when none
         bool m_playing;
@@ -93,7 +94,7 @@ namespace Lorrovan.Audio
         public static void Delete(PlaybackController* pc)
         {
             pc->device().Dispose();
-            foreach (GCHandle h in new[] { pc->m_view, pc->m_queue, pc->m_order, pc->m_device, pc->m_track, pc->m_history, pc->m_changed, pc->m_autoplay })
+            foreach (GCHandle h in new[] { pc->m_view, pc->m_queue, pc->m_order, pc->m_device, pc->m_track, pc->m_history, pc->m_changed, pc->m_autoplay, pc->m_loadFailed })
                 if (h.IsAllocated) h.Free();
             NativeMemory.Free(pc);
         }
@@ -118,6 +119,8 @@ namespace Lorrovan.Audio
         public List<string> history() { return (List<string>)m_history.Target; }
 
         public void setChanged(Action changed) { m_changed = GCHandle.Alloc(changed); }
+
+        public void setLoadFailed(Action<string> failed) { m_loadFailed = GCHandle.Alloc(failed); }
 
         public void setAutoplay(Func<string> next)
         {
@@ -306,6 +309,7 @@ namespace Lorrovan.Audio
             }
             pushState();
             pushPosition();
+            if (t == null && m_loadFailed.IsAllocated) ((Action<string>)m_loadFailed.Target)(queue()[order()[pos]]);
         }
 
         void setTrack(TrackInfo t)
@@ -577,6 +581,7 @@ namespace Lorrovan
         public void toggleLyrics()
         {
             m_lyricsShown = !m_lyricsShown;
+            if (m_lyricsShown && view().TechnicalView) switchMiniPlayerTechMode(false);   // the mini player shows the lyrics in place of the technical view
             pushLyrics();
         }
 

@@ -477,6 +477,7 @@ namespace Lorrovan.Controller.Editor
                 }
                 catch (IOException) { }
                 catch (UnauthorizedAccessException) { }
+                catch (ArgumentException) { } // a line that is no path (a file that is no playlist)
             }
             if (imported.Count == 0) return 0;
             beginEdit();
@@ -551,8 +552,11 @@ namespace Lorrovan.Controller.Editor
                 File.WriteAllText(path, text.ToString(), new UTF8Encoding(false));
                 return true;
             }
-            catch (IOException) { return false; }
-            catch (UnauthorizedAccessException) { return false; }
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
+            {
+                if (m_owner != null) m_owner->modalPopupController()->showAlert(Popup.ModalPopupController.text("PlaylistsExportPlaylist"), Popup.ModalPopupController.text("PlaylistsExportedError"));
+                return false;
+            }
         }
 
         static string written(string folder, string entry, bool relative)

@@ -197,9 +197,14 @@ namespace Lorrovan.Settings
             foreach (string path in m_db->folders()) list.Add(new View.SettingsFolderItem { Path = path });
         }
 
-        // Adds the folder to the library and scans it.
+        // Adds the folder to the library and scans it; a folder that no longer exists is not added.
         public void addFolder(string path)
         {
+            if (!Directory.Exists(path))
+            {
+                m_popups->showAlert(LocalSettings.text("SettingsLibFoldersTitle"), LocalSettings.text("LocalLibrarySyncFolderNotExistError"));
+                return;
+            }
             m_db->addFolder(path);
             reloadFolders();
         }
@@ -253,7 +258,11 @@ namespace Lorrovan.Settings
         {
             try
             {
-                using (SqliteConnection source = open(file, SqliteOpenMode.ReadOnly)) source.BackupDatabase(m_db->connection());
+                using (SqliteConnection source = open(file, SqliteOpenMode.ReadOnly))
+                {
+                    new SqliteCommand("SELECT COUNT(*) FROM folders, tracks", source).ExecuteScalar(); // a database without the library's tables is no backup
+                    source.BackupDatabase(m_db->connection());
+                }
                 reloadFolders();
                 if (m_impl != null) m_impl->libraryRestored();
                 m_popups->showAlert(LocalSettings.text("SettingsLocalRestoreTitle"), LocalSettings.text("SettingsLocalRestoreSuccess"));
