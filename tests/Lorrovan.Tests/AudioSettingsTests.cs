@@ -222,5 +222,29 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
             ModalPopupController.Delete(popups);
         }
+
+        // A run whose page closes (the page leaves the history, the application ends) stops; what it
+        // posted to the UI thread runs after the page is freed and is dropped.
+        [Fact]
+        public void ClosingThePageDropsWhatTheRunPosted()
+        {
+            Posted ui = new Posted();
+            SynchronizationContext.SetSynchronizationContext(ui);
+            wav("A1", "A", 0.3);
+            m_db->addFolder(m_dir);
+            DynamicsBatchAnalyzeController* c = DynamicsBatchAnalyzeController.Create(m_db, m_popups);
+            c->view().SelectAll.Execute(null);
+            c->view().StartAnalysis.Execute(null);
+            MainItemController.Delete((MainItemController*)c);
+            SynchronizationContext.SetSynchronizationContext(null);
+            while (ui.posted.TryDequeue(out Action a)) a();
+            Assert.Equal(ModalPopupView.Type.progressOperation, m_popups->view().ViewType);
+        }
+
+        sealed class Posted : SynchronizationContext
+        {
+            public readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(SendOrPostCallback d, object state) { posted.Enqueue(() => d(state)); }
+        }
     }
 }

@@ -203,8 +203,8 @@ namespace Lorrovan.Tests
             Controller.PreferencesController.Delete(prefs);
         }
 
-        // J14: the pane's play queue lists the queue in play order and loses the tracks deleted there;
-        // the history lists the tracks played, the latest first; prune leaves the played ones out.
+        // J14: the pane's play queue lists the queue in play order, takes rows moved there as the new play order
+        // and loses the tracks deleted there; the history lists the tracks played, the latest first; prune leaves the played ones out.
         [Fact]
         public void PlayQueueAndHistoryFollowPlayback()
         {
@@ -216,8 +216,11 @@ namespace Lorrovan.Tests
             history->reload();
             Assert.Equal(new[] { "Blue", "Rain", "Hey" }, queue->view().Tracks.Select(t => t.Title));
             Assert.Equal(new[] { "Rain", "Blue" }, history->view().Tracks.Select(t => t.Title));
+            queue->view().reorderTracks(new List<int> { 2 }, 0);
+            Assert.Equal(new[] { "Hey", "Blue", "Rain" }, queue->view().Tracks.Select(t => t.Title));
+            Assert.Equal(1, m_playback->playingIndex());
 
-            queue->view().SelectedRows = new List<int> { 2 };
+            queue->view().SelectedRows = new List<int> { 0 };
             queue->view().deleteSelection();
             Assert.Equal(tracks("Blue", "Rain"), m_playback->queue());
             m_playback->removeFromQueue(new[] { 0 });
@@ -258,6 +261,13 @@ namespace Lorrovan.Tests
             Assert.Equal(3, again->view().RulesRows.Count);
             Assert.Equal(1, again->view().RulesCompound);
             RulesEditor.Delete(again);
+
+            // Once the playlist is deleted, its page's editor opens empty and keeps nothing.
+            m_playlists->deletePlaylist(id);
+            RulesEditor* gone = RulesEditor.Create(null, m_playlists, id, null);
+            gone->view().setRulesCompound(2);
+            Assert.Single(gone->view().RulesRows);
+            RulesEditor.Delete(gone);
         }
 
         string[] albumTitles(AlbumsListController* c) { return c->albums().Select(a => a.title).ToArray(); }

@@ -247,6 +247,11 @@ namespace Lorrovan.Tests
                 Assert.Equal(new[] { kept }, m_db->folders());
                 Assert.Single(m_db->tracks());
                 Assert.False(OnboardingController.needed(m_db));
+
+                // The tour finished again after the folder was removed from the settings leaves it out.
+                m_local->removeFolder(kept);
+                v.OnboardingCompleted(true);
+                Assert.Empty(m_db->folders());
             }
             finally
             {

@@ -177,10 +177,12 @@ namespace Lorrovan.Controller
             m_local->addFolder(path);
         }
 
-        // Scans the folders chosen into the library and closes the setup for good.
+        // Scans the folders chosen into the library and closes the setup for good; a product tour started
+        // again later finishes without adding them again.
         public void completed(bool productTourCompleted)
         {
             foreach (View.SettingsFolderItem folder in view().Folders) m_local->addFolder(folder.Path);
+            view().Folders.Clear();
             m_db->setSetting("OnboardingCompleted", true);
             if (m_impl != null) closeSetup(m_impl, view());
         }

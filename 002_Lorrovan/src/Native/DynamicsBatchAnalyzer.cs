@@ -84,7 +84,8 @@ namespace Lorrovan.Controller.Item
             m_cancel.Target = cancel;
             IntPtr self = (IntPtr)Unsafe.AsPointer(ref this);
             SynchronizationContext ui = SynchronizationContext.Current;
-            Action<Action> onUi = a => { if (ui != null) ui.Post(_ => a(), null); else a(); };
+            View.DynamicsBatchAnalyzeView page = view();   // what the run posts is dropped once the page is closed (its controller freed)
+            Action<Action> onUi = a => { if (ui != null) ui.Post(_ => { if (!page.closed()) a(); }, null); else a(); };
             LibraryDatabase* db = m_database;
             List<(string album, List<Track> tracks)> work = selected.Select(a => (a.Title, db->albumTracks((long)a.album_id))).ToList();
             m_popups->show(View.ModalPopupView.Type.progressOperation, text("AudioDynTitle"), "", new[] { text("CancelButton") },

@@ -138,7 +138,9 @@ namespace Lorrovan.Controller.Editor
         public void rowKeyChanged(RulesEditorView.RulesPredicateRow row)
         {
             fill(row);
-            foreach (string n in new[] { "SelectedKey", "ConstantType", "AvailableComparisons", "SelectedComparison" }) row.NotifyPropertyChanged(n);
+            foreach (string n in new[] { "SelectedKey", "ConstantType", "AvailableComparisons" }) row.NotifyPropertyChanged(n);
+            row.SelectedComparison = 0;   // the comparisons' box clears its choice when its list is replaced
+            row.NotifyPropertyChanged("SelectedComparison");
             commitRulesChanges();
         }
 

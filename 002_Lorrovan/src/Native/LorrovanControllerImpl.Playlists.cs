@@ -63,11 +63,12 @@ namespace Lorrovan
             playlistsChanged();
         }
 
-        // A playlist page shown lists the playlist as it now is.
+        // A playlist page shown lists the playlist as it now is; an open rules editor shows its rules.
         internal void playlistsChanged()
         {
             MainItemController* item = m_mainStack->currentItem();
             if (item != null && item->view() is View.TracksListView v && v.ViewType == View.TracksListView.Type.PlaylistView) ((TracksListController*)item)->reload();
+            if (m_rulesEditor != null) setRulesEditorOpen(true);
         }
 
         // Opens or closes the playlists panel at the left of the main window.
@@ -342,12 +343,13 @@ namespace Lorrovan.Controller.Item
     }
 
     // The playing-tracks pane's lists: the play queue in play order, or the history (the latest first).
-    // Tracks deleted from the queue leave it; tracks, files and playlists dropped on it are added at its end.
+    // Tracks deleted from the queue leave it, tracks moved there change the play order; tracks, files and playlists dropped on it are added at its end.
     public unsafe class QueueTrackSource : TrackSource
     {
         readonly Audio.PlaybackController* m_playback;
         readonly LibraryDatabase* m_db;
         readonly Editor.PlaylistsEditor* m_playlists;
+        List<Track> m_loaded = new List<Track>();   // the tracks listed, in play order
 
         public QueueTrackSource(Audio.PlaybackController* playback, LibraryDatabase* db, Editor.PlaylistsEditor* playlists, bool history)
             : base(history ? "history" : "queue", history ? View.TracksListView.Type.Library : View.TracksListView.Type.PlaylistEditor, null)
@@ -355,10 +357,13 @@ namespace Lorrovan.Controller.Item
             m_playback = playback;
             m_db = db;
             m_playlists = playlists;
-            load = () => (history ? Enumerable.Reverse(m_playback->history()) : m_playback->order().Select(i => m_playback->queue()[i]))
+            load = () => m_loaded = (history ? Enumerable.Reverse(m_playback->history()) : m_playback->order().Select(i => m_playback->queue()[i]))
                 .Select(path => Editor.PlaylistsEditor.track(m_db, PlaylistTrackSource.entry(m_db, path))).ToList();
             removable = !history;
         }
+
+        public override bool canReorder() { return removable; }
+        public override void reorder(List<Track> moved, int targetRow) { m_playback->moveInOrder(moved.Select(t => m_loaded.IndexOf(t)), targetRow); }
 
         public override void remove(LibraryDatabase* db, List<Track> tracks)
         {

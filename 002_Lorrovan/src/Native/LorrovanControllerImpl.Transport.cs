@@ -21,11 +21,13 @@ namespace Lorrovan
             application.playbackTransportView = view;
         }
 
-        // Playback stops and the device's clock ends; the controllers stay for the views until the process ends.
+        // Playback stops and the device's clock ends; the controllers stay for the views until the process ends,
+        // but the media keys (mediaKeyPressed) no longer reach the playback, whose database is closed.
         partial void closeTransport()
         {
             m_playbackController->stop();
             m_playbackController->device().Dispose();
+            m_playbackController = null;
         }
 
         public Audio.PlaybackController* playbackController() { return m_playbackController; }

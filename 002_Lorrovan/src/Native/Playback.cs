@@ -143,6 +143,18 @@ namespace Lorrovan.Audio
             m_pos = playing < 0 ? -1 : o.IndexOf(playing);
             pushState();
         }
+
+        // Moves the tracks at these places of the play order before the one at target (to the end when past it), keeping their order.
+        public void moveInOrder(IEnumerable<int> positions, int target)
+        {
+            int playing = playingIndex();
+            List<int> o = order(), moved = positions.Where(p => p >= 0 && p < o.Count).Distinct().OrderBy(p => p).ToList(), entries = moved.Select(p => o[p]).ToList();
+            int at = Math.Clamp(target, 0, o.Count) - moved.Count(p => p < target);
+            foreach (int p in Enumerable.Reverse(moved)) o.RemoveAt(p);
+            o.InsertRange(at, entries);
+            m_pos = playing < 0 ? -1 : o.IndexOf(playing);
+            pushState();
+        }
         public TrackInfo track() { return m_track.IsAllocated ? (TrackInfo)m_track.Target : null; }
 
         // The file's tags were saved: when it is the loaded track, the views show them.

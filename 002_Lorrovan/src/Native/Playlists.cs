@@ -418,12 +418,13 @@ namespace Lorrovan.Controller.Editor
         }
 
         // A smart playlist's rules (empty rules match every track when they are to be all met).
-        public SmartRules rules(long id) => SmartRules.parse(playlist(id).rules);
+        public SmartRules rules(long id) => SmartRules.parse(playlist(id)?.rules);
 
+        // The rules of a smart playlist no longer there (deleted, or its creation undone) are not kept.
         public void setRules(long id, SmartRules rules)
         {
             string json = rules.ToString();
-            if (playlist(id).rules == json) return;
+            if (playlist(id) == null || playlist(id).rules == json) return;
             beginEdit();
             playlist(id).rules = json;
             save();

@@ -331,8 +331,11 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
             return;
         }
 
-        if (e.Data.GetDataPresent("LorrovanTracksIndex")) {
+        if (m_dragging && e.Data.GetDataPresent("LorrovanTracksIndex")) {
             e.Effects = viewData.canReorderTracks() ? DragDropEffects.Move : DragDropEffects.None;
+        }
+        else if (e.Data.GetDataPresent("LorrovanTracks")) {
+            e.Effects = viewData.canPaste(e.Data.GetData("LorrovanTracks") as string) ? DragDropEffects.Copy : DragDropEffects.None;
         }
         else if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
             e.Effects = viewData.canDropFiles() ? DragDropEffects.Copy : DragDropEffects.None;
@@ -396,6 +399,7 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
     }
 
     Point m_dragStart = new Point(0, 0);
+    bool m_dragging = false;  // the rows dragged are this list's own (a reorder), not another list's tracks
     List<int> m_draggedItemIndexes = null;  // if user selects several items, we store them here. Don't reset this member when drag is finished
     private void DragPreviewMouseDown(object sender, MouseButtonEventArgs e) {
         if (ViewData == null) {
@@ -519,7 +523,9 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
             }
 
             // start dragging
+            m_dragging = true;
             DragDrop.DoDragDrop(this, d, effect);
+            m_dragging = false;
             e.Handled = true;
         }
     }
@@ -549,9 +555,12 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
             string[] filenames = (string[])e.Data.GetData(DataFormats.FileDrop);
             viewData.dropFiles(new List<string>(filenames), (ulong)idx);
         }
-        else if (viewData.canReorderTracks() && e.Data.GetDataPresent("LorrovanTracksIndex")) { 
+        else if (m_dragging && viewData.canReorderTracks() && e.Data.GetDataPresent("LorrovanTracksIndex")) { 
             var indexes = e.Data.GetData("LorrovanTracksIndex") as List<int>;
             viewData.reorderTracks(indexes, idx);
+        }
+        else if (e.Data.GetDataPresent("LorrovanTracks")) {
+            viewData.pasteTracks(e.Data.GetData("LorrovanTracks") as string);
         }
         else if (e.Data.GetDataPresent("LorrovanPlaylist")) {
             var playlist = e.Data.GetData("LorrovanPlaylist");
