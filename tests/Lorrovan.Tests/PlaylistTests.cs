@@ -113,6 +113,24 @@ namespace Lorrovan.Tests
             Assert.Equal(4, m_db->tracks().Count);
         }
 
+        // Rows cut on one playlist's page are pasted on another's before its selected row; the library's list takes no paste.
+        [Fact]
+        public void RowsCutFromAPlaylistPasteIntoAnother()
+        {
+            long a = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "A"), b = m_playlists->createPlaylist(ClrPlaylist.Type.normal, 0, "B");
+            m_playlists->insertTracks(a, 0, tracks("Blue", "Rain").Select(p => PlaylistTrackSource.entry(m_db, p)).ToList());
+            m_playlists->insertTracks(b, 0, tracks("Hey", "So What").Select(p => PlaylistTrackSource.entry(m_db, p)).ToList());
+            TracksListView first = page(new PlaylistTrackSource(m_playlists, m_db, a))->view(), second = page(new PlaylistTrackSource(m_playlists, m_db, b))->view();
+            first.SelectedRows = new List<int> { 1 };
+            string clipboard = first.cutSelection();
+
+            second.SelectedRows = new List<int> { 1 };
+            second.pasteTracks(clipboard);
+            Assert.Equal(new[] { "Blue" }, titles(a));
+            Assert.Equal(new[] { "Hey", "Rain", "So What" }, titles(b));
+            Assert.False(page(new TrackSource("library", TracksListView.Type.Library, () => m_db->tracks()))->view().canPaste(clipboard));
+        }
+
         // A track moved to the trash from the Tracks page leaves the album's page and the playlist's page when they are
         // shown again; the playlist's rows still move its own tracks.
         [Fact]

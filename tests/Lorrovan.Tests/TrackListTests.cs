@@ -207,6 +207,23 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { GlobalSearchController.CollectionId.Albums }, all.Keys);
         }
 
+        // J10: the results opened from the search are kept in the database, most recent first, each once, the last SectionSize
+        // of them; the library opened again gives them back.
+        [Fact]
+        public void SearchHistoryKeepsTheLastOpenedResults()
+        {
+            GlobalSearchController* c = searchPage();
+            for (int n = 0; n <= GlobalSearchController.SectionSize; n++) c->remember(GlobalSearchController.CollectionId.Albums, new GlobalSearchController.Result(ObjectType.Album, n, "Album " + n, null, null));
+            c->remember(GlobalSearchController.CollectionId.Composers, new GlobalSearchController.Result(ObjectType.Artist, 0, "Bach", null, null));
+            c->remember(GlobalSearchController.CollectionId.Albums, new GlobalSearchController.Result(ObjectType.Album, 3, "Album 3", null, null));
+
+            LibraryDatabase* reopened = LibraryDatabase.Create(Path.Combine(m_dir, "library.db"));
+            var history = GlobalSearchController.Create(reopened, m_playback, m_stack, null, -1)->history();
+            Assert.Equal(new[] { "Album 3", "Bach", "Album 6", "Album 5", "Album 4", "Album 2" }, history.Select(h => h.result.title));
+            Assert.Equal(GlobalSearchController.CollectionId.Composers, history[1].kind);
+            LibraryDatabase.Delete(reopened);
+        }
+
         // J11: the tree shows the library folder; expanding it lists its subfolders; choosing one shows its tracks.
         [Fact]
         public void FolderBrowseShowsTheChosenFolderTracks()

@@ -79,7 +79,7 @@ namespace Lorrovan.Panels
 					}
 					else
 					{
-						e.Effects = (this.DataContext as LorrovanController).sourceListView.canDropTracksOnItem(targetItem, data as string) ? DragDropEffects.Link : DragDropEffects.None;
+						e.Effects = (this.DataContext as LorrovanController).sourceListView.canDropTracksOnItem(targetItem, data as string) ? DragDropEffects.Copy : DragDropEffects.None;
 					}
 				}
 				else
@@ -123,7 +123,7 @@ namespace Lorrovan.Panels
 					{
 						string data = e.Data.GetData("LorrovanTracks") as string;
 						(this.DataContext as LorrovanController).sourceListView.dropTracksOnItem(targetItem, data);
-						e.Effects = DragDropEffects.Link;
+						e.Effects = DragDropEffects.Copy;
 					}
 
 					if (_currentlyHighlightedTargetItem != null)

@@ -17,7 +17,7 @@ namespace Lorrovan
             }
             else if (searching)
             {
-                GlobalSearchController* page = GlobalSearchController.Create(m_database, m_playbackController, m_mainStack, m_playlistsEditor, -1);
+                GlobalSearchController* page = GlobalSearchController.Create(m_database, m_playbackController, m_mainStack, m_playlistsEditor, -1, m_streaming);
                 page->search(query);
                 m_mainStack->push(new MainItemController*[] { (MainItemController*)page }, null);
             }

@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using Microsoft.Data.Sqlite;
 using Lorrovan.Controller.Editor;
 using Lorrovan.Data;
 using Lorrovan.View;
@@ -17,13 +18,13 @@ namespace Lorrovan.Data
 namespace Lorrovan.Controller.Item
 {
     // The search page: the library's albums, artists, tracks, composers and playlists whose name holds the query,
-    // a few of each kind; "see all" opens a page with every result of one kind. An empty query shows no results.
+    // a few of each kind; "see all" opens a page with every result of one kind. An empty query shows the results last opened.
     public unsafe struct GlobalSearchController
     {
         // The kinds of results, one section of the page each (radios and podcasts come from streaming services only).
         public enum CollectionId { Tracks, Albums, Artists, Composers, Playlists, Radios, Podcasts }
 
-        // Results a section shows before its "see all".
+        // Results a section shows before its "see all"; the history keeps as many.
         public const int SectionSize = 6;
 
         MainItemController m_item;
@@ -31,19 +32,23 @@ namespace Lorrovan.Controller.Item
         Audio.PlaybackController* m_playback;
         Stack.MainStackController* m_stack;
         PlaylistsEditor* m_playlists;
+        Settings.Streaming* m_streaming;
         GCHandle m_query;
         int m_only;          // -1: every kind; else the one CollectionId the page shows whole
         bool m_libraryOff;   // the library switched off among the search sources
+        int m_servicesOff;   // the streaming services switched off, one bit each
         long m_changes;      // the database's count of changes when the results were found
 
-        public static GlobalSearchController* Create(LibraryDatabase* db, Audio.PlaybackController* playback, Stack.MainStackController* stack, PlaylistsEditor* playlists, int only)
+        public static GlobalSearchController* Create(LibraryDatabase* db, Audio.PlaybackController* playback, Stack.MainStackController* stack, PlaylistsEditor* playlists, int only, Settings.Streaming* streaming = null)
         {
+            db->execute("CREATE TABLE IF NOT EXISTS search_history (kind INTEGER, type INTEGER, id INTEGER, title TEXT, subtitle TEXT, image TEXT)");
             GlobalSearchController* c = (GlobalSearchController*)NativeMemory.AllocZeroed((nuint)sizeof(GlobalSearchController));
             c->m_db = db;
             c->m_playback = playback;
             c->m_stack = stack;
             c->m_playlists = playlists;
             c->m_only = only;
+            c->m_streaming = streaming;
             c->m_query = GCHandle.Alloc("");
             c->m_item.m_view = GCHandle.Alloc(new GlobalSearchView(c) { HasOnlyHistoricResults = true, HideSeeAllButton = only >= 0 });
             c->m_item.close = &close;
@@ -63,28 +68,35 @@ namespace Lorrovan.Controller.Item
         {
             GlobalSearchController* c = (GlobalSearchController*)item;
             if (c->m_changes != (long)c->m_db->scalar("SELECT total_changes()")) c->search(c->query());
-            if (stack->hasView()) showSources(stack, c->view().ViewTitle, !c->m_libraryOff);
+            if (stack->hasView()) showSources(stack, c->view().ViewTitle, !c->m_libraryOff, c->services(), c->m_servicesOff);
         }
 
-        // The toolbar of the search page holds the search sources: the library.
+        // The toolbar of the search page holds the search sources: the library, and each streaming service signed in (id: service + 1).
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void showSources(Stack.MainStackController* stack, string title, bool libraryOn)
+        static void showSources(Stack.MainStackController* stack, string title, bool libraryOn, IEnumerable<SettingsService> services, int servicesOff)
         {
             LibraryPages.showToolbar(stack, title, false, 0);
             View.MainStackView v = stack->view();
             v.ToolbarIsNormal = v.ToolbarCanZoom = false;
             v.ToolbarIsSearch = true;
             v.ToolbarSearchSources = new Collection<ToolbarSearchSource> { new ToolbarSearchSource { SourceId = 0, Title = LibraryPages.text("FtsSearchLocationLocalLibrary"), IsActive = libraryOn } };
+            foreach (SettingsService s in services) v.ToolbarSearchSources.Add(new ToolbarSearchSource { SourceId = (uint)s.ServiceId + 1, Title = s.Name, IsActive = (servicesOff & 1 << s.ServiceId) == 0 });
             foreach (string n in new[] { "ToolbarIsNormal", "ToolbarCanZoom", "ToolbarIsSearch", "ToolbarSearchSources" }) v.NotifyPropertyChanged(n);
         }
 
-        // The library is the one search source (id 0); switched off, it gives no results.
+        // A search source switched off gives no results.
         static void switchSearchSource(MainItemController* item, uint sourceId, bool isActive)
         {
             GlobalSearchController* c = (GlobalSearchController*)item;
-            if (sourceId != 0) return;
-            c->m_libraryOff = !isActive;
+            if (sourceId == 0) c->m_libraryOff = !isActive;
+            else c->m_servicesOff = isActive ? c->m_servicesOff & ~(1 << (int)sourceId - 1) : c->m_servicesOff | 1 << (int)sourceId - 1;
             c->search(c->query());
+        }
+
+        // The streaming services signed in.
+        IEnumerable<SettingsService> services()
+        {
+            return m_streaming == null ? new SettingsService[0] : m_streaming->services().Where(s => s.IsConnected).ToList();
         }
 
         public GlobalSearchView view() { return (GlobalSearchView)m_item.view(); }
@@ -131,6 +143,15 @@ namespace Lorrovan.Controller.Item
             v.TopResults.Clear();
             GlobalSearchView.Item top = v.ResultAlbums.Concat(v.ResultArtists).Concat(v.ResultTracks).Concat(v.ResultComposers).Concat(v.ResultPlaylists).FirstOrDefault();
             if (top != null && m_only < 0) v.TopResults.Add(new GlobalSearchView.TopResultItem { SourceTitle = LibraryPages.text("FtsSearchLocationLocalLibrary"), ResultItem = top });
+            // A streaming service's top result: the first entry of its catalogue holding the query.
+            foreach (SettingsService s in services())
+            {
+                if (query.Length == 0 || m_only >= 0 || (m_servicesOff & 1 << s.ServiceId) != 0) continue;
+                string entry = m_streaming->catalogue((Lorrovan.Streaming.Service)s.ServiceId).FirstOrDefault(n => contains(n, query));
+                if (entry != null) v.TopResults.Add(new GlobalSearchView.TopResultItem { SourceTitle = s.Name, ResultItem = new GlobalSearchView.Item { Title = entry, StreamingService = s.ServiceId, parentSearchView = v } });
+            }
+            v.HistoricResults.Clear();
+            if (query.Length == 0) foreach ((CollectionId kind, Result r) in history()) v.HistoricResults.Add(item(v, r, kind, (ulong)v.HistoricResults.Count));
             v.HasAlbums = v.ResultAlbums.Count > 0;
             v.HasArtists = v.ResultArtists.Count > 0;
             v.HasTracks = v.ResultTracks.Count > 0;
@@ -147,14 +168,34 @@ namespace Lorrovan.Controller.Item
         static void show(GlobalSearchView v, ObservableCollection<GlobalSearchView.Item> section, Dictionary<CollectionId, List<Result>> found, CollectionId id)
         {
             section.Clear();
-            foreach (Result r in found.GetValueOrDefault(id) ?? new List<Result>())
+            foreach (Result r in found.GetValueOrDefault(id) ?? new List<Result>()) section.Add(item(v, r, id, (ulong)section.Count));
+        }
+
+        static GlobalSearchView.Item item(GlobalSearchView v, Result r, CollectionId id, ulong index)
+        {
+            return new GlobalSearchView.Item
             {
-                section.Add(new GlobalSearchView.Item
-                {
-                    Type = (int)r.type, localId = r.id, Title = r.title, Subtitle = r.subtitle, imageUrl = r.imagePath, HasNoImage = r.imagePath == null,
-                    IsComposer = id == CollectionId.Composers, collId = id, index = (ulong)section.Count, parentSearchView = v
-                });
-            }
+                Type = (int)r.type, localId = r.id, Title = r.title, Subtitle = r.subtitle, imageUrl = r.imagePath, HasNoImage = r.imagePath == null,
+                IsComposer = id == CollectionId.Composers, collId = id, index = index, parentSearchView = v
+            };
+        }
+
+        // Keeps a result opened from the search at the head of the history, which holds the last SectionSize ones.
+        public void remember(CollectionId kind, Result r)
+        {
+            m_db->execute("DELETE FROM search_history WHERE kind = $k AND id = $i AND title IS $t", ("$k", (long)kind), ("$i", r.id), ("$t", r.title));
+            m_db->execute("INSERT INTO search_history VALUES ($k, $y, $i, $t, $s, $m)", ("$k", (long)kind), ("$y", (long)r.type), ("$i", r.id), ("$t", r.title), ("$s", r.subtitle), ("$m", r.imagePath));
+            m_db->execute("DELETE FROM search_history WHERE rowid NOT IN (SELECT rowid FROM search_history ORDER BY rowid DESC LIMIT $n)", ("$n", (long)SectionSize));
+        }
+
+        // The results opened from the search, most recent first.
+        public List<(CollectionId kind, Result result)> history()
+        {
+            List<(CollectionId, Result)> results = new List<(CollectionId, Result)>();
+            using SqliteCommand c = m_db->command("SELECT kind, type, id, title, subtitle, image FROM search_history ORDER BY rowid DESC");
+            using SqliteDataReader r = c.ExecuteReader();
+            while (r.Read()) results.Add(((CollectionId)r.GetInt64(0), new Result((ObjectType)r.GetInt64(1), r.GetInt64(2), r.IsDBNull(3) ? null : r.GetString(3), r.IsDBNull(4) ? null : r.GetString(4), r.IsDBNull(5) ? null : r.GetString(5))));
+            return results;
         }
 
         // Resource keys of the sections' titles, by CollectionId.
@@ -170,7 +211,7 @@ namespace Lorrovan.Controller.Item
         // "See all": a page with every result of the kind.
         public void showAll(CollectionId id)
         {
-            GlobalSearchController* all = Create(m_db, m_playback, m_stack, m_playlists, (int)id);
+            GlobalSearchController* all = Create(m_db, m_playback, m_stack, m_playlists, (int)id, m_streaming);
             all->search(query());
             m_stack->push(new MainItemController*[] { (MainItemController*)all }, null);
         }
@@ -182,17 +223,20 @@ namespace Lorrovan.Controller.Item
         }
 
         // A track result plays the track results from it; an album, artist or composer opens as from the library's grids;
-        // a playlist opens a page with its tracks.
+        // a playlist opens a page with its tracks; a streaming service's entry has nothing to open here.
+        // The result goes to the head of the history; one the library no longer holds opens nothing.
         public void open(GlobalSearchView.Item result)
         {
+            if (result.StreamingService != null) return;
+            remember(result.collId, new Result((ObjectType)result.Type, result.localId, result.Title, result.Subtitle, result.imageUrl));
             switch (result.collId)
             {
                 case CollectionId.Tracks:
                     List<Track> tracks = m_db->searchTracks(query());
                     m_playback->setQueue(tracks.Select(t => t.path), tracks.FindIndex(t => t.id == result.localId));
                     break;
-                case CollectionId.Albums: LibraryPages.openAlbum(m_db->album(result.localId)); break;
-                case CollectionId.Artists: LibraryPages.openArtist(m_db->artist(result.localId)); break;
+                case CollectionId.Albums: if (m_db->album(result.localId) is Album album) LibraryPages.openAlbum(album); break;
+                case CollectionId.Artists: if (m_db->artist(result.localId) is Artist artist) LibraryPages.openArtist(artist); break;
                 case CollectionId.Composers: LibraryPages.openCategory(Category.Composer, result.Title); break;
                 case CollectionId.Playlists:
                     LibraryDatabase* db = m_db;

@@ -378,6 +378,9 @@ namespace Lorrovan.Settings
 
         public bool isConnected(Lorrovan.Streaming.Service service) { return m_db->setting(key(service, "Session"), (string)null) != null; }
 
+        // The albums, tracks and playlists the signed-in account can play, as its server lists them.
+        public string[] catalogue(Lorrovan.Streaming.Service service) { return servers()[(int)service].catalogue(m_db->setting(key(service, "Session"), (string)null)); }
+
         public bool anyConnected()
         {
             for (int i = 0; i < servers().Length; i++) if (isConnected((Lorrovan.Streaming.Service)i)) return true;

@@ -350,6 +350,7 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
             }
         }
         else {
+            e.Effects = DragDropEffects.None;
             e.Handled = true;
             return;
         }

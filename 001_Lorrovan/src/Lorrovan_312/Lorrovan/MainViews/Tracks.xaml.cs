@@ -696,6 +696,7 @@ public partial class Tracks : UserControl, MainView
     //----------------------------------------------------------------------------------------
     Point m_dragStart = new Point(0, 0);
     List<int> m_draggedRowIndexes = null;
+    bool m_dragging = false;  // the rows dragged are this list's own (a reorder), not another list's tracks
     DataGridRow currentlyHighlightedTargetRow = null;
 
     private static T GetParentOfType<T>(DependencyObject element) where T : DependencyObject
@@ -752,7 +753,7 @@ public partial class Tracks : UserControl, MainView
 
     private void Tracks_DragOver(object sender, DragEventArgs e)
     {
-        if (e.Data.GetDataPresent("LorrovanTracksIndex"))
+        if (m_dragging && e.Data.GetDataPresent("LorrovanTracksIndex"))
         {
             // set the drag type
             e.Effects = ViewData.canReorderTracks() ? DragDropEffects.Move : DragDropEffects.None;
@@ -775,6 +776,7 @@ public partial class Tracks : UserControl, MainView
         }
         else
         {
+            e.Effects = DragDropEffects.None;
             e.Handled = true;
             return;
         }
@@ -917,7 +919,9 @@ public partial class Tracks : UserControl, MainView
                     dde = DragDropEffects.Copy;
                     break;
             }
+            m_dragging = true;
             DragDrop.DoDragDrop(this, dragData, dde);
+            m_dragging = false;
             e.Handled = true;
         }
     }
@@ -938,7 +942,7 @@ public partial class Tracks : UserControl, MainView
             string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop);
             ViewData.dropFiles(new List<string>(FileList), (ulong)indexRowTarget);
         }
-        else if (ViewData.canReorderTracks() && e.Data.GetDataPresent("LorrovanTracksIndex"))
+        else if (m_dragging && ViewData.canReorderTracks() && e.Data.GetDataPresent("LorrovanTracksIndex"))
         {
             List<int> indexes = e.Data.GetData("LorrovanTracksIndex") as List<int>;
             ViewData.reorderTracks(indexes, indexRowTarget);
