@@ -114,6 +114,23 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
+        // The DAC input tab's channel lists tell their selection when shown: the stored layout, or none, changes
+        // nothing (no locked popup while playing); another layout is kept.
+        [Fact]
+        public void ChannelListShowingItsLayoutChangesNothing()
+        {
+            m_playback->setQueue(new[] { wav("Playing", "Album", 0.5) }, 0);
+            DetailedAudioSettingsController* c = detailed();
+            DetailedAudioSettingsView v = c->view();
+            v.selectDeviceChannelLayout(1, (int)v.DeviceChannelLayouts[1].LayoutIndex);
+            v.selectDeviceChannelLayout(1, -1);
+            Assert.Equal(0, m_lockedPopups);
+            v.stopPlayback();
+            v.selectDeviceChannelLayout(1, 0);
+            Assert.Equal(0u, c->view().DeviceChannelLayouts[1].LayoutIndex);
+            MainItemController.Delete((MainItemController*)c);
+        }
+
         // J28: levelling by album and the software volume set in the volume popup show in the open detailed settings.
         [Fact]
         public void VolumePopupSettingsShowInDetailedSettings()

@@ -258,5 +258,79 @@ namespace Lorrovan.Tests
                 OnboardingController.Delete(c);
             }
         }
+
+        // The folders are rescanned at start only when the settings ask for it.
+        [Fact]
+        public void SyncAtStartRescansTheFolders()
+        {
+            string music = folder("music", 1);
+            m_local->addFolder(music);
+            folder("music", 2);
+            m_local->syncAtStart();
+            Assert.Single(m_db->tracks());
+            Local.setSyncAtStart(m_local, true, false);
+            m_local->syncAtStart();
+            Assert.Equal(2, m_db->tracks().Count);
+        }
+
+        // The library's lists follow the sort order chosen (GeneralSettingsController.setSortOrder keeps it as LocalCurrentSortOrder).
+        [Fact]
+        public void SortOrderReversesTheLibrarysLists()
+        {
+            m_local->addFolder(folder("music", 2));
+            m_db->setSetting("LocalCurrentSortOrder", 1L);
+            Assert.Equal(new[] { "Track 2", "Track 1" }, m_db->tracks().Select(t => t.title));
+        }
+
+        // Track lists opened or shown again after the covers were switched off show none.
+        [Fact]
+        public void TrackListsShowCoversAsTheSettingsSay()
+        {
+            Appearance* a = Appearance.Create(null, m_db, m_popups);
+            Lorrovan.Controller.Stack.MainStackController* stack = Lorrovan.Controller.Stack.MainStackController.Create(null);
+            LibraryDatabase* db = m_db;
+            TracksListView open()
+            {
+                Lorrovan.Controller.Item.TracksListController* c = Lorrovan.Controller.Item.TracksListController.Create(db, null, new Lorrovan.Controller.Item.TrackSource("library", TracksListView.Type.Library, () => db->tracks()), "Tracks");
+                stack->push(new[] { (Lorrovan.Controller.Item.MainItemController*)c }, null);
+                return c->view();
+            }
+            TracksListView first = open();
+            Assert.True(first.ShowCovers);
+            Appearance.setTracklistShowCovers(a, false, false);
+            Assert.False(open().ShowCovers);
+            stack->goBack(1);
+            Assert.False(first.ShowCovers);
+            Lorrovan.Controller.Stack.MainStackController.Delete(stack);
+            System.Runtime.InteropServices.NativeMemory.Free(a);
+        }
+
+        // The source list shows the sections in the kept order, only Albums, Artists and Tracks without the extended
+        // list, and opens at start the item the settings choose instead of the last one shown.
+        [Fact]
+        public void SourceListFollowsItsSectionsOrderAndStartupItem()
+        {
+            Appearance* a = Appearance.Create(null, m_db, m_popups);
+            Lorrovan.Controller.Stack.MainStackController* stack = Lorrovan.Controller.Stack.MainStackController.Create(null);
+            PreferencesController* prefs = PreferencesController.Create(m_db);
+            prefs->setSelectedItem(0, 3);
+            PreferencesController.Delete(prefs);
+            m_db->setSetting("AppearanceSourceListOrder", "2,0,1,3,4");
+            Appearance.setSourcelistShowExtended(a, false, false);
+            Appearance.setSourceListStartupItem(a, Lorrovan.Data.LibraryPreferences.SourceListInitialItem.localTracks, false);
+
+            prefs = PreferencesController.Create(m_db);
+            Lorrovan.Controller.SourceList.SourceListController* c = Lorrovan.Controller.SourceList.SourceListController.Create(stack, prefs, null);
+            SourceListView view = new SourceListView(c);
+            c->setView(view);
+            Assert.Equal(new ulong[] { 2, 0, 1 }, view.items[0].children.Select(i => i.index));
+            c->selectFromIndex();
+            Assert.True(view.items[0].children[0].selected);
+
+            Lorrovan.Controller.SourceList.SourceListController.Delete(c);
+            PreferencesController.Delete(prefs);
+            Lorrovan.Controller.Stack.MainStackController.Delete(stack);
+            System.Runtime.InteropServices.NativeMemory.Free(a);
+        }
     }
 }

@@ -158,8 +158,11 @@ namespace Lorrovan.Data
         const string ArtistColumns = "r.id, r.name, r.favorite, " +
             "(SELECT COUNT(DISTINCT t.album_id) FROM tracks t JOIN track_artists x ON x.track_id = t.id WHERE x.artist_id = r.id), " +
             "(SELECT COUNT(*) FROM track_artists x WHERE x.artist_id = r.id)";
-        const string AlbumOrder = " ORDER BY a.artist COLLATE NOCASE, a.title COLLATE NOCASE";
-        const string TrackOrder = " ORDER BY album_artist COLLATE NOCASE, album COLLATE NOCASE, disc_number, track_number, path";
+        string AlbumOrder => sortOrder(" ORDER BY a.artist COLLATE NOCASE, a.title COLLATE NOCASE");
+        string TrackOrder => sortOrder(" ORDER BY album_artist COLLATE NOCASE, album COLLATE NOCASE, disc_number, track_number, path");
+
+        // The library's lists follow the sort order of the settings (LocalCurrentSortOrder: 0 ascending, 1 descending).
+        string sortOrder(string order) { return setting("LocalCurrentSortOrder", 0L) == 1 ? order.Replace(",", " DESC,") + " DESC" : order; }
 
         // Adds the folder and scans it and its subfolders; returns the count of tracks added.
         public int addFolder(string path)
@@ -326,7 +329,7 @@ namespace Lorrovan.Data
             return readAlbums("SELECT " + AlbumColumns + " FROM albums a WHERE a.id IN (SELECT album_id FROM tracks WHERE " + column(category) + " = $v)" + AlbumOrder, ("$v", value));
         }
 
-        public List<Artist> artists() { return readArtists("SELECT " + ArtistColumns + " FROM artists r ORDER BY r.name COLLATE NOCASE"); }
+        public List<Artist> artists() { return readArtists("SELECT " + ArtistColumns + " FROM artists r" + sortOrder(" ORDER BY r.name COLLATE NOCASE")); }
 
         public Artist artist(long id) { return readArtists("SELECT " + ArtistColumns + " FROM artists r WHERE r.id = $i", ("$i", id)).FirstOrDefault(); }
 

@@ -34,7 +34,8 @@ namespace Lorrovan
             m_transportController->setPlaylistsMenu(
                 () => playlists->store().root.children.SelectMany(PlaylistTrackSource.normalPlaylists).Select(p => new View.MenuElement { Name = p.name, Tag = p.id }).ToList(),
                 (menuElement, path) => playlists->insertTracks((long)((View.MenuElement)menuElement).Tag, int.MaxValue, new List<PlaylistTrack> { PlaylistTrackSource.entry(db, path) }));
-            m_playbackController->setChanged(() => s_playlistsImpl->playingTracksChanged());
+            // The audio settings' pages shown follow the playing state too (they are locked while a track plays).
+            m_playbackController->setChanged(() => { s_playlistsImpl->playingTracksChanged(); if (s_playlistsImpl->m_audioSettings != null) s_playlistsImpl->m_audioSettings->changed(); });
             setAutoplay(m_database->setting("Autoplay", false));
         }
 

@@ -27,12 +27,6 @@ namespace Lorrovan
             m_onboarding = OnboardingController.Create(self, m_database, m_local, m_streaming);
             app().onboardingView = m_onboarding->view();
             m_local->syncAtStart();
-            long startup = m_database->setting("AppearanceSourceListStartupView", 0L);
-            if (startup > 0)
-            {
-                m_preferences->selectedRootIndex = 0;
-                m_preferences->selectedChildIndex = (int)startup - 1;
-            }
         }
 
         partial void closeSettings()
@@ -50,11 +44,21 @@ namespace Lorrovan
         }
 
         // The main window is there: the media keys and screen saver follow the settings, and a library
-        // without folder starts the first-start setup.
+        // without folder starts the first-start setup, else the dynamics analysis when the settings ask for it at start.
         void settingsUiReady()
         {
             m_appearance->apply();
             if (OnboardingController.needed(m_database)) app().ShowOnboarding?.Invoke(1);
+            else if (m_database->setting("RgAnalysisAtStart", false)) analyseAtStart();
+        }
+
+        // The dynamics analysis of every album of the library, started on its page.
+        void analyseAtStart()
+        {
+            openDynamicsBatchAnalyze();
+            DynamicsBatchAnalyzeController* c = (DynamicsBatchAnalyzeController*)m_mainStack->currentItem();
+            c->selectAll();
+            c->onStartAnalysis();
         }
 
         public Settings.Appearance* settingsAppearance() { return m_appearance; }

@@ -74,7 +74,8 @@ public static unsafe partial class Module1
     public static void dfb(A* a, SampleRateSwitchLatency v, bool f) { a->set("BridgeSampleRateSwitchingLatency", (uint)v); }
     public static void dfc(A* a, SampleRateLimit v, bool f) { a->set("BridgeSampleRateLimit", (uint)v); }
 
-    // The DAC's channel layout: the layout chosen for each of its channels.
-    public static void des(A* a, uint channelIdx, int layoutIdx, bool f) { a->set("DeviceChannelLayout" + channelIdx, layoutIdx); }
+    // The DAC's channel layout: the layout chosen for each of its channels. A list showing the stored layout
+    // (its selection is told when the tab is shown or reloaded) or left without a selection changes nothing.
+    public static void des(A* a, uint channelIdx, int layoutIdx, bool f) { if (layoutIdx >= 0 && layoutIdx != a->channelLayout(channelIdx)) a->set("DeviceChannelLayout" + channelIdx, layoutIdx); }
     public static void deg(A* a, ulong engine) { a->setLocalAudioEngine(engine); }
 }

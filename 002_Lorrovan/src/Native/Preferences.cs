@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Runtime.InteropServices;
 
 namespace Lorrovan.Controller
@@ -24,8 +27,24 @@ namespace Lorrovan.Controller
                 p->sourceListPanelCollapsed = database->setting("SourceListPanelCollapsed", false);
                 p->selectedRootIndex = (int)database->setting("SourceListSelectedRoot", 0L);
                 p->selectedChildIndex = (int)database->setting("SourceListSelectedChild", 0L);
+                // The item the settings open at start (Data.LibraryPreferences.SourceListInitialItem), unless it is the last one shown.
+                long startup = database->setting("AppearanceSourceListStartupView", 0L);
+                if (startup > 0)
+                {
+                    p->selectedRootIndex = 0;
+                    p->selectedChildIndex = (int)startup - 1;
+                }
             }
             return p;
+        }
+
+        // The library's sections (Albums, Artists, Tracks, Genres, Folders by index) in the order the settings keep;
+        // without the extended list only Albums, Artists and Tracks.
+        public List<int> librarySections()
+        {
+            bool extended = m_database == null || m_database->setting("AppearanceSourceListShowExtended", true);
+            string order = m_database == null ? "0,1,2,3,4" : m_database->setting("AppearanceSourceListOrder", "0,1,2,3,4");
+            return order.Split(',').Select(i => int.Parse(i, CultureInfo.InvariantCulture)).Where(i => extended || i < 3).ToList();
         }
 
         public static void Delete(PreferencesController* p)

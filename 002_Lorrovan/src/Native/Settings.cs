@@ -97,7 +97,11 @@ namespace Lorrovan.Settings
         }
 
         public static void setTracklistShowCovers(Appearance* a, bool show, bool silent) { a->m_db->setSetting("AppearanceTracksListShowCovers", show); }
-        public static void setSourcelistShowExtended(Appearance* a, bool extended, bool silent) { a->m_db->setSetting("AppearanceSourceListShowExtended", extended); }
+        public static void setSourcelistShowExtended(Appearance* a, bool extended, bool silent)
+        {
+            a->m_db->setSetting("AppearanceSourceListShowExtended", extended);
+            if (a->m_impl != null) a->m_impl->sourceListController()->showLibrarySections();
+        }
         public static void setSourceListStartupItem(Appearance* a, Data.LibraryPreferences.SourceListInitialItem item, bool silent) { a->m_db->setSetting("AppearanceSourceListStartupView", (long)item); }
         public static void setRemotePairingCodeRequired(Appearance* a, bool required, bool silent) { a->m_db->setSetting("AppearanceRemotePairingCodeRequired", required); }
 
@@ -563,7 +567,7 @@ namespace Lorrovan.Controller.Item
         // Where each value the page shows starts when the user never set it.
         static readonly Dictionary<string, object> Defaults = new Dictionary<string, object>
         {
-            ["AppearanceTracksListShowCovers"] = true, ["AppearanceSourceListShowExtended"] = false, ["AppearanceSourceListStartupView"] = 0,
+            ["AppearanceTracksListShowCovers"] = true, ["AppearanceSourceListShowExtended"] = true, ["AppearanceSourceListStartupView"] = 0,
             ["UseMediaKeys"] = true, ["UseMediaKeysForVolCtrl"] = false, ["AppearanceRemotePairingCodeRequired"] = true, ["ScreenSaverDisabled"] = false,
             ["SyncAtStart"] = false, ["LocalSetMissingMetadata"] = false, ["StoreFingerprintInMbid"] = false, ["RgAnalysisAtStart"] = false,
             ["LocalCurrentSortOrder"] = 0, ["MyAccountDebugLogsEnabled"] = false, ["MyAccountAppUpdateCurrentCheckFrequency"] = 0
@@ -671,6 +675,7 @@ namespace Lorrovan.Controller.Item
             List<string> indexes = new List<string>();
             foreach (View.GeneralSettingsView.SourceListItem item in order) indexes.Add(item.Index);
             c->m_impl->database()->setSetting("AppearanceSourceListOrder", string.Join(",", indexes));
+            c->m_impl->sourceListController()->showLibrarySections();
             c->view().NotifyPropertyChanged("AppearanceSourceListOrder");
             return true;
         }

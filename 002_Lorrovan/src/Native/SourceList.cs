@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Lorrovan.Controller.Item;
@@ -47,12 +48,24 @@ namespace Lorrovan.Controller.SourceList
         public void setView(View.SourceListView view)
         {
             m_view = GCHandle.Alloc(view);
-            view.items = new Collection<ClrSourceListItem> { libraryRoot(0) };
+            view.items = new Collection<ClrSourceListItem> { libraryRoot(0, m_preferences->librarySections()) };
             view.NotifyPropertyChanged("items");
         }
 
-        // The local library and its fixed sections.
-        static ClrSourceListItem libraryRoot(ulong rootIndex)
+        // The library's sections as the settings show them now (after the Appearance page changed them); the item selected stays so.
+        public void showLibrarySections()
+        {
+            Collection<ClrSourceListItem> items = view().items;
+            ClrSourceListItem root = libraryRoot(0, m_preferences->librarySections());
+            root.expanded = items[0].expanded;
+            view().items = new Collection<ClrSourceListItem>(items.Select(r => r == items[0] ? root : r).ToList());
+            view().NotifyPropertyChanged("items");
+            int selected = m_preferences->selectedChildIndex;
+            if (m_preferences->selectedRootIndex == 0) markSelected(selected < 0 ? root : root.children.FirstOrDefault(c => (int)c.index == selected));
+        }
+
+        // The local library and its sections (indexes into the five names), in the order given.
+        static ClrSourceListItem libraryRoot(ulong rootIndex, List<int> sections)
         {
             ClrSourceListItem root = new ClrSourceListItem
             {
@@ -64,7 +77,7 @@ namespace Lorrovan.Controller.SourceList
                 children = new Collection<ClrSourceListItem>()
             };
             string[] names = { text("SourceListAlbums"), text("SourceListArtists"), text("SourceListTracks"), text("SourceListGenres"), text("SourceListFoldersView") };
-            for (int i = 0; i < names.Length; i++)
+            foreach (int i in sections)
             {
                 root.children.Add(new ClrSourceListItem { displayName = names[i], type = ClrSourceListItem.Type.localLibrary, rootIndex = rootIndex, index = (ulong)i });
             }
@@ -160,12 +173,8 @@ namespace Lorrovan.Controller.SourceList
             Collection<ClrSourceListItem> roots = view().items;
             int r = m_preferences->selectedRootIndex;
             int i = m_preferences->selectedChildIndex;
-            if (r < 0 || r >= roots.Count || i >= (roots[r].children?.Count ?? 0))
-            {
-                r = 0;
-                i = (roots[0].children?.Count ?? 0) > 0 ? 0 : -1;
-            }
-            selectItem(i < 0 ? roots[r] : roots[r].children[i]);
+            ClrSourceListItem item = r < 0 || r >= roots.Count ? null : i < 0 ? roots[r] : roots[r].children?.FirstOrDefault(c => (int)c.index == i);
+            selectItem(item ?? roots[0].children?.FirstOrDefault() ?? roots[0]);
         }
 
         public void toggleExpand(ClrSourceListItem item)

@@ -104,6 +104,7 @@ namespace Lorrovan.Controller.Item
             {
                 ViewTitle = title,
                 ViewType = source.type,
+                ShowCovers = db->setting("AppearanceTracksListShowCovers", true),
                 MoreMenu = menu.Select(k => new MenuElement { Name = LibraryPages.text(k), Tag = k }).ToList()
             });
             c->m_item.close = &close;
@@ -150,9 +151,11 @@ namespace Lorrovan.Controller.Item
 
         // A list alone on its page, or without "see all" (an album's tracks above its description), fills it and scrolls its own rows.
         // Shown again after the database changed (tags saved, tracks trashed, playlists edited), it reads its tracks again.
+        // It shows the covers as the settings ask when its rows are laid out again.
         static void pageShown(MainItemController* item, Stack.MainStackController* stack)
         {
             TracksListController* c = (TracksListController*)item;
+            c->view().ShowCovers = c->m_db->setting("AppearanceTracksListShowCovers", true);
             if (c->m_changes != (long)c->m_db->scalar("SELECT total_changes()")) c->reload();
             c->view().ViewExpanded = c->view().ViewIsAlone || c->view().HideSeeAllButton;
             c->view().NotifyPropertyChanged("ViewExpanded");

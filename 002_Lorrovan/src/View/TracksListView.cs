@@ -51,6 +51,8 @@ namespace Lorrovan.View
         public List<ColumnSettings> DisplaySettings { get; set; } = new List<ColumnSettings>();
         public List<ClrIndexLetter> IndexLetters { get; set; } = new List<ClrIndexLetter>();
         public Type ViewType { get; set; }
+        // The rows show their track's cover (Appearance setting "AppearanceTracksListShowCovers").
+        public bool ShowCovers { get; set; }
         public IntBoolDelegate ScrollToTrack;
         public VoidDelegate ReloadColumnSortIndicators;
 

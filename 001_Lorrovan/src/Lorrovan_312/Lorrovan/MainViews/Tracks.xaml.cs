@@ -98,6 +98,8 @@ public partial class Tracks : UserControl, MainView
     {
         ViewData.ReloadColumnSortIndicators += ColumnHeader_ReloadSortIndicators;
 
+        if (ViewData.ShowCovers)
+            TracksList.Columns.Add(new DataGridTemplateColumn { CellTemplate = (DataTemplate)FindResource("CoverCellTemplate"), Width = 40, CanUserReorder = false, CanUserResize = false });
         List<TracksListView.ColumnSettings> sortedSettings = ViewData.DisplaySettings.OrderBy(s => s.Order).ToList();
         foreach (var setting in sortedSettings)
             if (setting.Visible)
