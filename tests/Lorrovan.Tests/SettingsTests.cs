@@ -78,8 +78,8 @@ namespace Lorrovan.Tests
                 Appearance.setMainWindowLargeFont(a, true, false);
                 Assert.Equal(1L, Windows.Storage.ApplicationData.Current.LocalSettings.Values["UseLargeFont"]);
 
-                Appearance.setLanguage(a, (ulong)Array.IndexOf(Appearance.Languages, "fr"), false);
-                Assert.Equal("fr", Windows.Storage.ApplicationData.Current.LocalSettings.Values["ApplicationLanguage"]);
+                Appearance.setLanguage(a, (ulong)Array.IndexOf(Appearance.Languages, "en"), false);
+                Assert.Equal("en", Windows.Storage.ApplicationData.Current.LocalSettings.Values["ApplicationLanguage"]);
                 Assert.True(m_popups->view().IsOpen);
                 Appearance.setLanguage(a, 0, false);
                 Assert.False(Windows.Storage.ApplicationData.Current.LocalSettings.Values.ContainsKey("ApplicationLanguage"));

@@ -107,10 +107,11 @@ namespace Lorrovan
             m_database->setSetting("StartInMiniPlayer", app().IsMiniPlayerVisible());
             closeSettings();
             closeMetadata();
-            closePopups();
             closePlaylists();
             closeTransport();
             closeNavigation();
+            // The audio settings' listeners read the device popup: it goes after them, before the settings it listens to.
+            closePopups();
             closeAudioSettings();
             Data.LibraryDatabase.Delete(m_database);
             m_database = null;

@@ -55,8 +55,8 @@ namespace Lorrovan.Settings
         LibraryDatabase* m_db;
         ModalPopupController* m_popups;
 
-        // Culture names of the languages offered; "" follows the system's.
-        public static readonly string[] Languages = { "", "en", "fr", "de", "es", "it", "ja" };
+        // Culture names of the languages whose texts the program holds; "" follows the system's.
+        public static readonly string[] Languages = { "", "en" };
 
         // impl is null when the settings run without the application.
         public static Appearance* Create(LorrovanControllerImpl* impl, LibraryDatabase* db, ModalPopupController* popups)
