@@ -101,6 +101,21 @@ namespace Lorrovan.Tests
             Assert.Equal("One", v.Title);
         }
 
+        // A track whose file is gone opens with the library's tags; saving it is told as an error.
+        [Fact]
+        public void MissingFileOpensAndItsSaveIsAnError()
+        {
+            string path = wav("1.wav", "One");
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            File.Delete(path);
+            m_editor = MetadataTrackController.Create(null, m_db, m_db->tracks());
+            MetadataTrackView v = m_editor->view();
+            Assert.Equal("One", v.Title);
+            v.Title = "Uno";
+            v.SaveCommand.Execute(null);
+            Assert.StartsWith(MetadataController.text("MetadataErrorSave"), v.SavingError);
+        }
+
         // An empty title removes the title tag; the library lists the track under its file name.
         [Fact]
         public void EmptyTitleRemovesTheTag()

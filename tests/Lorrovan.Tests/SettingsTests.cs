@@ -161,6 +161,26 @@ namespace Lorrovan.Tests
             Assert.Equal(2, m_db->tracks().Count);
         }
 
+        // J29: a folder added after the database was moved (restart "Later") is in the moved file.
+        [Fact]
+        public void MovedDatabaseKeepsTheChangesMadeBeforeTheRestart()
+        {
+            object path = LocalSettings.get("DatabasePath");
+            string moved = Path.Combine(m_dir, "moved.lorrovan_db");
+            try
+            {
+                m_local->setDatabasePath(moved);
+                m_local->addFolder(folder("music", 1));
+            }
+            finally
+            {
+                LocalSettings.set("DatabasePath", path);
+            }
+            LibraryDatabase* reopened = LibraryDatabase.Create(moved);
+            Assert.Single(reopened->tracks());
+            LibraryDatabase.Delete(reopened);
+        }
+
         // J29: the integrity check finds the file sound; reindexing runs; defragmenting gives back the free pages.
         [Fact]
         public void MaintenanceActsOnTheDatabaseFile()
@@ -242,6 +262,7 @@ namespace Lorrovan.Tests
 
                 v.setEditorial((int)Service.qobuz, false);
                 Assert.False(m_db->setting("Streaming.0.Editorial", true));
+                Assert.False(v.Services[(int)Service.qobuz].Editorial);
 
                 v.OnboardingCompleted(false);
                 Assert.Equal(new[] { kept }, m_db->folders());

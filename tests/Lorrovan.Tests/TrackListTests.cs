@@ -225,12 +225,15 @@ namespace Lorrovan.Tests
         }
 
         // J11: the tree shows the library folder; expanding it lists its subfolders; choosing one shows its tracks.
+        // The "…" menu offers tracks or albums by their texts.
         [Fact]
         public void FolderBrowseShowsTheChosenFolderTracks()
         {
+            TestTexts.Use();
             scan(("a/1.wav", "One", "X"), ("b/2.wav", "Two", "Y"), ("b/c/3.wav", "Three", "Y"));
             TreeBrowseController* c = TreeBrowseController.Create(m_db, m_playback, "Folders");
             FoldersBrowseView view = c->view();
+            Assert.Equal(new[] { "Show tracks", "Show albums" }, view.MoreMenu.Select(m => m.Name));
 
             ClrFolder root = view.folders.Single();
             Assert.Equal(Path.Combine(m_dir, "music"), root.name);

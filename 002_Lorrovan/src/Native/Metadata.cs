@@ -33,6 +33,16 @@ namespace Lorrovan.Controller.Editor
             };
         }
 
+        // The tags as the library last read them, for a track whose file is gone.
+        public static TrackTags of(Data.Track t)
+        {
+            return new TrackTags
+            {
+                Title = t.title, Album = t.album, Genre = t.genre, Composer = t.composer, Year = number((uint)t.year), TrackNumber = number((uint)t.trackNumber),
+                DiscNumber = number((uint)t.discNumber), Artists = t.artistNames(), AlbumArtists = string.IsNullOrEmpty(t.albumArtist) ? new string[0] : new[] { t.albumArtist }, Picture = new byte[0]
+            };
+        }
+
         // Writes the tags into the file; an empty value removes the tag.
         public void write(string path)
         {
@@ -148,11 +158,11 @@ namespace Lorrovan.Controller.Editor
             return m_index < 0 ? Enumerable.Range(0, tracks().Count) : new[] { m_index };
         }
 
-        // Reads the tracks' tags from their files and shows them.
+        // Reads the tracks' tags from their files (the library's for a file that is gone) and shows them.
         public void load()
         {
             saved().Clear();
-            saved().AddRange(tracks().Select(t => TrackTags.read(t.path)));
+            saved().AddRange(tracks().Select(t => File.Exists(t.path) ? TrackTags.read(t.path) : TrackTags.of(t)));
             show();
         }
 
@@ -162,7 +172,7 @@ namespace Lorrovan.Controller.Editor
             TrackTags shown = m_index < 0 ? TrackTags.common(saved()) : saved()[m_index].copy();
             m_shown.Target = shown;
             string path = m_index < 0 ? null : tracks()[m_index].path;
-            view().setTags(shown.copy(), path == null ? null : TrackInfo.read(path),
+            view().setTags(shown.copy(), path == null || !File.Exists(path) ? null : TrackInfo.read(path),
                 path == null ? string.Format(text("MetadataTrackMultipleSubtitle"), tracks().Count) : Data.Library.displayTitle(tracks()[m_index]));
         }
 

@@ -286,11 +286,12 @@ namespace Lorrovan.Settings
             return c;
         }
 
-        // The database moves to the new file, used from the next start.
+        // The database moves to the new file, used from now on and from the next start.
         public void setDatabasePath(string file)
         {
             if (!backup(file)) return;
             LocalSettings.set("DatabasePath", file);
+            m_db->open(file);
             LorrovanControllerImpl* impl = m_impl;
             m_popups->show(Type.alert, LocalSettings.text("DbMoveRestartTitle"), LocalSettings.text("DbMoveRestartText"),
                 new[] { LocalSettings.text("SettingsMyAccountDspRestartNowButton"), LocalSettings.text("SettingsMyAccountDspRestartLaterButton") },
@@ -440,9 +441,9 @@ namespace Lorrovan.Settings
             s->refresh(s->services()[(int)service]);
         }
 
-        public static void setServiceQuality(Streaming* s, Lorrovan.Streaming.Service service, int quality, bool silent) { s->m_db->setSetting(key(service, "Quality"), (long)quality); }
-        public static void setAutoplay(Streaming* s, Lorrovan.Streaming.Service service, bool autoplay, bool silent) { s->m_db->setSetting(key(service, "Autoplay"), autoplay); }
-        public static void setEditorial(Streaming* s, Lorrovan.Streaming.Service service, bool editorial) { s->m_db->setSetting(key(service, "Editorial"), editorial); }
+        public static void setServiceQuality(Streaming* s, Lorrovan.Streaming.Service service, int quality, bool silent) { s->m_db->setSetting(key(service, "Quality"), (long)quality); s->refresh(s->services()[(int)service]); }
+        public static void setAutoplay(Streaming* s, Lorrovan.Streaming.Service service, bool autoplay, bool silent) { s->m_db->setSetting(key(service, "Autoplay"), autoplay); s->refresh(s->services()[(int)service]); }
+        public static void setEditorial(Streaming* s, Lorrovan.Streaming.Service service, bool editorial) { s->m_db->setSetting(key(service, "Editorial"), editorial); s->refresh(s->services()[(int)service]); }
 
         // A trial voucher of the service: the server gives one, or the user is told it has none.
         public static void getVoucher(Streaming* s, Lorrovan.Streaming.Service service)
