@@ -158,6 +158,20 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { "Crimson" }, grid->albums().Select(a => a.title));
         }
 
+        // J6: the toolbar's heart on an album's page sets the album's favourite in the library and shows it.
+        [Fact]
+        public void AlbumPageHeartSetsTheAlbumFavourite()
+        {
+            twoAlbums();
+            m_db->addFolder(Path.Combine(m_dir, "music"));
+            Album red = m_db->albums()[1];
+            LibraryPages.openAlbum(red);
+
+            Module1.djf(m_stack, true);
+            MainItemController* page = m_stack->currentItem();
+            Assert.True(m_db->album(red.id).favorite && page->isFavorite(page));
+        }
+
         // J9: each genre is listed once; opening one shows the albums with a track of that genre.
         [Fact]
         public void OpeningAGenreShowsItsAlbums()

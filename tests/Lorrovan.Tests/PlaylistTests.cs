@@ -195,7 +195,7 @@ namespace Lorrovan.Tests
         }
 
         // A playlist made a shortcut in the panel is listed in the source list: selected there it opens its page,
-        // tracks dropped on it go at its end, its button takes it out again.
+        // tracks dropped on it go at its end, its button takes it out again. With the panel open, the Playlists root's button adds a playlist.
         [Fact]
         public void ShortcutIsListedInTheSourceList()
         {
@@ -213,12 +213,23 @@ namespace Lorrovan.Tests
             Assert.Equal(id, ((PlaylistTrackSource)((TracksListController*)m_stack->currentItem())->source()).id);
             sources.dropTracksOnItem(road, LibraryPages.tracksJson(m_db->tracks().Where(t => t.genre == "Jazz")));
             Assert.Equal(new[] { "Blue", "So What" }, titles(id));
+            m_playlists->setPanelVisible(true);
+            sources.accessoryAction(sources.items[1]);
+            Assert.Equal(new[] { "Road", new TestTexts().GetString("PlaylistsAddNormal") }, names(root().children));
             sources.unsetShortcut(road);
             Assert.Single(sources.items);
             Assert.False(root().children[0].hasShortcut);
 
             Controller.SourceList.SourceListController.Delete(list);
             Controller.PreferencesController.Delete(prefs);
+        }
+
+        // The playlists group is no shortcut: only its playlists are.
+        [Fact]
+        public void GroupIsNoShortcut()
+        {
+            m_playlists->view().shortcutPlaylist(root());
+            Assert.Empty(m_playlists->shortcuts());
         }
 
         // J14: the pane's play queue lists the queue in play order, takes rows moved there as the new play order

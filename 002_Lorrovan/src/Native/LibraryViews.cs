@@ -54,6 +54,8 @@ namespace Lorrovan.Controller.Item
             long id = album.id;
             TracksListController* tracks = TracksListController.Create(db, s_playback, new TrackSource("album", TracksListView.Type.AlbumView, () => db->albumTracks(id)), Library.displayAlbum(album.title));
             ((MainItemController*)tracks)->bookletUrl = &albumBooklet;
+            ((MainItemController*)tracks)->isFavorite = &albumIsFavorite;
+            ((MainItemController*)tracks)->setFavorite = &setAlbumFavorite;
             tracks->view().HideSeeAllButton = true;
             string description = tracks->rows().Select(t => Library.readComment(t.path)).FirstOrDefault(c => !string.IsNullOrWhiteSpace(c));
             s_stack->push(description == null ? new[] { (MainItemController*)tracks }
@@ -67,6 +69,16 @@ namespace Lorrovan.Controller.Item
             string folder = rows.Count > 0 ? System.IO.Path.GetDirectoryName(rows[0].path) : null;
             return folder == null || !System.IO.Directory.Exists(folder) ? null : System.IO.Directory.EnumerateFiles(folder, "*.pdf").OrderBy(f => f, StringComparer.Ordinal).FirstOrDefault();
         }
+
+        // The toolbar's heart on an album's page: the album's favourite mark, kept in the library.
+        static long albumId(MainItemController* item)
+        {
+            List<Track> rows = ((TracksListController*)item)->rows();
+            return rows.Count > 0 ? rows[0].albumId : 0;
+        }
+
+        static bool albumIsFavorite(MainItemController* item) { return s_db->album(albumId(item))?.favorite == true; }
+        static void setAlbumFavorite(MainItemController* item, bool favorite) { s_db->setAlbumFavorite(albumId(item), favorite); }
 
         public static void openArtist(Artist artist)
         {
@@ -131,16 +143,18 @@ namespace Lorrovan.Controller.Item
         static void setToolbar(Stack.MainStackController* stack, string title, bool canPlay, double zoom)
         {
             View.MainStackView v = stack->view();
+            MainItemController* item = stack->currentItem();
             v.HeaderTitle = title;
             v.ShowToolbar = v.ToolbarIsNormal = true;
             v.ToolbarIsSearch = false;
             v.ToolbarCanPlayAll = v.ToolbarCanPlayShuffle = canPlay;
-            v.ToolbarCanSetFavorite = false;
+            v.ToolbarCanSetFavorite = item != null && item->isFavorite != null;
+            v.ToolbarIsFavorite = v.ToolbarCanSetFavorite && item->isFavorite(item);
             v.ToolbarCanZoom = true;
             v.ToolbarZoomValue = zoom;
             v.ToolbarMoreMenu = null;
             v.PlaybackIsShuffling = s_playback->isShuffle();
-            foreach (string n in new[] { "HeaderTitle", "ShowToolbar", "ToolbarIsNormal", "ToolbarCanPlayAll", "ToolbarCanPlayShuffle", "ToolbarCanSetFavorite",
+            foreach (string n in new[] { "HeaderTitle", "ShowToolbar", "ToolbarIsNormal", "ToolbarCanPlayAll", "ToolbarCanPlayShuffle", "ToolbarCanSetFavorite", "ToolbarIsFavorite",
                 "ToolbarCanZoom", "ToolbarZoomValue", "ToolbarMoreMenu", "PlaybackIsShuffling", "ToolbarIsSearch" })
                 v.NotifyPropertyChanged(n);
         }

@@ -8,6 +8,8 @@ namespace Lorrovan
         partial void initLibrary()
         {
             LibraryPages.init(database(), m_mainStack, m_playbackController);
+            // The playing-tracks pane's lists are there from the start: the toolbar's pane row shows Autoplay and Prune and acts on them while the pane is closed.
+            showPlayingTracksPane();
             m_sourceList->itemPage = &LibraryPages.itemPage;
         }
     }

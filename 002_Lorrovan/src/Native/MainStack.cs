@@ -53,6 +53,8 @@ namespace Lorrovan.Controller.Item
         public delegate*<MainItemController*, void> scrollToPlayingItem;
         // Path or address of the PDF booklet of what the item shows, null when it has none.
         public delegate*<MainItemController*, string> bookletUrl;
+        // Whether what the item shows is a favourite, null when it has no favourite mark (setFavorite sets it).
+        public delegate*<MainItemController*, bool> isFavorite;
 
         public View.MainStackItemView view()
         {
@@ -237,7 +239,10 @@ namespace Lorrovan.Controller.Stack
             // The title is the page's; the pages that have a toolbar show it again (pageShown).
             v.HeaderTitle = item != null ? item->view().ViewTitle : null;
             v.ShowToolbar = false;
+            // The toolbar's close button goes back to the page this one was opened after.
+            v.ToolbarHasGoToPreviousButton = canGoBack();
             v.NotifyPropertyChanged("HeaderTitle");
+            v.NotifyPropertyChanged("ToolbarHasGoToPreviousButton");
             v.NotifyPropertyChanged("ShowToolbar");
             v.NotifyPropertyChanged("StackViews");
             v.NotifyPropertyChanged("HasAViewExpanded");

@@ -118,7 +118,11 @@ namespace Lorrovan.Controller.Editor
         public double editorSavedWidth() => m_editorSavedWidth;
         public void setEditorSavedWidth(double width) { m_editorSavedWidth = width; m_db->setSetting("PlaylistsEditorWidth", width); }
         public bool panelVisible() => m_panelVisible;
-        public void setPanelVisible(bool visible) { m_panelVisible = visible; }
+        public void setPanelVisible(bool visible)
+        {
+            m_panelVisible = visible;
+            if (m_sourceList != null) m_sourceList->showShortcuts();
+        }
         public void requestClose() { m_owner->setPlaylistsPanelVisible(false); }
 
         public long selectedPlaylist() => m_selectedId;
@@ -311,6 +315,7 @@ namespace Lorrovan.Controller.Editor
 
         public bool setShortcut(long id, bool shortcut)
         {
+            if (id == 0) return false;   // the group is no playlist: only its playlists and folders are listed
             playlist(id).shortcut = shortcut;
             refreshView();
             return shortcut;

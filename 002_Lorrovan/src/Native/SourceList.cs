@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Diagnostics;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -64,7 +65,8 @@ namespace Lorrovan.Controller.SourceList
             if (m_preferences->selectedRootIndex == 0) markSelected(selected < 0 ? root : root.children.FirstOrDefault(c => (int)c.index == selected));
         }
 
-        // The local library and its sections (indexes into the five names), in the order given.
+        // The local library and its sections (indexes into the five names), in the order given;
+        // the Folders section has a button that shows the library's folders in Explorer.
         static ClrSourceListItem libraryRoot(ulong rootIndex, List<int> sections)
         {
             ClrSourceListItem root = new ClrSourceListItem
@@ -79,7 +81,9 @@ namespace Lorrovan.Controller.SourceList
             string[] names = { text("SourceListAlbums"), text("SourceListArtists"), text("SourceListTracks"), text("SourceListGenres"), text("SourceListFoldersView") };
             foreach (int i in sections)
             {
-                root.children.Add(new ClrSourceListItem { displayName = names[i], type = ClrSourceListItem.Type.localLibrary, rootIndex = rootIndex, index = (ulong)i });
+                bool folders = i == 4;
+                root.children.Add(new ClrSourceListItem { displayName = names[i], type = ClrSourceListItem.Type.localLibrary, rootIndex = rootIndex, index = (ulong)i,
+                    accessoryButton = folders ? ClrSourceListItem.AccessoryButton.explorer : ClrSourceListItem.AccessoryButton.none, accessoryToolTip = folders ? text("MetadataTrackFileRevealWin") : null });
             }
             return root;
         }
@@ -93,13 +97,17 @@ namespace Lorrovan.Controller.SourceList
         }
 
         // Lists the shortcuts again (in the panel's order); the Playlists root is there while there are any.
+        // Its button opens the playlists panel, or adds a playlist there once the panel is open.
         public void showShortcuts()
         {
             List<Editor.PlaylistNode> shortcuts = m_playlists->shortcuts();
             Collection<ClrSourceListItem> items = view().items;
+            bool panel = m_playlists->panelVisible();
             ClrSourceListItem root = new ClrSourceListItem
             {
                 displayName = text("SourceListPlaylists"),
+                accessoryButton = panel ? ClrSourceListItem.AccessoryButton.plus : ClrSourceListItem.AccessoryButton.playlistEditor,
+                accessoryToolTip = text(panel ? "PlaylistsAddNormal" : "PlaylistsPlaylists"),
                 type = ClrSourceListItem.Type.playlists,
                 isRootItem = true,
                 expanded = items.Count < 2 || items[1].expanded,
@@ -189,9 +197,18 @@ namespace Lorrovan.Controller.SourceList
             if (playlistId(item) != 0) m_playlists->setShortcut(playlistId(item), false);
         }
 
-        // No item has an accessory button.
+        // The button beside an item: the Playlists root's opens the playlists panel or adds a playlist there,
+        // the Folders section's shows the library's folders in Explorer.
         public void accessoryAction(ClrSourceListItem item)
         {
+            switch (item.accessoryButton)
+            {
+                case ClrSourceListItem.AccessoryButton.playlistEditor: m_impl->setPlaylistsPanelVisible(true); break;
+                case ClrSourceListItem.AccessoryButton.plus: m_playlists->view().createPlaylist(ClrPlaylist.Type.normal, null); break;
+                case ClrSourceListItem.AccessoryButton.explorer:
+                    foreach (string folder in m_impl->database()->folders()) Process.Start("explorer.exe", "\"" + folder + "\"");
+                    break;
+            }
         }
 
         // Tracks dropped on a shortcut go at the end of its playlist (a normal one); the library's sections take none.

@@ -109,7 +109,7 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
     }
 
     private void ExpandButton_Click(object sender, RoutedEventArgs e) {
-        (DataContext as LorrovanController)?.enlargePlayingTracksPane(true);
+        (DataContext as LorrovanController)?.enlargePlayingTracksPane((DataContext as LorrovanController).playingTracksPaneView?.HasAViewExpanded != true);
     }
 
     private void CloseButton_Click(object sender, RoutedEventArgs e) {

@@ -221,12 +221,12 @@ public partial class Toolbar
 
     private void ActionButton1_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as View.MainStackView)?.toolbarAction1();
+        ((sender as FrameworkElement)?.DataContext as View.MainStackView)?.toolbarAction1();
     }
 
     private void ActionButton2_Click(object sender, RoutedEventArgs e)
     {
-        (DataContext as View.MainStackView)?.toolbarAction2();
+        ((sender as FrameworkElement)?.DataContext as View.MainStackView)?.toolbarAction2();
     }
 
     private void CloseButton_Clicked(object sender, RoutedEventArgs e)
