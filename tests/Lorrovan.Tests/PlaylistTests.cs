@@ -288,6 +288,27 @@ namespace Lorrovan.Tests
             RulesEditor.Delete(gone);
         }
 
+        // J16: a rule's value typed key by key is one edit: one undo takes all of it back.
+        [Fact]
+        public void TypedRuleValueIsOneUndoStep()
+        {
+            long id = m_playlists->createPlaylist(ClrPlaylist.Type.smart, 0, "Smart");
+            RulesEditor* editor = RulesEditor.Create(null, m_playlists, id, null);
+            RulesEditorView.RulesPredicateRow row = new RulesEditorView.RulesPredicateRow { SelectedKey = 1 };
+            editor->view().RulesRows.Insert(0, row);
+            editor->view().RulesRowKeyChanged(row);
+            for (int n = 1; n <= 5; n++)
+            {
+                row.DataString = "Adele".Substring(0, n);
+                editor->view().commitRulesChanges();
+            }
+            Assert.Equal(new[] { "Hey" }, titles(id));
+
+            m_playlists->undoLastAction();
+            Assert.Null(m_playlists->rules(id).rows.Single().text);
+            RulesEditor.Delete(editor);
+        }
+
         string[] albumTitles(AlbumsListController* c) { return c->albums().Select(a => a.title).ToArray(); }
 
         // J16: the album grid follows the sort criteria (artist, then year; descending reverses), its index letters too; revert restores the saved sort.

@@ -147,12 +147,21 @@ namespace Lorrovan.Controller.Editor
         public void commitRulesChanges()
         {
             RulesEditorView v = view();
-            m_playlists->setRules(m_playlistId, new SmartRules
+            SmartRules rules = new SmartRules
             {
                 compound = v.RulesCompound,
                 rows = v.RulesRows.Where(r => !r.IsTheAddingRow).Select(r => new PredicateRow { key = r.SelectedKey, comparison = r.SelectedComparison, number = r.DataInt, text = r.DataString }).ToList()
-            });
+            };
+            m_playlists->setRules(m_playlistId, rules, typedRow(m_playlists->rules(m_playlistId), rules));
             if (m_page != null) m_page->reload();
+        }
+
+        // The rule (from 1) whose value alone the change sets, as each key typed in its box does; 0 for any other change.
+        static int typedRow(SmartRules before, SmartRules now)
+        {
+            if (before.compound != now.compound || before.rows.Count != now.rows.Count) return 0;
+            int[] changed = Enumerable.Range(0, now.rows.Count).Where(i => !before.rows[i].Equals(now.rows[i])).ToArray();
+            return changed.Length == 1 && before.rows[changed[0]].key == now.rows[changed[0]].key && before.rows[changed[0]].comparison == now.rows[changed[0]].comparison ? changed[0] + 1 : 0;
         }
 
         public void requestClose()

@@ -83,6 +83,7 @@ namespace Lorrovan.Controller.Editor
         double m_editorSavedWidth;
         bool m_panelVisible;
         long m_selectedId;
+        (long playlist, int row) m_typing;   // the rule (row from 1) whose value the last edit typed: typing on in it is the same edit, until another edit, undo, redo or reload
 
         public static PlaylistsEditor* Create(LorrovanControllerImpl* owner, LibraryDatabase* db, string groupName)
         {
@@ -209,6 +210,7 @@ namespace Lorrovan.Controller.Editor
         // The state before each edit is kept so that the edit can be undone.
         void beginEdit()
         {
+            m_typing = default;
             undoStack().Push(store().clone());
             redoStack().Clear();
         }
@@ -421,11 +423,13 @@ namespace Lorrovan.Controller.Editor
         public SmartRules rules(long id) => SmartRules.parse(playlist(id)?.rules);
 
         // The rules of a smart playlist no longer there (deleted, or its creation undone) are not kept.
-        public void setRules(long id, SmartRules rules)
+        // typedRow (from 1): the rule whose value alone changed; its value typed on is one edit, undone at once.
+        public void setRules(long id, SmartRules rules, int typedRow = 0)
         {
             string json = rules.ToString();
             if (playlist(id) == null || playlist(id).rules == json) return;
-            beginEdit();
+            if (typedRow == 0 || m_typing != (id, typedRow)) beginEdit();
+            m_typing = (id, typedRow);
             playlist(id).rules = json;
             save();
         }
@@ -577,6 +581,7 @@ namespace Lorrovan.Controller.Editor
         // Keeps the tree and rebuilds what the panel shows.
         void refreshView()
         {
+            m_typing = default;
             save();
             View.PlaylistsView playlistsView = view();
             playlistsView.isReloading = true;
