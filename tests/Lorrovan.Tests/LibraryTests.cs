@@ -104,6 +104,24 @@ namespace Lorrovan.Tests
             Assert.Empty(m_db->folders());
         }
 
+        // A rescan reads again the files whose tags another program changed; the track keeps its id and rating.
+        [Fact]
+        public void RescanReadsChangedTagsAgain()
+        {
+            string path = wav("1.wav", "First", "Ann", "Blue", 1, 2001, "Jazz");
+            string music = Path.Combine(m_dir, "music");
+            m_db->addFolder(music);
+            long id = m_db->tracks().Single().id;
+            m_db->setTrackRating(id, 4);
+            TestAudio.Tag(path, tag => { tag.Title = "Premier"; tag.Album = "Bleu"; });
+            File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddMinutes(1));   // the file system's clock may not have moved since the scan
+
+            m_db->rescanFolder(music);
+            Track t = m_db->tracks().Single();
+            Assert.Equal(("Premier", "Bleu", id, 4), (t.title, t.album, t.id, t.rating));
+            Assert.Equal(new[] { "Bleu" }, m_db->albums().Select(a => a.title));
+        }
+
         // J6: the album grid lists the library's albums with their index letters; Play album queues its tracks in order;
         // favourite toggles and is kept in the library. (The grid's ClrAlbum items hold WPF images: the controller is asked.)
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Security;
+using System.Threading;
 using Lorrovan.Controller;
 using Lorrovan.Controller.Popup;
 using Lorrovan.Data;
@@ -159,6 +160,29 @@ namespace Lorrovan.Tests
             using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + other + ";Pooling=False")) { c.Open(); new Microsoft.Data.Sqlite.SqliteCommand("CREATE TABLE notes (t TEXT)", c).ExecuteNonQuery(); }
             Assert.False(m_local->restore(other));
             Assert.Equal(2, m_db->tracks().Count);
+        }
+
+        // J29: the Local page counts the tracks without MusicBrainz id; fingerprinting gives a copy of an identified recording
+        // its id, kept in the library and, as StoreFingerprintInMbid says, in the file.
+        [Fact]
+        public void FingerprintingFindsTheIdOfAKnownRecording()
+        {
+            TestTexts.Use();
+            SynchronizationContext.SetSynchronizationContext(null);
+            string music = Path.Combine(m_dir, "music");
+            Func<double, double> tone = t => Math.Sin(2 * Math.PI * 440 * t);
+            TestAudio.Tag(TestAudio.Wav(Path.Combine(music, "known.wav"), 1, 8000, 16, 1, tone), tag => tag.MusicBrainzTrackId = "5b11f4ce-a62d-471e-81fc-a69a8278c7da");
+            string copy = TestAudio.Wav(Path.Combine(music, "copy.wav"), 1, 8000, 16, 1, tone);
+            TestAudio.Wav(Path.Combine(music, "silence.wav"), 1, 8000, 16, 1, t => 0);
+            m_local->addFolder(music);
+            Assert.Equal("Tracks without MusicBrainz id: 2", m_local->noMbidText());
+            Local.setFpExtractorStoreMbid(m_local, true, false);
+
+            Local.analyzeNoMbid(m_local);
+            Assert.Equal("Tracks without MusicBrainz id: 1", m_local->noMbidText());
+            Assert.Equal("5b11f4ce-a62d-471e-81fc-a69a8278c7da", m_db->trackByPath(copy).mbid);
+            using TagLib.File f = TagLib.File.Create(copy);
+            Assert.Equal("5b11f4ce-a62d-471e-81fc-a69a8278c7da", f.Tag.MusicBrainzTrackId);
         }
 
         // J29: the integrity check finds the file sound; reindexing runs; defragmenting gives back the free pages.

@@ -7,7 +7,7 @@ using Microsoft.Data.Sqlite;
 
 // The music library: folders the user adds, their audio files' tags, the albums and artists made of them.
 // Entry points, on the database (impl->database()):
-//   folders:    addFolder(path) → tracks added; rescanFolder(path) → (added, removed); removeFolder(path); folders()
+//   folders:    addFolder(path) → tracks added; rescanFolder(path) → (added, removed), files changed since read are read again; removeFolder(path); folders()
 //   tracks:     tracks(); track(id); trackByPath(path); albumTracks(albumId) (disc/track order);
 //               artistTracks(name); categoryTracks(category, value); folderTracks(path) (the folder and below)
 //   albums:     albums() (by album artist, then title); album(id); artistAlbums(name); categoryAlbums(category, value)
@@ -15,7 +15,7 @@ using Microsoft.Data.Sqlite;
 //   categories: categoryValues(category) → each genre, composer, label or year once, sorted
 //   search:     searchTracks(text), searchAlbums(text), searchArtists(text) (case-insensitive "contains")
 //   trash:      moveToTrash(tracks) (out of every view and search, kept in the table trash); trashTracks(); deleteFromTrash(tracks)
-//   edits:      setTrackRating(id, rating or null); setTrackFavorite(id, bool); setAlbumFavorite(id, bool);
+//   edits:      setTrackRating(id, rating or null); setTrackFavorite(id, bool); setTrackMbid(id, mbid); setAlbumFavorite(id, bool);
 //               setArtistFavorite(id, bool); updateTrack(Track) (after its tags were written to the file)
 //   Library.readTrack(path) reads one file's tags (null when it is not audio); Library.isAudioFile(path).
 // The library's pages (album, artist and category grids) are in Native/LibraryViews.cs (LibraryPages).
@@ -27,12 +27,13 @@ namespace Lorrovan.Data
     public sealed class Track
     {
         public long id, folderId, albumId;
-        public string path, title, artists, album, albumArtist, genre, composer, label, format;
+        public string path, title, artists, album, albumArtist, genre, composer, label, format, mbid;   // mbid: its MusicBrainz id, "" when it has none
         public int year, trackNumber, discNumber, sampleRate, bitsPerSample, channels;
         public double duration;   // seconds
         public int? rating;       // 0..5, null when not rated
         public bool favorite, hasCover;
         public DateTime added;
+        public long modified;     // the file's last write time (UTC ticks) when its tags were read
 
         // Each performer of the track.
         public string[] artistNames()
@@ -107,7 +108,9 @@ namespace Lorrovan.Data
                         bitsPerSample = f.Properties.BitsPerSample,
                         channels = f.Properties.AudioChannels,
                         hasCover = t.Pictures.Length > 0,
-                        added = DateTime.UtcNow
+                        mbid = t.MusicBrainzTrackId ?? "",
+                        added = DateTime.UtcNow,
+                        modified = File.GetLastWriteTimeUtc(path).Ticks
                     };
                 }
             }
@@ -151,7 +154,7 @@ namespace Lorrovan.Data
     public unsafe partial struct LibraryDatabase
     {
         const string TrackColumns = "id, folder_id, album_id, path, title, artists, album, album_artist, genre, composer, label, format, year, track_number, disc_number, " +
-            "sample_rate, bits_per_sample, channels, duration, rating, favorite, has_cover, added";
+            "sample_rate, bits_per_sample, channels, duration, rating, favorite, has_cover, added, modified, mbid";
         const string AlbumColumns = "a.id, a.title, a.artist, a.genre, a.label, a.year, a.favorite, " +
             "(SELECT COUNT(*) FROM tracks t WHERE t.album_id = a.id), (SELECT SUM(duration) FROM tracks t WHERE t.album_id = a.id), " +
             "(SELECT path FROM tracks t WHERE t.album_id = a.id AND t.has_cover = 1 ORDER BY disc_number, track_number LIMIT 1)";
@@ -172,31 +175,38 @@ namespace Lorrovan.Data
             return rescanFolder(path).added;
         }
 
-        // Adds the folder's new audio files and drops the tracks whose file is gone.
+        // Adds the folder's new audio files, drops the tracks whose file is gone and reads again the files changed since they were read.
         public (int added, int removed) rescanFolder(string path)
         {
             path = Path.GetFullPath(path);
             object folder = scalar("SELECT id FROM folders WHERE path = $p", ("$p", path));
             if (folder == null) return (0, 0);
             long folderId = (long)folder;
-            HashSet<string> known = new HashSet<string>(strings("SELECT path FROM tracks WHERE folder_id = $f", ("$f", folderId)));
+            Dictionary<string, Track> known = readTracks("SELECT " + TrackColumns + " FROM tracks WHERE folder_id = $f", ("$f", folderId)).ToDictionary(t => t.path);
             HashSet<string> present = new HashSet<string>(Directory.Exists(path)
                 ? Directory.EnumerateFiles(path, "*", new EnumerationOptions { RecurseSubdirectories = true, AttributesToSkip = 0 }).Where(Library.isAudioFile) : Enumerable.Empty<string>());
             int added = 0, removed = 0;
             using (SqliteTransaction transaction = connection().BeginTransaction())
             {
-                foreach (string file in known.Where(f => !present.Contains(f)))
+                foreach (string file in known.Keys.Where(f => !present.Contains(f)))
                 {
                     deleteTrack(file);
                     removed++;
                 }
-                foreach (string file in present.Where(f => !known.Contains(f)).OrderBy(f => f, StringComparer.Ordinal))
+                foreach (string file in present.Where(f => !known.ContainsKey(f)).OrderBy(f => f, StringComparer.Ordinal))
                 {
                     Track t = Library.readTrack(file);
                     if (t == null || scalar("SELECT id FROM tracks WHERE path = $p UNION SELECT id FROM trash WHERE path = $p", ("$p", file)) != null) continue;
                     t.folderId = folderId;
                     insertTrack(t);
                     added++;
+                }
+                foreach (Track old in known.Values.Where(t => present.Contains(t.path) && File.GetLastWriteTimeUtc(t.path).Ticks != t.modified))
+                {
+                    Track t = Library.readTrack(old.path);
+                    if (t == null) continue;
+                    (t.id, t.folderId, t.rating, t.favorite, t.added) = (old.id, old.folderId, old.rating, old.favorite, old.added);
+                    insertTrack(t);
                 }
                 dropEmpty();
                 transaction.Commit();
@@ -230,13 +240,13 @@ namespace Lorrovan.Data
                 ("$t", t.album), ("$a", albumArtist), ("$y", t.year), ("$g", t.genre), ("$l", t.label));
             t.albumId = (long)scalar("SELECT id FROM albums WHERE title = $t AND artist = $a", ("$t", t.album), ("$a", albumArtist));
             execute("INSERT OR REPLACE INTO tracks (id, folder_id, album_id, path, title, artists, album, album_artist, genre, composer, label, format, year, track_number, disc_number, " +
-                "sample_rate, bits_per_sample, channels, duration, rating, favorite, has_cover, added) VALUES ($id, $folder, $albumId, $path, $title, $artists, $album, $albumArtist, " +
-                "$genre, $composer, $label, $format, $year, $track, $disc, $rate, $bits, $channels, $duration, $rating, $favorite, $cover, $added)",
+                "sample_rate, bits_per_sample, channels, duration, rating, favorite, has_cover, added, modified, mbid) VALUES ($id, $folder, $albumId, $path, $title, $artists, $album, $albumArtist, " +
+                "$genre, $composer, $label, $format, $year, $track, $disc, $rate, $bits, $channels, $duration, $rating, $favorite, $cover, $added, $modified, $mbid)",
                 ("$id", t.id == 0 ? null : t.id), ("$folder", t.folderId), ("$albumId", t.albumId), ("$path", t.path), ("$title", t.title), ("$artists", t.artists), ("$album", t.album),
                 ("$albumArtist", t.albumArtist), ("$genre", t.genre), ("$composer", t.composer), ("$label", t.label), ("$format", t.format), ("$year", t.year),
                 ("$track", t.trackNumber), ("$disc", t.discNumber), ("$rate", t.sampleRate), ("$bits", t.bitsPerSample), ("$channels", t.channels),
                 ("$duration", t.duration), ("$rating", t.rating), ("$favorite", t.favorite ? 1 : 0), ("$cover", t.hasCover ? 1 : 0),
-                ("$added", t.added.ToString("o", CultureInfo.InvariantCulture)));
+                ("$added", t.added.ToString("o", CultureInfo.InvariantCulture)), ("$modified", t.modified), ("$mbid", t.mbid));
             if (t.id == 0) t.id = (long)scalar("SELECT last_insert_rowid()");
             execute("DELETE FROM track_artists WHERE track_id = $t", ("$t", t.id));
             foreach (string name in t.artistNames().Append(albumArtist).Where(n => n != "").Distinct())
@@ -359,6 +369,8 @@ namespace Lorrovan.Data
 
         public void setTrackFavorite(long id, bool favorite) { execute("UPDATE tracks SET favorite = $f WHERE id = $i", ("$f", favorite ? 1 : 0), ("$i", id)); }
 
+        public void setTrackMbid(long id, string mbid) { execute("UPDATE tracks SET mbid = $m WHERE id = $i", ("$m", mbid), ("$i", id)); }
+
         public void setAlbumFavorite(long id, bool favorite) { execute("UPDATE albums SET favorite = $f WHERE id = $i", ("$f", favorite ? 1 : 0), ("$i", id)); }
 
         public void setArtistFavorite(long id, bool favorite) { execute("UPDATE artists SET favorite = $f WHERE id = $i", ("$f", favorite ? 1 : 0), ("$i", id)); }
@@ -399,7 +411,8 @@ namespace Lorrovan.Data
                         album = r.GetString(6), albumArtist = r.GetString(7), genre = r.GetString(8), composer = r.GetString(9), label = r.GetString(10), format = r.GetString(11),
                         year = r.GetInt32(12), trackNumber = r.GetInt32(13), discNumber = r.GetInt32(14), sampleRate = r.GetInt32(15), bitsPerSample = r.GetInt32(16),
                         channels = r.GetInt32(17), duration = r.GetDouble(18), rating = r.IsDBNull(19) ? null : r.GetInt32(19), favorite = r.GetInt32(20) != 0,
-                        hasCover = r.GetInt32(21) != 0, added = DateTime.Parse(r.GetString(22), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind)
+                        hasCover = r.GetInt32(21) != 0, added = DateTime.Parse(r.GetString(22), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind),
+                        modified = r.GetInt64(23), mbid = r.GetString(24)
                     });
                 }
             }

@@ -46,9 +46,12 @@ namespace Lorrovan.Data
             execute("CREATE TABLE IF NOT EXISTS artists (id INTEGER PRIMARY KEY, name TEXT UNIQUE, favorite INTEGER DEFAULT 0)");
             execute("CREATE TABLE IF NOT EXISTS tracks (id INTEGER PRIMARY KEY AUTOINCREMENT, folder_id INTEGER, path TEXT UNIQUE, title TEXT, artists TEXT, album TEXT, album_artist TEXT, " +
                 "year INTEGER, genre TEXT, composer TEXT, label TEXT, track_number INTEGER, disc_number INTEGER, duration REAL, format TEXT, sample_rate INTEGER, " +
-                "bits_per_sample INTEGER, channels INTEGER, rating INTEGER, favorite INTEGER DEFAULT 0, added TEXT, album_id INTEGER, has_cover INTEGER)");
+                "bits_per_sample INTEGER, channels INTEGER, rating INTEGER, favorite INTEGER DEFAULT 0, added TEXT, album_id INTEGER, has_cover INTEGER, modified INTEGER DEFAULT 0, mbid TEXT DEFAULT '')");
             execute("CREATE TABLE IF NOT EXISTS track_artists (track_id INTEGER, artist_id INTEGER)");
             execute("CREATE TABLE IF NOT EXISTS trash AS SELECT * FROM tracks WHERE 0");
+            // A library made before the tracks kept their file's time and MusicBrainz id gets both (its files are read again at the next rescan).
+            foreach (string table in new[] { "tracks", "trash" })
+                if ((long)scalar("SELECT COUNT(*) FROM pragma_table_info($t) WHERE name = 'mbid'", ("$t", table)) == 0) execute("ALTER TABLE " + table + " ADD COLUMN modified INTEGER DEFAULT 0; ALTER TABLE " + table + " ADD COLUMN mbid TEXT DEFAULT ''");
         }
 
         public void close()

@@ -3,13 +3,17 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using System.Threading;
+using System.Threading.Tasks;
 using Lorrovan.Controller;
 using Lorrovan.Controller.Popup;
 using Lorrovan.Data;
 using Microsoft.Data.Sqlite;
+using Stubs.Fingerprinting;
 using Stubs.Streaming;
 using Type = Lorrovan.View.ModalPopupView.Type;
 
@@ -170,6 +174,8 @@ namespace Lorrovan.Settings
         LibraryDatabase* m_db;
         ModalPopupController* m_popups;
         GCHandle m_folders;
+        GCHandle m_fingerprinting;              // CancellationTokenSource of the fingerprinting run: the settings' end stops it
+        int m_fingerprinted, m_toFingerprint;   // the run's progress: tracks looked up, of how many (0 when none runs)
 
         public static Local* Create(LorrovanControllerImpl* impl, LibraryDatabase* db, ModalPopupController* popups)
         {
@@ -178,6 +184,7 @@ namespace Lorrovan.Settings
             l->m_db = db;
             l->m_popups = popups;
             l->m_folders = GCHandle.Alloc(new ObservableCollection<View.SettingsFolderItem>());
+            l->m_fingerprinting = GCHandle.Alloc(new CancellationTokenSource());
             l->reloadFolders();
             return l;
         }
@@ -185,6 +192,8 @@ namespace Lorrovan.Settings
         public static void Delete(Local* l)
         {
             l->m_folders.Free();
+            ((CancellationTokenSource)l->m_fingerprinting.Target).Cancel();
+            l->m_fingerprinting.Free();
             NativeMemory.Free(l);
         }
 
@@ -302,8 +311,62 @@ namespace Lorrovan.Settings
         public static void setFpExtractorStoreMbid(Local* l, bool store, bool silent) { l->m_db->setSetting("StoreFingerprintInMbid", store); }
         public static void setDynamicsMenuStartScanAtStart(Local* l, bool scan, bool silent) { l->m_db->setSetting("RgAnalysisAtStart", scan); }
 
-        // No fingerprinting service is part of the program: there is nothing to identify the tracks with.
-        public static void analyzeNoMbid(Local* l) { }
+        // Looks each library track without MusicBrainz id up in the fingerprint service, whose catalogue is the tracks that have one.
+        // An id found is kept in the library, and written into the file when StoreFingerprintInMbid says so. The look-ups run off
+        // the UI thread (at once when the settings run without one); the page shows their progress.
+        public static void analyzeNoMbid(Local* l)
+        {
+            if (l->m_toFingerprint > 0) return;
+            List<Track> tracks = l->m_db->tracks();
+            List<Track> missing = tracks.Where(t => t.mbid == "").ToList();
+            FingerprintService service = new FingerprintService(tracks.Where(t => t.mbid != "").Select(t => (t.path, t.duration, t.mbid)));
+            bool store = l->m_db->setting("StoreFingerprintInMbid", false);
+            CancellationTokenSource cancel = (CancellationTokenSource)l->m_fingerprinting.Target;
+            SynchronizationContext ui = SynchronizationContext.Current;
+            (l->m_fingerprinted, l->m_toFingerprint) = (0, missing.Count);
+            Action run = () =>
+            {
+                foreach (Track t in missing.TakeWhile(_ => !cancel.IsCancellationRequested))
+                {
+                    string mbid = null;
+                    try
+                    {
+                        mbid = service.lookup(t.path, t.duration);
+                        if (mbid != null && store) writeMbid(t.path, mbid);
+                    }
+                    catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a missing, damaged or read-only file is passed over
+                    if (ui == null) l->fingerprinted(t.id, mbid);
+                    else ui.Post(_ => { if (!cancel.IsCancellationRequested) l->fingerprinted(t.id, mbid); }, null);
+                }
+            };
+            if (ui == null) run(); else Task.Run(run);
+        }
+
+        static void writeMbid(string path, string mbid)
+        {
+            using TagLib.File f = TagLib.File.Create(path);
+            f.Tag.MusicBrainzTrackId = mbid;
+            f.Save();
+        }
+
+        // A track looked up: the id found is kept, and the page shows the progress (at the end, the tracks still without id).
+        void fingerprinted(long trackId, string mbid)
+        {
+            if (mbid != null) m_db->setTrackMbid(trackId, mbid);
+            if (++m_fingerprinted == m_toFingerprint) m_toFingerprint = 0;
+            if (m_impl != null) m_impl->generalSettingsChanged();
+        }
+
+        // What the page tells of the tracks without MusicBrainz id, and of the fingerprinting run while it goes on.
+        public string noMbidText()
+        {
+            return string.Format(CultureInfo.CurrentCulture, LocalSettings.text("SettingsLocalMetadataNoMbidTracks"), m_db->scalar("SELECT COUNT(*) FROM tracks WHERE mbid = ''"));
+        }
+
+        public string fingerprintingText()
+        {
+            return m_toFingerprint == 0 ? "" : LocalSettings.text("ProgressFingerprinting") + " " + m_fingerprinted + " / " + m_toFingerprint;
+        }
 
         // "ok" when the database is sound, else SQLite's list of faults.
         public static string dbCheckIntegrity(Local* l)
@@ -627,6 +690,8 @@ namespace Lorrovan.Controller.Item
             v.DatabasePath = db->path();
             v.TrashSizeText = m_impl->settingsLocal()->trashText();
             v.CanShowTrashButton = db->trashTracks().Count > 0;
+            v.NumTracksWithNoMbid = m_impl->settingsLocal()->noMbidText();
+            v.LocalAudioFingerprintingProgress = m_impl->settingsLocal()->fingerprintingText();
             v.Services = m_impl->settingsStreaming()->services();
             string lastfmUser = m_impl->settingsStreaming()->lastfmUser();
             v.StreamingLastfmUsername = lastfmUser;
