@@ -295,6 +295,16 @@ namespace Lorrovan.Tests
             Assert.Equal(24, m_view.WaveForm.Max(), 1);
         }
 
+        // Waveform: switched on and off while no track has one, it stays off for the next WAV track.
+        [Fact]
+        public void WaveformToggleOffStaysOff()
+        {
+            m_view.ToggleWaveformDisplay.Execute(null);
+            m_view.ToggleWaveformDisplay.Execute(null);
+            m_pc->playQueueIndex(0);
+            Assert.False(m_view.ShowWaveform);
+        }
+
         // J22: the HD analysis of a playing WAV file fills the spectrum up to half its sample rate, with its peak at the
         // signal's frequency, and confirms the stated quality.
         [Fact]

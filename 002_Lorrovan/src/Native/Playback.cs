@@ -559,7 +559,7 @@ namespace Lorrovan
 
         public void toggleWaveform()
         {
-            m_waveform = !view().showWaveform;
+            m_waveform = !m_waveform;
             pushWaveform();
         }
 
