@@ -26,7 +26,6 @@ namespace Lorrovan
             m_playingTracksPaneStack = MainStackController.Create(null);
             View.MainStackView paneView = new View.MainStackView(m_playingTracksPaneStack);
             m_playingTracksPaneStack->setView(paneView);
-            app().playingTracksPaneView = paneView;
 
             m_sourceList = SourceListController.Create(m_mainStack, m_preferences, self);
             View.SourceListView sourceListView = new View.SourceListView(m_sourceList);

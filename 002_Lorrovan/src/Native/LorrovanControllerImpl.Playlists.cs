@@ -254,6 +254,7 @@ namespace Lorrovan
             v.ToolbarButton1Active = m_database->setting("Autoplay", false);
             v.ToolbarButton2Title = LibraryPages.text("PlayingTracksPrune");
             foreach (string n in new[] { "StackViews", "HasAViewExpanded", "ToolbarPlayQueueOpen", "ToolbarButton1Title", "ToolbarButton1Active", "ToolbarButton2Title" }) v.NotifyPropertyChanged(n);
+            app().playingTracksPaneView = open ? v : null;   // null while no pane is shown
             app().NotifyPropertyChanged("playingTracksPaneView");
         }
 
