@@ -28,10 +28,15 @@ namespace Stubs.AudioOutput
             m_timer = new Timer(_ => { if (m_context != null) m_context.Post(__ => tick(), null); else tick(); }, null, 100, 100);
         }
 
-        // The device of the device list that plays (its uid).
+        // The device of the device list that plays (its uid and name).
         public string DeviceUid { get; private set; } = "default";
+        public string DeviceName { get; private set; }
 
-        public void select(string uid) { DeviceUid = uid; }
+        public void select(string uid, string name)
+        {
+            DeviceUid = uid;
+            DeviceName = name;
+        }
 
         public uint SampleRate => m_sampleRate;
         public int Channels { get; private set; }

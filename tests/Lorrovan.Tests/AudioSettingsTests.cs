@@ -156,14 +156,14 @@ namespace Lorrovan.Tests
         [Fact]
         public void ChosenDeviceBecomesTheOutput()
         {
-            m_playback->device().select("previous");
+            m_playback->device().select("previous", null);
             AudioDeviceSelectionView v = m_devices->view();
             AudioDeviceSelectionView.Device device = Assert.Single(v.LocalDevicesList);
             v.SelectAudioDevice.Execute(device);
             Assert.Equal(device.Uid, m_playback->device().DeviceUid);
             Assert.True(v.LocalDevicesList[0].IsTheActiveOne);
 
-            m_playback->device().select("previous");
+            m_playback->device().select("previous", null);
             stop();
             start();
             Assert.Equal(device.Uid, m_playback->device().DeviceUid);
@@ -173,6 +173,17 @@ namespace Lorrovan.Tests
             Assert.Empty(m_devices->view().NetworkDevicesList);
             Assert.False(m_devices->view().ShowNetworkDevicesList);
             Assert.Equal("No network player found.", m_devices->view().UpnpWarning);
+        }
+
+        // The transport shows the playing file's format, and the chosen output with the format the file gives it.
+        [Fact]
+        public void TransportShowsTheFileAndTheOutput()
+        {
+            var view = new PlaybackTransportView(null, m_playback);
+            m_playback->setView(view);
+            m_playback->setQueue(new[] { wav("Playing", "Album", 0.5) }, 0);
+            Assert.Equal("PCM Audio 16-bit 8 kHz 2 ch", view.TransportInfoLine);
+            Assert.Equal("Default output · 16-bit / 8 kHz", view.PlayingDacInfo);
         }
 
         // J23: the selected albums' tracks are analysed; each album's gain is written into its tracks and shown

@@ -130,7 +130,7 @@ namespace Lorrovan.Controller
                 v.NotifyPropertyChanged(n);
         }
 
-        static string quality(int bits, uint sampleRate) { return bits + "-bit / " + (sampleRate / 1000.0).ToString("0.#") + " kHz"; }
+        public static string quality(int bits, uint sampleRate) { return bits + "-bit / " + (sampleRate / 1000.0).ToString("0.#") + " kHz"; }
 
         static void analyze(Audio.WavPcm wav, View.AudioHdAnalyzerView v)
         {

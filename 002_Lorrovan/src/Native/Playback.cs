@@ -70,6 +70,7 @@ namespace Lorrovan.Audio
         bool m_playing;
         bool m_paused;
         bool m_hasImage;      // the view shows the loaded track's cover
+        bool m_hasPreviousImage, m_hasNextImage;   // the view shows the previous / next track's cover
         bool m_shuffle;
         int m_loopMode;       // 0 no repeat, 1 repeat the queue, 2 repeat the track
         fixed double m_volume[3];
@@ -117,6 +118,13 @@ namespace Lorrovan.Audio
         public List<string> queue() { return (List<string>)m_queue.Target; }
         public List<int> order() { return (List<int>)m_order.Target; }
         public List<string> history() { return (List<string>)m_history.Target; }
+
+        // The output device that plays: the transport shows it with the format it is given.
+        public void selectDevice(string uid, string name)
+        {
+            device().select(uid, name);
+            pushState();
+        }
 
         public void setChanged(Action changed) { m_changed = GCHandle.Alloc(changed); }
 
@@ -340,24 +348,32 @@ namespace Lorrovan.Audio
             v.PlayingFramesTotal = t?.Frames ?? 0;
             v.PlayingDuration = t?.Duration ?? 0;
             v.outSampleRate = t?.SampleRate ?? 0;
-            v.PlayingFileTechInfos = t == null ? null : t.Codec + " " + t.BitsPerSample + "-bit " + (t.SampleRate / 1000.0).ToString("0.#") + " kHz " + t.Channels + " ch";
+            v.TransportInfoLine = v.PlayingFileTechInfos = t == null ? null : t.Codec + " " + t.BitsPerSample + "-bit " + (t.SampleRate / 1000.0).ToString("0.#") + " kHz " + t.Channels + " ch";
             v.PlayingFileIsHires = t != null && (t.SampleRate > 48000 || t.BitsPerSample > 16);
             v.PositionSliderEnabled = t != null;
             v.Load1Start = 0;
             v.Load1End = t?.Frames ?? 0;
             v.Load1Complete = t != null;
-            if (t?.Cover != null || m_hasImage) setImage(v, t?.Cover);
+            if (t?.Cover != null || m_hasImage) setImage(v, "PlayingImage", t?.Cover);
             m_hasImage = t?.Cover != null;
             foreach (string n in new[] { "IsPlayingTrack", "PlayingTitle", "PlayingGrouping", "PlayingFullTitle", "PlayingArtists", "PlayingComposer",
-                "PlayingAlbum", "PlayingFramesTotal", "PlayingDuration", "PlayingFileTechInfos", "PlayingFileIsHires", "PositionSliderEnabled",
+                "PlayingAlbum", "PlayingFramesTotal", "PlayingDuration", "PlayingFileTechInfos", "TransportInfoLine", "PlayingFileIsHires", "PositionSliderEnabled",
                 "Load1Start", "Load1End", "Load1Complete" })
                 v.NotifyPropertyChanged(n);
             if (m_transport != null) m_transport->trackChanged(t);
         }
 
-        // The playing track's cover as the views show it.
+        // The cover of the track at this place of the play order, shown beside the playing one.
+        void pushCover(string property, int pos, ref bool shown)
+        {
+            byte[] cover = pos < 0 ? null : Data.Library.readCover(queue()[order()[pos]]);
+            if (cover != null || shown) setImage(view(), property, cover);
+            shown = cover != null;
+        }
+
+        // A cover (image property of the view) as the views show it.
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void setImage(View.PlaybackTransportView v, byte[] cover)
+        static void setImage(View.PlaybackTransportView v, string property, byte[] cover)
         {
             BitmapImage image = null;
             if (cover != null)
@@ -368,8 +384,8 @@ namespace Lorrovan.Audio
                 image.StreamSource = new MemoryStream(cover);
                 image.EndInit();
             }
-            v.PlayingImage = image;
-            v.NotifyPropertyChanged("PlayingImage");
+            typeof(View.PlaybackTransportView).GetProperty(property).SetValue(v, image);
+            v.NotifyPropertyChanged(property);
         }
 
         void pushState()
@@ -388,8 +404,11 @@ namespace Lorrovan.Audio
             v.HasPreviousTrack = previousPos() >= 0;
             v.PreviousCommandEnabled = v.HasPreviousTrack || m_pos >= 0;
             v.PlayQueueRemainingTracks = queue().Count == 0 ? "" : (order().Count - m_pos - 1).ToString();
+            v.PlayingDacInfo = device().SampleRate == 0 ? device().DeviceName : device().DeviceName + " · " + Controller.AudioHdAnalyzerController.quality(device().BitsPerSample, device().SampleRate);
+            pushCover("PreviousTrackImage", previousPos(), ref m_hasPreviousImage);
+            pushCover("NextTrackImage", nextPos(), ref m_hasNextImage);
             foreach (string n in new[] { "IsPlaying", "IsPaused", "IsPlayingOrPaused", "IsShuffle", "LoopMode", "PlayCommandEnabled", "StopCommandEnabled",
-                "HasNextTrack", "NextCommandEnabled", "HasPreviousTrack", "PreviousCommandEnabled", "PlayQueueRemainingTracks" })
+                "HasNextTrack", "NextCommandEnabled", "HasPreviousTrack", "PreviousCommandEnabled", "PlayQueueRemainingTracks", "PlayingDacInfo" })
                 v.NotifyPropertyChanged(n);
         }
 

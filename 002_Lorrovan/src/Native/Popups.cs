@@ -149,7 +149,7 @@ namespace Lorrovan.Controller.Popup
             c->m_playback = playback;
             string stored = settings->get<string>("OutputDevice");
             if (devices.Local.Exists(d => d.Uid == stored)) c->m_active.Target = stored;
-            playback->device().select(c->activeDevice());
+            playback->selectDevice(c->activeDevice(), c->activeDeviceInfo().Name);
             c->reload();
             return c;
         }
@@ -231,7 +231,7 @@ namespace Lorrovan.Controller.Popup
         {
             m_active.Target = uid;
             m_settings->store("OutputDevice", uid);
-            m_playback->device().select(uid);
+            m_playback->selectDevice(uid, activeDeviceInfo()?.Name);
             reload();
             m_settings->changed();
         }
