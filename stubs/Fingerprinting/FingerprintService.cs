@@ -11,6 +11,7 @@ namespace Stubs.Fingerprinting
     public sealed class FingerprintService
     {
         readonly List<(string path, double duration, string mbid)> m_catalogue;
+        readonly Dictionary<string, string> m_prints = new Dictionary<string, string>();   // the catalogue's fingerprints, each made once
 
         public FingerprintService(IEnumerable<(string path, double duration, string mbid)> recordings)
         {
@@ -24,11 +25,17 @@ namespace Stubs.Fingerprinting
             return Convert.ToHexString(SHA256.HashData(f.ReadBlock((int)(f.InvariantEndPosition - f.InvariantStartPosition)).Data));
         }
 
+        string catalogued(string path)
+        {
+            if (!m_prints.TryGetValue(path, out string print)) m_prints[path] = print = fingerprint(path);
+            return print;
+        }
+
         // The MusicBrainz id of the recording the file plays; null when the catalogue has none.
         public string lookup(string path, double duration)
         {
             string print = fingerprint(path);
-            return m_catalogue.FirstOrDefault(r => Math.Round(r.duration) == Math.Round(duration) && fingerprint(r.path) == print).mbid;
+            return m_catalogue.FirstOrDefault(r => Math.Round(r.duration) == Math.Round(duration) && catalogued(r.path) == print).mbid;
         }
     }
 }

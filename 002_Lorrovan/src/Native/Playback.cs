@@ -5,7 +5,6 @@ using System.Linq;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using System.Windows.Media.Imaging;
 using Lorrovan.Data;
 using Stubs.AudioOutput;
 using Stubs.Lyrics;
@@ -375,16 +374,7 @@ namespace Lorrovan.Audio
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void setImage(View.PlaybackTransportView v, string property, byte[] cover)
         {
-            BitmapImage image = null;
-            if (cover != null)
-            {
-                image = new BitmapImage();
-                image.BeginInit();
-                image.CacheOption = BitmapCacheOption.OnLoad;
-                image.StreamSource = new MemoryStream(cover);
-                image.EndInit();
-            }
-            typeof(View.PlaybackTransportView).GetProperty(property).SetValue(v, image);
+            typeof(View.PlaybackTransportView).GetProperty(property).SetValue(v, View.Imaging.bitmap(cover));
             v.NotifyPropertyChanged(property);
         }
 
