@@ -54,7 +54,7 @@ namespace Lorrovan.Controls
         {
 
             // make sure that we have the right object and the correct type of args
-            if (!(args.NewValue is String))
+            if (args.NewValue != null && !(args.NewValue is String))
             {
                 return;
             }
@@ -62,7 +62,7 @@ namespace Lorrovan.Controls
             UpperCasedTextBlock utb = obj as UpperCasedTextBlock;
             if (utb != null)
             {
-                utb.TextInternal = ((String)args.NewValue).ToUpper(CultureInfo.CurrentUICulture);
+                utb.TextInternal = args.NewValue == null ? null : ((String)args.NewValue).ToUpper(CultureInfo.CurrentUICulture);
             }
         }
 
