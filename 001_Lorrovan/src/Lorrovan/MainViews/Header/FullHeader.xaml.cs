@@ -138,7 +138,15 @@ public partial class FullHeader : UserControl
             string[] files = (string[])e.Data.GetData(DataFormats.FileDrop);
             if (files.Length == 1)
             {
-                BitmapImage image = new BitmapImage(new Uri(files[0]));
+                BitmapImage image;
+                try
+                {
+                    image = new BitmapImage(new Uri(files[0]));
+                }
+                catch (Exception)
+                {
+                    image = null;
+                }
                 if (image != null)
                 {
                     view.changeHeaderImage(image);
