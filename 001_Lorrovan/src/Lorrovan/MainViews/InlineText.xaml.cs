@@ -48,8 +48,9 @@ namespace Lorrovan.MainViews
                 int start = 0;
                 foreach (Match match in Regex.Matches(line, @"https?://\S+"))
                 {
+                    if (!Uri.TryCreate(match.Value, UriKind.Absolute, out Uri uri)) continue;
                     paragraph.Inlines.Add(new Run(line.Substring(start, match.Index - start)));
-                    Hyperlink link = new Hyperlink(new Run(match.Value)) { NavigateUri = new Uri(match.Value) };
+                    Hyperlink link = new Hyperlink(new Run(match.Value)) { NavigateUri = uri };
                     link.RequestNavigate += InlineText_RequestNavigate;
                     paragraph.Inlines.Add(link);
                     start = match.Index + match.Length;
