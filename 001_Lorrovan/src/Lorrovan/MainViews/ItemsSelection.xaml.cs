@@ -127,7 +127,7 @@ namespace Lorrovan.MainViews
             {
                 return;
             }
-            ItemsPanelInLine = (ulong)Math.Truncate(w / (ViewData.VignetteWidth + 16));
+            ItemsPanelInLine = Math.Max(1UL, (ulong)Math.Truncate(w / (ViewData.VignetteWidth + 16)));
 
             // number of items to buffer vertically (for smoothness)
             ulong VNumberOfLineToBuffer = (ulong)Math.Ceiling(ItemsScrollViewer.ActualHeight / ItemItemHeight);
