@@ -201,7 +201,7 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
                 // range select contiguous items
                 // determine an anchor index if this doesn't exist yet
                 if (_anchorIndex == null && s.SelectedItems.Count > 0) {
-                    _anchorIndex = s.ItemContainerGenerator.IndexFromContainer(s.ItemContainerGenerator.ContainerFromItem(s.SelectedItems[0]) as ListBoxItem);
+                    _anchorIndex = s.Items.IndexOf(s.SelectedItems[0]);
                 }
                 if (_anchorIndex != null) {
                     // clear selection and create selection range in between anchor and clicked indexes
