@@ -111,11 +111,11 @@ public partial class RulesEditor : UserControl
   }
 
   private void RulesIntTextBox_KeyDown(object sender, KeyEventArgs e) {
-    if (e.Key == Key.Escape) {
+    if (e.Key == Key.Return) {
       FocusManager.SetFocusedElement(FocusManager.GetFocusScope(topPanel), null);
       Keyboard.ClearFocus();
       e.Handled = true;
-    } else if (e.Key == Key.Return) {
+    } else if (e.Key == Key.Escape) {
       var row = (sender as TextBox).DataContext as RulesEditorView.RulesPredicateRow;
       if (row == null) {
         return;
@@ -129,11 +129,11 @@ public partial class RulesEditor : UserControl
   }
 
   private void RulesStringTextBox_KeyDown(object sender, KeyEventArgs e) {
-    if (e.Key == Key.Escape) {
+    if (e.Key == Key.Return) {
       FocusManager.SetFocusedElement(FocusManager.GetFocusScope(topPanel), null);
       Keyboard.ClearFocus();
       e.Handled = true;
-    } else if (e.Key == Key.Return) {
+    } else if (e.Key == Key.Escape) {
       var row = (sender as TextBox).DataContext as RulesEditorView.RulesPredicateRow;
       if (row == null) {
         return;
