@@ -395,7 +395,7 @@ namespace Lorrovan.MainViews
 
         private void OpenMoreMenu(object sender)
         {
-            ViewData.SelectedItems = deferredSelection;
+            ViewData.SelectedItems = new List<int>(deferredSelection);
             List<MenuElement> copy = new List<MenuElement>(((MainStackItemView)ViewData).MoreMenu);
             if (lastOpenContextMenuParent != null)
             {
