@@ -362,7 +362,7 @@ public partial class App : System.Windows.Application
             {
                 try
                 {
-                    CancellationTokenSource IdentitySignInResetPasswordTimeOut = new CancellationTokenSource(20 * 60 * 1000);
+                    CancellationTokenSource IdentitySignInResetPasswordTimeOut = IdentitySignInTimeOut = new CancellationTokenSource(20 * 60 * 1000);
                     authResult = await app.AcquireTokenInteractive(scopes)
                         .WithPrompt(Prompt.SelectAccount)
                         .WithB2CAuthority(LorrovanController.azB2cResetPasswordAuthority())
@@ -438,6 +438,7 @@ public partial class App : System.Windows.Application
         {
             {
                 IdentitySignInTimeOut = new CancellationTokenSource(20 * 60 * 1000);
+                remoteWebUi.OAuthUrisReceived -= new Tools.RemoteWebUi.OAuthUrisReceivedDelegate(LorrovanController.AzureOAuthUrisReceived);
                 remoteWebUi.OAuthUrisReceived += new Tools.RemoteWebUi.OAuthUrisReceivedDelegate(LorrovanController.AzureOAuthUrisReceived);
 
                 remoteWebUi.tid= tid;
