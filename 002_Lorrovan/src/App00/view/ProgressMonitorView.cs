@@ -30,6 +30,10 @@ namespace Lorrovan.View
         public Visibility ProgressVisible
         { 
             get { return mProgressVisible; }
+            set 
+            { 
+                mProgressVisible = value; 
+            }
         }
 
         private bool mProgressIndeterminate;
