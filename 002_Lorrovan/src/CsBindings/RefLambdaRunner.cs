@@ -27,10 +27,10 @@ namespace xplatform
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
         {
-            if ( !disposing )
             {
                 // finalize me (and only me...)
                 LambdaRunner* runner = pLambdaRunner;
+                pLambdaRunner = null;
                 if ( null != runner )
                     LambdaRunner.Delete(runner);
             }
