@@ -336,7 +336,7 @@ public unsafe void UIInitCompleted()
 
 public void completeTermination([MarshalAs(UnmanagedType.U1)] bool terminate)
 {
-	CompleteCloseApplication(true);
+	CompleteCloseApplication(terminate);
 	GC.KeepAlive(this);
 }
 
