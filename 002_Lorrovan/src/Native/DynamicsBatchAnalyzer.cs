@@ -136,7 +136,11 @@ namespace Lorrovan.Controller.Item
                 double? albumGain = ReplayGain.gain(analysed.SelectMany(a => a.analysis.blocks));
                 if (albumGain == null) continue;
                 double albumPeak = analysed.Max(a => a.analysis.peak);
-                foreach ((Track t, ReplayGain.Analysis a) in analysed) writeGain(t.path, ReplayGain.gain(a.blocks).Value, a.peak, albumGain, albumPeak);
+                foreach ((Track t, ReplayGain.Analysis a) in analysed)
+                {
+                    try { writeGain(t.path, ReplayGain.gain(a.blocks).Value, a.peak, albumGain, albumPeak); }
+                    catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a damaged or read-only file is passed over
+                }
                 gains.Add(album + ": " + albumGain.Value.ToString("+0.00;-0.00") + " dB");
             }
             return gains;
