@@ -308,7 +308,11 @@ namespace Lorrovan.View
 			if( m_controller == null) { 
 				return ; 
 			}
-			iAselectNetInterface( (System.UInt64) this.NetworkInterfaces.IndexOf( parameter ) );
+			int netInterfaceIndex = this.NetworkInterfaces.IndexOf( parameter );
+			if (netInterfaceIndex >= 0)
+			{
+				iAselectNetInterface( (System.UInt64) netInterfaceIndex );
+			}
 			GC.KeepAlive(this);
 		}
 
