@@ -63,7 +63,7 @@ namespace Lorrovan.Tests
             return path;
         }
 
-        // J26: upsampling by powers of two with SoX and its bandwidth, and the buffer size, are shown again
+        // Upsampling by powers of two with SoX and its bandwidth, and the buffer size, are shown again
         // by a reopened settings view and after a restart.
         [Fact]
         public void SettingsKeepTheirValuesAfterReopenAndRestart()
@@ -91,7 +91,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J26: while a track plays the settings are locked: a change is refused with the popup and the view keeps
+        // While a track plays the settings are locked: a change is refused with the popup and the view keeps
         // the stored value; device and engine can't be chosen. Once stopped, the change goes through.
         [Fact]
         public void SettingsAreLockedWhilePlaying()
@@ -131,7 +131,7 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
-        // J28: levelling by album and the software volume set in the volume popup show in the open detailed settings.
+        // Levelling by album and the software volume set in the volume popup show in the open detailed settings.
         [Fact]
         public void VolumePopupSettingsShowInDetailedSettings()
         {
@@ -151,7 +151,7 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
-        // J27: the device popup lists the default output; choosing it makes it the playback's output, also after
+        // The device popup lists the default output; choosing it makes it the playback's output, also after
         // a restart. A network rescan finds no renderer here and says so.
         [Fact]
         public void ChosenDeviceBecomesTheOutput()
@@ -186,7 +186,7 @@ namespace Lorrovan.Tests
             Assert.Equal("Default output · 16-bit / 8 kHz", view.PlayingDacInfo);
         }
 
-        // J23: the selected albums' tracks are analysed; each album's gain is written into its tracks and shown
+        // The selected albums' tracks are analysed; each album's gain is written into its tracks and shown
         // at the end, the louder album getting the lower gain.
         [Fact]
         public void BatchAnalysisWritesEachAlbumsGain()
@@ -229,7 +229,7 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
-        // J23: cancelling once the first track is analysed stops the run: that track keeps its gain, the rest stays untouched.
+        // Cancelling once the first track is analysed stops the run: that track keeps its gain, the rest stays untouched.
         [Fact]
         public void CancelStopsTheAnalysisKeepingWhatWasWritten()
         {

@@ -63,7 +63,7 @@ namespace Lorrovan.Tests
             wav("b/2.wav", "Two", "Bob", "Red", 2, 1999, "Jazz");
         }
 
-        // J6/J7: a scanned folder's files are the library's tracks with their tags, grouped in albums and artists.
+        // A scanned folder's files are the library's tracks with their tags, grouped in albums and artists.
         [Fact]
         public void ScannedFolderFillsTracksAlbumsAndArtists()
         {
@@ -122,7 +122,7 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { "Bleu" }, m_db->albums().Select(a => a.title));
         }
 
-        // J6: the album grid lists the library's albums with their index letters; Play album queues its tracks in order;
+        // The album grid lists the library's albums with their index letters; Play album queues its tracks in order;
         // favourite toggles and is kept in the library. (The grid's ClrAlbum items hold WPF images: the controller is asked.)
         [Fact]
         public void AlbumGridPlaysAnAlbumAndKeepsItsFavourite()
@@ -146,7 +146,7 @@ namespace Lorrovan.Tests
             Assert.True(m_db->albums()[0].favorite);
         }
 
-        // J7: the artist grid lists the artists; opening one shows that artist's albums.
+        // The artist grid lists the artists; opening one shows that artist's albums.
         [Fact]
         public void OpeningAnArtistShowsItsAlbums()
         {
@@ -176,7 +176,7 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { "Crimson" }, grid->albums().Select(a => a.title));
         }
 
-        // J6: the toolbar's heart on an album's page sets the album's favourite in the library and shows it.
+        // The toolbar's heart on an album's page sets the album's favourite in the library and shows it.
         [Fact]
         public void AlbumPageHeartSetsTheAlbumFavourite()
         {
@@ -190,7 +190,7 @@ namespace Lorrovan.Tests
             Assert.True(m_db->album(red.id).favorite && page->isFavorite(page));
         }
 
-        // J9: each genre is listed once; opening one shows the albums with a track of that genre.
+        // Each genre is listed once; opening one shows the albums with a track of that genre.
         [Fact]
         public void OpeningAGenreShowsItsAlbums()
         {

@@ -57,7 +57,7 @@ namespace Lorrovan.Tests
             return f.Tag;
         }
 
-        // J21: the selected track's tags are shown; revert drops the edits; saving writes them into the file and the library.
+        // The selected track's tags are shown; revert drops the edits; saving writes them into the file and the library.
         [Fact]
         public void TrackTagsAreShownRevertedAndSaved()
         {
@@ -80,7 +80,7 @@ namespace Lorrovan.Tests
             Assert.Equal(("Uno", "Ann; Cid"), (m_db->trackByPath(path).title, m_db->trackByPath(path).artists));
         }
 
-        // J21: two tracks are edited together (only the values changed), then one at a time with previous and next.
+        // Two tracks are edited together (only the values changed), then one at a time with previous and next.
         [Fact]
         public void TwoTracksEditedTogetherThenOneByOne()
         {

@@ -26,7 +26,7 @@ namespace Lorrovan.Tests
 
         string shown() => ((EmptyView)m_stack->currentViews()[0]).Text;
 
-        // J5: two source-list items selected in turn show their pages; back and forward move between them,
+        // Two source-list items selected in turn show their pages; back and forward move between them,
         // the flags of the back and forward buttons follow, and the sidebar marks the page's item.
         [Fact]
         public void SelectedItemsShowTheirPagesAndBackAndForwardMoveBetweenThem()
@@ -84,7 +84,7 @@ namespace Lorrovan.Tests
             Assert.Equal("a", shown());
         }
 
-        // J5/J34: collapsing keeps the width; width, collapse and the selected item are found again at the next start.
+        // Collapsing keeps the width; width, collapse and the selected item are found again at the next start.
         [Fact]
         public void PanelWidthCollapseAndSelectedItemAreKeptInTheDatabase()
         {
@@ -128,7 +128,7 @@ namespace Lorrovan.Tests
             LibraryPages.init(null, null, null);
         }
 
-        // J20: an album's page shows its files' comment as an inline text under its tracks, which keep their own scrolling.
+        // An album's page shows its files' comment as an inline text under its tracks, which keep their own scrolling.
         [Fact]
         public void AlbumPageShowsItsDescriptionUnderItsTracks()
         {
@@ -139,7 +139,7 @@ namespace Lorrovan.Tests
             Assert.True(description.InlineExpandable && tracks.ViewExpanded && !tracks.ViewIsAlone);
         }
 
-        // J19: the PDF beside an album's files opens as a PDF page whose zoom slider reaches the core;
+        // The PDF beside an album's files opens as a PDF page whose zoom slider reaches the core;
         // an album without one opens none.
         [Fact]
         public void BookletOpensInAPdfPageAndTheSliderSetsItsZoom()
@@ -164,7 +164,7 @@ namespace Lorrovan.Tests
         static void zoomOut(MainItemController* item) => zoomedOut++;
         static void scroll(MainItemController* item) => scrolled++;
 
-        // J34: zoom and "go to playing item" reach the main item of the page shown.
+        // Zoom and "go to playing item" reach the main item of the page shown.
         [Fact]
         public void ZoomAndPlayingItemReachThePageShown()
         {

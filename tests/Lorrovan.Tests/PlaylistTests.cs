@@ -66,7 +66,7 @@ namespace Lorrovan.Tests
             return c;
         }
 
-        // J15: playlists and folders made in the panel are kept in the library database: renamed, moved into a folder
+        // Playlists and folders made in the panel are kept in the library database: renamed, moved into a folder
         // (never into itself), with their dropped tracks, they are there again once the database is opened again.
         [Fact]
         public void PanelEditsAreKeptInTheDatabase()
@@ -92,7 +92,7 @@ namespace Lorrovan.Tests
             Assert.Equal(2, root().children.Count);
         }
 
-        // J15: an album dragged from the album grid onto a playlist's page adds its tracks; rows reordered or deleted
+        // An album dragged from the album grid onto a playlist's page adds its tracks; rows reordered or deleted
         // there change the playlist, not the library.
         [Fact]
         public void PlaylistPageEditsThePlaylist()
@@ -153,7 +153,7 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { "Blue", "Rain", "So What" }, titles(id));
         }
 
-        // J15: a playlist exported to M3U and imported back is a new playlist with the same tracks in the same order.
+        // A playlist exported to M3U and imported back is a new playlist with the same tracks in the same order.
         [Fact]
         public void ExportedPlaylistImportsWithTheSameTracks()
         {
@@ -172,7 +172,7 @@ namespace Lorrovan.Tests
             Assert.Equal(titles(id), titles(imported.localId));
         }
 
-        // J14: undo brings a deleted playlist back, redo deletes it again; a new edit drops what could be redone.
+        // Undo brings a deleted playlist back, redo deletes it again; a new edit drops what could be redone.
         [Fact]
         public void UndoAndRedoPlaylistEdits()
         {
@@ -232,7 +232,7 @@ namespace Lorrovan.Tests
             Assert.Empty(m_playlists->shortcuts());
         }
 
-        // J14: the pane's play queue lists the queue in play order, takes rows moved there as the new play order
+        // The pane's play queue lists the queue in play order, takes rows moved there as the new play order
         // and loses the tracks deleted there; the history lists the tracks played, the latest first; prune leaves the played ones out.
         [Fact]
         public void PlayQueueAndHistoryFollowPlayback()
@@ -257,7 +257,7 @@ namespace Lorrovan.Tests
             Assert.Equal(0, m_playback->playingIndex());
         }
 
-        // J16: a smart playlist lists the library tracks its rules match: "Genre is Jazz", then none of them, then any of two.
+        // A smart playlist lists the library tracks its rules match: "Genre is Jazz", then none of them, then any of two.
         [Fact]
         public void SmartPlaylistFollowsItsRules()
         {
@@ -299,7 +299,7 @@ namespace Lorrovan.Tests
             RulesEditor.Delete(gone);
         }
 
-        // J16: a rule's value typed key by key is one edit: one undo takes all of it back.
+        // A rule's value typed key by key is one edit: one undo takes all of it back.
         [Fact]
         public void TypedRuleValueIsOneUndoStep()
         {
@@ -322,7 +322,7 @@ namespace Lorrovan.Tests
 
         string[] albumTitles(AlbumsListController* c) { return c->albums().Select(a => a.title).ToArray(); }
 
-        // J16: the album grid follows the sort criteria (artist, then year; descending reverses), its index letters too; revert restores the saved sort.
+        // The album grid follows the sort criteria (artist, then year; descending reverses), its index letters too; revert restores the saved sort.
         [Fact]
         public void AlbumGridFollowsTheSortCriteria()
         {
@@ -351,7 +351,7 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)c);
         }
 
-        // J6: the sort editor's grouping option shows the album grid in sections, one per value of the first criterion; save keeps it.
+        // The sort editor's grouping option shows the album grid in sections, one per value of the first criterion; save keeps it.
         [Fact]
         public void AlbumGridGroupsByTheFirstCriterion()
         {
@@ -376,7 +376,7 @@ namespace Lorrovan.Tests
             MainItemController.Delete((MainItemController*)again);
         }
 
-        // J16: filtering the album grid by a genre shows only its albums; the "all" line shows them all again.
+        // Filtering the album grid by a genre shows only its albums; the "all" line shows them all again.
         [Fact]
         public void AlbumGridShowsOnlyTheChosenFilterValues()
         {

@@ -9,7 +9,7 @@ namespace Lorrovan.Tests
 {
     public unsafe class PopupTests
     {
-        // J32: an alert shows its title, text and buttons; the pressed button's index reaches the asker and the popup closes.
+        // An alert shows its title, text and buttons; the pressed button's index reaches the asker and the popup closes.
         [Fact]
         public void AlertButtonReachesTheAskerAndClosesThePopup()
         {
@@ -35,7 +35,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J32: a text-input popup hands the typed text back with the pressed button; an empty input comes back empty;
+        // A text-input popup hands the typed text back with the pressed button; an empty input comes back empty;
         // Escape presses the button that bears the core's CancelButton text.
         [Fact]
         public void TextInputHandsTheTypedTextBack()
@@ -65,7 +65,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J32: a progress popup follows the core's progress until the core closes it.
+        // A progress popup follows the core's progress until the core closes it.
         [Fact]
         public void ProgressPopupUpdatesUntilClosed()
         {

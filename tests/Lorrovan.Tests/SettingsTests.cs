@@ -64,7 +64,7 @@ namespace Lorrovan.Tests
             m_popups->buttonPressed(0);
         }
 
-        // J24: theme, font and language go to the local settings as the application reads them at start and on ReloadUI.
+        // Theme, font and language go to the local settings as the application reads them at start and on ReloadUI.
         [Fact]
         public void ThemeFontAndLanguageAreWrittenAsTheApplicationReadsThem()
         {
@@ -94,7 +94,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J29: an added folder is scanned into the library and listed; removing it drops it and its tracks.
+        // An added folder is scanned into the library and listed; removing it drops it and its tracks.
         [Fact]
         public void AddedFolderIsScannedAndListedRemovedFolderIsDropped()
         {
@@ -132,7 +132,7 @@ namespace Lorrovan.Tests
             AppController.Delete(app);
         }
 
-        // J29: a backup restored into an emptied library brings it back, its playlists too; a file that is no backup changes nothing.
+        // A backup restored into an emptied library brings it back, its playlists too; a file that is no backup changes nothing.
         [Fact]
         public void BackupRestoredIntoAnEmptiedLibraryBringsItBack()
         {
@@ -162,7 +162,7 @@ namespace Lorrovan.Tests
             Assert.Equal(2, m_db->tracks().Count);
         }
 
-        // J29: a folder added after the database was moved (restart "Later") is in the moved file.
+        // A folder added after the database was moved (restart "Later") is in the moved file.
         [Fact]
         public void MovedDatabaseKeepsTheChangesMadeBeforeTheRestart()
         {
@@ -182,7 +182,7 @@ namespace Lorrovan.Tests
             LibraryDatabase.Delete(reopened);
         }
 
-        // J29: the Local page counts the tracks without MusicBrainz id; fingerprinting gives a copy of an identified recording
+        // The Local page counts the tracks without MusicBrainz id; fingerprinting gives a copy of an identified recording
         // its id, kept in the library and, as StoreFingerprintInMbid says, in the file.
         [Fact]
         public void FingerprintingFindsTheIdOfAKnownRecording()
@@ -205,7 +205,7 @@ namespace Lorrovan.Tests
             Assert.Equal("5b11f4ce-a62d-471e-81fc-a69a8278c7da", f.Tag.MusicBrainzTrackId);
         }
 
-        // J29: the integrity check finds the file sound; reindexing runs; defragmenting gives back the free pages.
+        // The integrity check finds the file sound; reindexing runs; defragmenting gives back the free pages.
         [Fact]
         public void MaintenanceActsOnTheDatabaseFile()
         {
@@ -220,7 +220,7 @@ namespace Lorrovan.Tests
             Assert.Equal(0L, (long)m_db->scalar("PRAGMA freelist_count"));
         }
 
-        // J30: a name and password connect the service (its catalogue is empty); logout disconnects it.
+        // A name and password connect the service (its catalogue is empty); logout disconnects it.
         [Fact]
         public void StreamingLoginConnectsAndLogoutDisconnects()
         {
@@ -235,7 +235,7 @@ namespace Lorrovan.Tests
             Assert.False(m_streaming->anyConnected());
         }
 
-        // J30: an empty password leaves the service disconnected and shows the login error.
+        // An empty password leaves the service disconnected and shows the login error.
         [Fact]
         public void StreamingLoginWithoutPasswordShowsTheLoginError()
         {
@@ -245,7 +245,7 @@ namespace Lorrovan.Tests
             Assert.Equal(ModalPopupView.Type.alert, m_popups->view().ViewType);
         }
 
-        // J31: the account shows signed in, or signed out with the reason; a sign-out's answer (no token) signs out.
+        // The account shows signed in, or signed out with the reason; a sign-out's answer (no token) signs out.
         [Fact]
         public void MyAccountShowsTheSignInState()
         {
@@ -267,7 +267,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J3: an empty library needs the setup; two folders are listed, one removed; finishing scans the kept one
+        // An empty library needs the setup; two folders are listed, one removed; finishing scans the kept one
         // and the setup is not needed again. The editorial box keeps the value it was given.
         [Fact]
         public void OnboardingScansTheKeptFolderAndCompletes()

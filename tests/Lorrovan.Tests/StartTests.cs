@@ -10,7 +10,7 @@ namespace Lorrovan.Tests
 {
     public unsafe class StartTests
     {
-        // J2/J4: the start asks for a token and completes on its answer; a silent sign-in keeps the token and its expiry.
+        // The start asks for a token and completes on its answer; a silent sign-in keeps the token and its expiry.
         [Fact]
         public void StartCompletesOnceWithTheSignInAnswer()
         {
@@ -35,7 +35,7 @@ namespace Lorrovan.Tests
             }
         }
 
-        // J4: a failed answer signs out and keeps the reason; the start still completes.
+        // A failed answer signs out and keeps the reason; the start still completes.
         [Fact]
         public void FailedSignInIsKeptAsSignedOutWithTheReason()
         {

@@ -62,7 +62,7 @@ namespace Lorrovan.Tests
             view.setFirstSortedColumn(columnId, view.DisplaySettings[columnId].FirstSortCriteria != TracksListView.Sorted.Ascending);
         }
 
-        // J8: the library's list shows every scanned track; Title sorts, a second click reverses.
+        // The library's list shows every scanned track; Title sorts, a second click reverses.
         [Fact]
         public void LibraryListShowsEveryTrackAndSortsByTitle()
         {
@@ -79,7 +79,7 @@ namespace Lorrovan.Tests
             close();
         }
 
-        // J8: rating, sort and the columns' visibility, order and width are kept when the list is opened again.
+        // Rating, sort and the columns' visibility, order and width are kept when the list is opened again.
         [Fact]
         public void ReopenedListKeepsRatingSortAndColumns()
         {
@@ -100,7 +100,7 @@ namespace Lorrovan.Tests
             close();
         }
 
-        // J8: a double-click plays the list from that track; "go to playing item" scrolls to its row.
+        // A double-click plays the list from that track; "go to playing item" scrolls to its row.
         [Fact]
         public void DoubleClickPlaysThatTrack()
         {
@@ -134,7 +134,7 @@ namespace Lorrovan.Tests
             close();
         }
 
-        // J29: a track deleted from the library's list goes to the trash (a rescan leaves it there), is counted on the Local
+        // A track deleted from the library's list goes to the trash (a rescan leaves it there), is counted on the Local
         // page and listed in the trash page, where "Delete" removes it for good.
         [Fact]
         public void DeletedTrackGoesToTheTrashAndIsDeletedThere()
@@ -175,7 +175,7 @@ namespace Lorrovan.Tests
             return found.GetValueOrDefault(id, new List<GlobalSearchController.Result>()).Select(r => r.title).ToArray();
         }
 
-        // J10: a word in one album's title and one track's title finds both, each under its kind (the items the page
+        // A word in one album's title and one track's title finds both, each under its kind (the items the page
         // shows are WPF objects, so the results are read from the core); an empty query shows no results.
         [Fact]
         public void SearchFindsMatchingAlbumAndTrackUnderTheirKinds()
@@ -195,7 +195,7 @@ namespace Lorrovan.Tests
             Assert.True(view.HasOnlyHistoricResults && !view.HasAllResults && !view.HasAlbums && !view.HasTracks);
         }
 
-        // J10: a section keeps its first results; the "see all" page of a kind has every result of that kind only.
+        // A section keeps its first results; the "see all" page of a kind has every result of that kind only.
         [Fact]
         public void SeeAllListsTheWholeKind()
         {
@@ -207,7 +207,7 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { GlobalSearchController.CollectionId.Albums }, all.Keys);
         }
 
-        // J10: the results opened from the search are kept in the database, most recent first, each once, the last SectionSize
+        // The results opened from the search are kept in the database, most recent first, each once, the last SectionSize
         // of them; the library opened again gives them back.
         [Fact]
         public void SearchHistoryKeepsTheLastOpenedResults()
@@ -224,7 +224,7 @@ namespace Lorrovan.Tests
             LibraryDatabase.Delete(reopened);
         }
 
-        // J11: the tree shows the library folder; expanding it lists its subfolders; choosing one shows its tracks.
+        // The tree shows the library folder; expanding it lists its subfolders; choosing one shows its tracks.
         // The "…" menu offers tracks or albums by their texts.
         [Fact]
         public void FolderBrowseShowsTheChosenFolderTracks()

@@ -53,7 +53,7 @@ namespace Lorrovan.Tests
 
         void advanceSeconds(double seconds) { m_pc->device().advance((ulong)(seconds * Rate)); }
 
-        // J12: play shows the first track and starts the clock, pause stops it, stop goes back to the start.
+        // Play shows the first track and starts the clock, pause stops it, stop goes back to the start.
         [Fact]
         public void PlayPauseAndStop()
         {
@@ -77,7 +77,7 @@ namespace Lorrovan.Tests
             Assert.Equal(0ul, m_view.PlayingFramesPosition);
         }
 
-        // J12: next and previous move in the queue; at the last track next is off unless the queue repeats;
+        // Next and previous move in the queue; at the last track next is off unless the queue repeats;
         // previous restarts a track played for 3 seconds or more, except from the mini player's button.
         [Fact]
         public void NextAndPreviousFollowTheQueue()
@@ -110,7 +110,7 @@ namespace Lorrovan.Tests
             Assert.Equal("Track 2", m_view.PlayingTitle);
         }
 
-        // J12: seeking moves the elapsed time; the remaining-time toggle shows the time left; a seek waits for the end of a slider drag.
+        // Seeking moves the elapsed time; the remaining-time toggle shows the time left; a seek waits for the end of a slider drag.
         [Fact]
         public void SeekAndRemainingTime()
         {
@@ -129,7 +129,7 @@ namespace Lorrovan.Tests
             Assert.Equal("-00:01", m_view.PlayingTimeTotal);
         }
 
-        // J12: at the end of a track the device's clock starts the next one; after the last one playback stops,
+        // At the end of a track the device's clock starts the next one; after the last one playback stops,
         // and with the track repeated the same track starts again.
         [Fact]
         public void EndOfTrackPlaysTheNextOne()
@@ -152,7 +152,7 @@ namespace Lorrovan.Tests
             Assert.True(m_view.IsPlaying);
         }
 
-        // J12: shuffle keeps the playing track and plays each other track once; the queue then ends.
+        // Shuffle keeps the playing track and plays each other track once; the queue then ends.
         [Fact]
         public void ShufflePlaysEachTrackOnce()
         {
@@ -171,7 +171,7 @@ namespace Lorrovan.Tests
             Assert.Equal(new[] { 0, 1, 2 }, played.OrderBy(i => i));
         }
 
-        // J13: main volume set, stepped and muted; DAC and software volumes are kept apart.
+        // Main volume set, stepped and muted; DAC and software volumes are kept apart.
         [Fact]
         public void VolumeAndMutePerType()
         {
@@ -222,7 +222,7 @@ namespace Lorrovan.Tests
             Assert.Equal(0.5, m_view.PlayingVolumeValue, 6);
         }
 
-        // J18: the lyrics of the playing track come from the .lrc beside it, without its tags; a track without lyrics
+        // The lyrics of the playing track come from the .lrc beside it, without its tags; a track without lyrics
         // shows an empty pane while it is open.
         [Fact]
         public void LyricsFromTheLrcBesideTheTrack()
@@ -305,7 +305,7 @@ namespace Lorrovan.Tests
             Assert.False(m_view.ShowWaveform);
         }
 
-        // J22: the HD analysis of a playing WAV file fills the spectrum up to half its sample rate, with its peak at the
+        // The HD analysis of a playing WAV file fills the spectrum up to half its sample rate, with its peak at the
         // signal's frequency, and confirms the stated quality.
         [Fact]
         public void HdAnalysisFillsTheSpectrum()
@@ -324,7 +324,7 @@ namespace Lorrovan.Tests
             Assert.Equal(0, hd.DcIssues);
         }
 
-        // J22: a bandwidth below 22 kHz in a 96 kHz file shows as 48 kHz, 16-bit samples in a 24-bit file as 16-bit;
+        // A bandwidth below 22 kHz in a 96 kHz file shows as 48 kHz, 16-bit samples in a 24-bit file as 16-bit;
         // a DC offset is counted per channel; a file that is not WAV PCM has no analysis.
         [Fact]
         public void HdAnalysisDetectsTheQualityReallyUsed()
