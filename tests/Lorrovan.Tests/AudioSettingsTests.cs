@@ -152,7 +152,7 @@ namespace Lorrovan.Tests
         }
 
         // The device popup lists the default output; choosing it makes it the playback's output, also after
-        // a restart. A network rescan finds no renderer here and says so.
+        // a restart. A network rescan keeps the chosen interface, finds no renderer here and says so.
         [Fact]
         public void ChosenDeviceBecomesTheOutput()
         {
@@ -169,7 +169,10 @@ namespace Lorrovan.Tests
             Assert.Equal(device.Uid, m_playback->device().DeviceUid);
 
             TestTexts.Use();
-            m_devices->view().RescanUpnp.Execute(null);
+            v = m_devices->view();
+            v.SelectedNetworkInterface = null;   // the interface list's refresh clears its selection
+            v.RescanUpnp.Execute(null);
+            Assert.Equal(v.NetworkInterfaces.FirstOrDefault(), v.SelectedNetworkInterface);
             Assert.Empty(m_devices->view().NetworkDevicesList);
             Assert.False(m_devices->view().ShowNetworkDevicesList);
             Assert.Equal("No network player found.", m_devices->view().UpnpWarning);
