@@ -185,7 +185,7 @@ namespace Lorrovan.Tests
             Album red = m_db->albums()[1];
             LibraryPages.openAlbum(red);
 
-            Module1.djf(m_stack, true);
+            Module1.setFavorite(m_stack, true);
             MainItemController* page = m_stack->currentItem();
             Assert.True(m_db->album(red.id).favorite && page->isFavorite(page));
         }

@@ -80,7 +80,7 @@ namespace Lorrovan.Tests
             Assert.Equal(2, m_stack->pageCount());
             Assert.False(m_stack->canGoForward());
             Assert.Equal("A", m_stack->currentOrigin());
-            Module1.dit(m_stack);
+            Module1.goBack(m_stack);
             Assert.Equal("a", shown());
         }
 
@@ -146,12 +146,12 @@ namespace Lorrovan.Tests
         {
             openAlbumPage(null);
             Assert.Single(m_stack->currentViews());
-            Module1.dje(m_stack);
+            Module1.openAlbumBooklet(m_stack);
             Assert.Equal(1, m_stack->pageCount());
 
             string booklet = Path.Combine(m_dir, "music", "booklet.pdf");
             File.WriteAllText(booklet, "%PDF-1.4");
-            Module1.dje(m_stack);
+            Module1.openAlbumBooklet(m_stack);
             PdfView pdf = (PdfView)m_stack->currentViews()[0];
             Assert.Equal(new Uri(booklet), pdf.PdfUrl);
             pdf.updateZoomSlider(2.5);
@@ -168,14 +168,14 @@ namespace Lorrovan.Tests
         [Fact]
         public void ZoomAndPlayingItemReachThePageShown()
         {
-            Module1.cxi(m_stack);
+            Module1.zoomIn(m_stack);
             m_stack->push(new[] { empty("Albums") }, null);
             MainItemController* item = m_stack->currentItem();
             item->zoomIn = &zoomIn;
             item->zoomOut = &zoomOut;
             item->scrollToPlayingItem = &scroll;
-            Module1.cxi(m_stack);
-            Module1.cxj(m_stack);
+            Module1.zoomIn(m_stack);
+            Module1.zoomOut(m_stack);
             m_stack->scrollToPlayingItem();
             Assert.Equal((1, 1, 1), (zoomedIn, zoomedOut, scrolled));
         }

@@ -31,13 +31,13 @@ namespace Lorrovan.View
 
 		public unsafe void audioVolumeDecreaseStep()
 		{
-			var v = m_controller == null ? null : Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+			var v = m_controller == null ? null : Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 			if (v != null) v->stepVolumeBy(-0.5);
 		}
 
 		public unsafe void audioVolumeIncreaseStep()
 		{
-			var v = m_controller == null ? null : Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+			var v = m_controller == null ? null : Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 			if (v != null) v->stepVolumeBy(0.5);
 		}
 

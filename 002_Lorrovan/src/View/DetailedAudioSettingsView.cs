@@ -29,7 +29,7 @@ namespace Lorrovan.View
 				{
 					return false;
 				}
-				var v = !Module1.dco((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = !Module1.isPlaying((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 				return (v ? true : false);
 			}
@@ -48,7 +48,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcr((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				Module1.showSettingsLockedPopup((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 			}
 		}
@@ -56,7 +56,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcq((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				Module1.stopPlayback((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 			}
 		}
@@ -64,7 +64,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcs((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				Module1.performClose((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 			}
 		}
@@ -72,7 +72,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dct((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller, tabIndex);
+				Module1.openSettingsAtTab((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller, tabIndex);
 				GC.KeepAlive(this);
 			}
 		}
@@ -118,12 +118,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dcx(v, value);
+						Module1.setPreventScreenSleep(v, value);
 						GC.KeepAlive(this);
 					}
 				}
@@ -196,7 +196,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0) && settingLocalAudioEngineUiValue == false && m_audioEngineIsAsio == false && m_audioEngineIsKernelStreaming != setToKernelStreaming)
 			{
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 					GC.KeepAlive(this);
 				else
@@ -207,7 +207,7 @@ namespace Lorrovan.View
 					else
 						forcedEngine = Settings.Audio.LocalAudioEngine.WasapiKernelStreaming;
 
-					Module1.deg(v, (UInt64)forcedEngine);
+					Module1.setLocalAudioEngine(v, (UInt64)forcedEngine);
 					GC.KeepAlive(this);
 				}
 			}
@@ -227,13 +227,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 =(UInt32)(Module1.dcy(v));
+				var v2 =(UInt32)(Module1.maxAllowedMaxBufferSize(v));
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -251,12 +251,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dda(v, value, false);
+						Module1.setMaxAudioBufferSize(v, value, false);
 						recomputeAudioBufferMaxDuration();
 					}
 				}
@@ -293,12 +293,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddb(v, value, false);
+						Module1.setSignalPolarityInvertGlobally(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -311,12 +311,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddc(v, value, false);
+						Module1.setSignalPolarityInvertPerTrack(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -334,12 +334,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddf(v, value, false);
+						Module1.setDspRealtimeSetup(v, value, false);
 						NotifyPropertyChanged("DspRealtimeSetup");
 					}
 				}
@@ -356,12 +356,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddd(v, value, false);
+						Module1.setDspInternalDspOn(v, value, false);
 						NotifyPropertyChanged("DspInternalDspOn");
 						NotifyPropertyChanged("FxFiltersOn");
 					}
@@ -380,12 +380,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dde(v, value, false);
+						Module1.setVstPluginsOn(v, value, false);
 						NotifyPropertyChanged("VstPluginsOn");
 						NotifyPropertyChanged("VstListRetrieving");
 						NotifyPropertyChanged("VstListAvailable");
@@ -420,7 +420,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcv((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller, (UInt32)filterIdx);
+				Module1.vstConfig((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller, (UInt32)filterIdx);
 				GC.KeepAlive(this);
 			}
 		}
@@ -436,12 +436,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddj(v, (Lorrovan.Audio.ForceUpsamplingType)(Int32)value, false);
+						Module1.setUpsamplingType(v, (Lorrovan.Audio.ForceUpsamplingType)(Int32)value, false);
 						NotifyPropertyChanged("UpsamplingType");
 						NotifyPropertyChanged("UpsamplingOn");
 					}
@@ -460,7 +460,7 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
@@ -471,7 +471,7 @@ namespace Lorrovan.View
 						else
 							upsamplingType = Lorrovan.Audio.ForceUpsamplingType.Transparent;
 
-						Module1.ddj(v, upsamplingType, false);
+						Module1.setUpsamplingType(v, upsamplingType, false);
 						NotifyPropertyChanged("UpsamplingOn");
 						NotifyPropertyChanged("UpsamplingType");
 					}
@@ -490,12 +490,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddx(v, (Lorrovan.Audio.DsdUpsamplingTarget)(Int32)value, false);
+						Module1.setUpsamplingDsdTarget(v, (Lorrovan.Audio.DsdUpsamplingTarget)(Int32)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -513,12 +513,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddy(v, (Lorrovan.Audio.DsdSdmFilterType)(Int32)value, false);
+						Module1.setUpsamplingDsdSdmType(v, (Lorrovan.Audio.DsdSdmFilterType)(Int32)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -536,12 +536,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddz(v, value, false);
+						Module1.setUpsamplingDsdVolumeReduction(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -579,13 +579,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 44100);
+				var v2 = Module1.upsamplingCustomIndex(v, 44100);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -594,12 +594,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 44100, value, false);
+						Module1.setUpsamplingCustomIndex(v, 44100, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -617,13 +617,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 48000);
+				var v2 = Module1.upsamplingCustomIndex(v, 48000);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -632,12 +632,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 48000, value, false);
+						Module1.setUpsamplingCustomIndex(v, 48000, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -655,13 +655,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 88200);
+				var v2 = Module1.upsamplingCustomIndex(v, 88200);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -670,12 +670,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 88200, value, false);
+						Module1.setUpsamplingCustomIndex(v, 88200, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -693,13 +693,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 96000);
+				var v2 = Module1.upsamplingCustomIndex(v, 96000);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -708,12 +708,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 96000, value, false);
+						Module1.setUpsamplingCustomIndex(v, 96000, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -731,13 +731,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 176400);
+				var v2 = Module1.upsamplingCustomIndex(v, 176400);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -746,12 +746,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 176400, value, false);
+						Module1.setUpsamplingCustomIndex(v, 176400, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -769,13 +769,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 192000);
+				var v2 = Module1.upsamplingCustomIndex(v, 192000);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -784,12 +784,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 192000, value, false);
+						Module1.setUpsamplingCustomIndex(v, 192000, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -807,13 +807,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 352800);
+				var v2 = Module1.upsamplingCustomIndex(v, 352800);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -822,12 +822,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 352800, value, false);
+						Module1.setUpsamplingCustomIndex(v, 352800, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -845,13 +845,13 @@ namespace Lorrovan.View
 				{
 					return 0;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0;
 				}
-				var v2 = Module1.ddv(v, 384000);
+				var v2 = Module1.upsamplingCustomIndex(v, 384000);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -860,12 +860,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddw(v, 384000, value, false);
+						Module1.setUpsamplingCustomIndex(v, 384000, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -883,15 +883,15 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
 						if (value != 0 && value == 1)
-							Module1.ddi(v, Lorrovan.Audio.SampleRateConverterModel.Soxr, false);
+							Module1.setUpsamplingAlgorithm(v, Lorrovan.Audio.SampleRateConverterModel.Soxr, false);
 						else
-							Module1.ddi(v, Lorrovan.Audio.SampleRateConverterModel.SecretRabbitCode, false);
+							Module1.setUpsamplingAlgorithm(v, Lorrovan.Audio.SampleRateConverterModel.SecretRabbitCode, false);
 						NotifyPropertyChanged("UpsamplingAlgorithm");
 					}
 				}
@@ -907,12 +907,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddk(v, value, false);
+						Module1.setUpsamplingSoxBandwidth(v, value, false);
 						NotifyPropertyChanged("UpsamplingSoxBandwidth");
 					}
 				}
@@ -926,12 +926,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddl(v, value, false);
+						Module1.setUpsamplingSoxFilterLength(v, value, false);
 						NotifyPropertyChanged("UpsamplingSoxFilterLength");
 					}
 				}
@@ -945,12 +945,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddm(v, value, false);
+						Module1.setUpsamplingSoxAntiAliasing(v, value, false);
 						NotifyPropertyChanged("UpsamplingSoxAntiAliasing");
 					}
 				}
@@ -963,12 +963,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddn(v, value, false);
+						Module1.setUpsamplingSoxPhase(v, value, false);
 						NotifyPropertyChanged("UpsamplingSoxPhase");
 					}
 				}
@@ -983,12 +983,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddq(v, value, false);
+						Module1.setUpsamplingR8bBandwidth(v, value, false);
 						NotifyPropertyChanged("UpsamplingR8bBandwidth");
 					}
 				}
@@ -1004,13 +1004,13 @@ namespace Lorrovan.View
 				{
 					return 0d;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0d;
 				}
-				var v2 = Module1.ddo(v);
+				var v2 = Module1.r8bBandwidthMin(v);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -1025,13 +1025,13 @@ namespace Lorrovan.View
 				{
 					return 0d;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0d;
 				}
-				var v2 = Module1.ddp(v);
+				var v2 = Module1.r8bBandwidthMax(v);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -1046,13 +1046,13 @@ namespace Lorrovan.View
 				{
 					return 0d;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0d;
 				}
-				var v2 = Module1.ddr(v);
+				var v2 = Module1.r8bStopBandAttnMin(v);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -1067,13 +1067,13 @@ namespace Lorrovan.View
 				{
 					return 0d;
 				}
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 				{
 					GC.KeepAlive(this);
 					return 0d;
 				}
-				var v2 = Module1.dds(v);
+				var v2 = Module1.r8bStopBandAttnMax(v);
 				GC.KeepAlive(this);
 				return v2;
 			}
@@ -1087,12 +1087,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddt(v, value, false);
+						Module1.setUpsamplingR8bStopBandAttn(v, value, false);
 						NotifyPropertyChanged("UpsamplingR8bStopBandAttn");
 					}
 				}
@@ -1106,12 +1106,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ddu(v, value, false);
+						Module1.setUpsamplingR8bPhaseLinear(v, value, false);
 						NotifyPropertyChanged("UpsamplingR8bPhaseLinear");
 					}
 				}
@@ -1129,12 +1129,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dea(v, (Lorrovan.Audio.ReplayGainNormalization)(Int32)value, false);
+						Module1.setVolumeLevelingType(v, (Lorrovan.Audio.ReplayGainNormalization)(Int32)value, false);
 						NotifyPropertyChanged("VolumeLevelingOn");
 						NotifyPropertyChanged("VolumeLevelingType");
 					}
@@ -1153,7 +1153,7 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
@@ -1164,7 +1164,7 @@ namespace Lorrovan.View
 						else
 							volumeType = Lorrovan.Audio.ReplayGainNormalization.EbuR128;
 
-						Module1.dea(v, volumeType, false);
+						Module1.setVolumeLevelingType(v, volumeType, false);
 						NotifyPropertyChanged("VolumeLevelingOn");
 						NotifyPropertyChanged("VolumeLevelingType");
 					}
@@ -1180,7 +1180,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcw((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				Module1.dynamicsBatchAnalyze((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1215,12 +1215,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.deb(v, value, false);
+						Module1.setVolumeUseSwControl(v, value, false);
 						NotifyPropertyChanged("VolumeUseSwControl");
 					}
 				}
@@ -1238,12 +1238,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dec(v, value, false);
+						Module1.setVolumeMaxLevelPercent(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1261,12 +1261,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.ded(v, value, false);
+						Module1.setVolumeDisableMaxAlert(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1403,12 +1403,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dei(v, value, false);
+						Module1.setOverrideMfrSettings(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1495,12 +1495,12 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				if (v == ((Lorrovan.Settings.Audio*)0))
 					GC.KeepAlive(this);
 				else
 				{
-					Module1.des(v, channelIdx, layoutIdx, false);
+					Module1.setDeviceChannelLayout(v, channelIdx, layoutIdx, false);
 					GC.KeepAlive(this);
 				}
 			}
@@ -1517,12 +1517,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dex(v, value, false);
+						Module1.setDeviceIgnoreFileChannelLayout(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1537,7 +1537,7 @@ namespace Lorrovan.View
 		{
 			get
 			{
-				var v = Module1.dax();
+				var v = Module1.showMqa();
 				GC.KeepAlive(this);
 				return v;
 			}
@@ -1555,12 +1555,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dev(v, value, false);
+						Module1.setAutoDetectMqaDevices(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1631,12 +1631,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dew(v, (Lorrovan.Audio.MqaDeviceOverride)value, false);
+						Module1.setMqaDeviceCapabilityOverride(v, (Lorrovan.Audio.MqaDeviceOverride)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1654,12 +1654,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.det(v, (Lorrovan.Settings.Audio.DopCapability)value, false);
+						Module1.setDeviceDopCapability(v, (Lorrovan.Settings.Audio.DopCapability)value, false);
 						var v2 = (value == 0 ? true : false);
 						m_deviceShowDsd2PcmBoostGain = (v2 ? true : false);
 						NotifyPropertyChanged("DeviceShowDsd2PcmBoostGain");
@@ -1694,12 +1694,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.deu(v, value, false);
+						Module1.setDeviceDsd2PcmBoostGain(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1733,7 +1733,7 @@ namespace Lorrovan.View
 		{
 			if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 			{
-				Module1.dcu((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+				Module1.openAsioControlPanel((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1768,12 +1768,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dej(v, value, false);
+						Module1.setUpnpMaxPcmRateIndex(v, value, false);
 						recomputeAudioBufferMaxDuration();  // Recompute buffer max duration according to selected upnp resol.
 					}
 				}
@@ -1791,12 +1791,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dek(v, value, false);
+						Module1.setUpnpMaxPcmBitdepthIndex(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1814,12 +1814,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dem(v, value, false);
+						Module1.setUpnpMaxChannelsIndex(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1838,12 +1838,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.den(v, value, false);
+						Module1.setUpnpAvoidRawPcm(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1862,12 +1862,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.deo(v, value, false);
+						Module1.setUpnpGaplessWorkaround(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1886,12 +1886,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dep(v, value, false);
+						Module1.setUpnpBufferCutWorkaround(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1925,12 +1925,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.del(v, value, false);
+						Module1.setUpnpMaxDsdRateIndex(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -1966,12 +1966,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.deq(v, value, false);
+						Module1.setChromecastForceHires(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -2008,12 +2008,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dey(v, value, false);
+						Module1.setWasapiUseLargeIoBuffer(v, value, false);
 						NotifyPropertyChanged("WasapiUseLargeIoBuffer");
 					}
 				}
@@ -2051,12 +2051,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dez(v, (Lorrovan.Audio.IoInternalBufferSize)value, false);
+						Module1.setKernelStreamingPlaybackMode(v, (Lorrovan.Audio.IoInternalBufferSize)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -2111,12 +2111,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dfa(v, value, false);
+						Module1.setAsioUseLargeBuffer(v, value, false);
 						NotifyPropertyChanged("AsioUseLargeBuffer");
 					}
 				}
@@ -2132,12 +2132,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dfb(v, (Lorrovan.Audio.SampleRateSwitchLatency)(Int32)value, false);
+						Module1.setBridgeSampleRateSwitchingLatency(v, (Lorrovan.Audio.SampleRateSwitchLatency)(Int32)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -2152,12 +2152,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dfc(v, (Lorrovan.Audio.SampleRateLimit)(Int32)value, false);
+						Module1.setBridgeSampleRateLimit(v, (Lorrovan.Audio.SampleRateLimit)(Int32)value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -2172,12 +2172,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dfd(v, value, false);
+						Module1.setBridgeMuteChange(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}
@@ -2212,12 +2212,12 @@ namespace Lorrovan.View
 			{
 				if (m_controller != ((Lorrovan.Controller.Item.DetailedAudioSettingsController*)0))
 				{
-					var v = Module1.dcp((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
+					var v = Module1.settings((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 					if (v == ((Lorrovan.Settings.Audio*)0))
 						GC.KeepAlive(this);
 					else
 					{
-						Module1.dfe(v, value, false);
+						Module1.setBridgeMax24bit(v, value, false);
 						GC.KeepAlive(this);
 					}
 				}

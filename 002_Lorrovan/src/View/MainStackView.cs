@@ -360,7 +360,7 @@ namespace Lorrovan.View
 			{
 				if (!m_HeaderInEditMode)
 				{
-					Module1.cjh(ctrl, false);
+					Module1.startEditingHeaderMetadata(ctrl, false);
 				}
 				GC.KeepAlive(this);
 			}
@@ -374,7 +374,7 @@ namespace Lorrovan.View
 				m_HeaderMetadataSaving = "";
 				string phandId = "HeaderMetadataSaving";
 				raise_PropertyChanged(this, new PropertyChangedEventArgs(phandId));
-				Module1.dja(ctrl);
+				Module1.commitAndSaveMetadataChanges(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -567,7 +567,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.dit(ctrl);
+				Module1.goBack(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -611,7 +611,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.djd(ctrl);
+				Module1.toggleShufflePlayback(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -676,7 +676,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.dje(ctrl);
+				Module1.openAlbumBooklet(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -686,7 +686,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.djc(ctrl, shuffled);
+				Module1.playAll(ctrl, shuffled);
 				GC.KeepAlive(this);
 			}
 		}
@@ -695,7 +695,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.djf(ctrl, newFavStatus);
+				Module1.setFavorite(ctrl, newFavStatus);
 				GC.KeepAlive(this);
 			}
 		}
@@ -726,7 +726,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.diu(ctrl, value, false);
+				Module1.zoom(ctrl, value, false);
 				GC.KeepAlive(this);
 			}
 		}
@@ -736,7 +736,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.cxi(ctrl);
+				Module1.zoomIn(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -746,7 +746,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.cxj(ctrl);
+				Module1.zoomOut(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -777,7 +777,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.diw(ctrl, open);
+				Module1.setRulesEditorOpen(ctrl, open);
 				GC.KeepAlive(this);
 			}
 		}
@@ -820,7 +820,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.dix(ctrl, open);
+				Module1.setFiltersEditorOpen(ctrl, open);
 				GC.KeepAlive(this);
 			}
 		}
@@ -841,7 +841,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.diy(ctrl, open);
+				Module1.setSortEditorOpen(ctrl, open);
 				GC.KeepAlive(this);
 			}
 		}
@@ -873,7 +873,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.div(ctrl, showVignettes ? Controller.VignettesViewType.vignettes : Controller.VignettesViewType.list, false);
+				Module1.setShowVignettes(ctrl, showVignettes ? Controller.VignettesViewType.vignettes : Controller.VignettesViewType.list, false);
 				GC.KeepAlive(this);
 			}
 		}
@@ -915,7 +915,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.cxn(ctrl, open);
+				Module1.openTracksMetadataEditor(ctrl, open);
 				GC.KeepAlive(this);
 			}
 		}
@@ -958,7 +958,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.diz(ctrl, sourceId, isActive);
+				Module1.switchSearchSource(ctrl, sourceId, isActive);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1088,7 +1088,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.djg(ctrl);
+				Module1.toolbarAction0(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1098,7 +1098,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.djh(ctrl);
+				Module1.toolbarAction1(ctrl);
 				GC.KeepAlive(this);
 			}
 		}
@@ -1108,7 +1108,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.dji(ctrl);
+				Module1.toolbarAction2(ctrl);
 				GC.KeepAlive(this);
 			}
 		}

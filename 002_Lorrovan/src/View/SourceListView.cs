@@ -103,7 +103,7 @@ namespace Lorrovan.View
 			var ctrl = m_controller;
 			if (ctrl != null)
 			{
-				Module1.dlb(ctrl);
+				Module1.showSettings(ctrl);
 				GC.KeepAlive(this);
 			}
 		}

@@ -415,19 +415,19 @@ namespace Lorrovan.View {
             if (m_controller != null) {
                 Lorrovan.Controller.Item.GlobalSearchController* searchController = (Lorrovan.Controller.Item.GlobalSearchController*)m_controller;
                 if (category == "albums") {
-                    Module1.diq(searchController, Lorrovan.Data.ObjectType.Album, false);
+                    Module1.showAll(searchController, Lorrovan.Data.ObjectType.Album, false);
                 } else if (category == "tracks") {
-                    Module1.diq(searchController, Lorrovan.Data.ObjectType.Track, false);
+                    Module1.showAll(searchController, Lorrovan.Data.ObjectType.Track, false);
                 } else if (category == "artists") {
-                    Module1.diq(searchController, Lorrovan.Data.ObjectType.Artist, false);
+                    Module1.showAll(searchController, Lorrovan.Data.ObjectType.Artist, false);
                 } else if (category == "composers") {
-                    Module1.diq(searchController, Lorrovan.Data.ObjectType.Artist, true);
+                    Module1.showAll(searchController, Lorrovan.Data.ObjectType.Artist, true);
                 } else if (category == "playlists") {
-                    Module1.diq(searchController, Lorrovan.Data.ObjectType.Playlist, false);
+                    Module1.showAll(searchController, Lorrovan.Data.ObjectType.Playlist, false);
                 } else if (category == "radios") {
-                    Module1.dir(searchController, false);
+                    Module1.showAllPodcastsOrRadios(searchController, false);
                 } else if (category == "podcasts") {
-                    Module1.dir(searchController, true);
+                    Module1.showAllPodcastsOrRadios(searchController, true);
                 }
                 GC.KeepAlive(this);
             }
@@ -440,7 +440,7 @@ internal unsafe struct NativeVector {
     [SpecialName]
     public static void CopyFrom(NativeVector* @this, NativeVector* __that) {
         if (@this != null) {
-            Module1.cqc(@this, __that);
+            Module1.copyNativeVector(@this, __that);
         }
     }
     [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -450,7 +450,7 @@ internal unsafe struct NativeVector {
     }
     [SpecialName]
     public static void Release(NativeVector* @this) {
-        Module1.cqg(@this);
+        Module1.releaseNativeVector(@this);
     }
     private long storage;
 }
