@@ -192,9 +192,9 @@ namespace Lorrovan.MainViews
         {
             try
             {
-                if (VisualTreeHelper.GetChild(AlbumsList, 0) is ScrollViewer header)
+                if (VisualTreeHelper.GetChild(AlbumsList, 0) is ScrollViewer albumsViewer)
                 {
-                    Point pos = header.TransformToAncestor(AlbumsList).Transform(new Point(0.0, 0.0));
+                    Point pos = albumsViewer.TransformToAncestor(AlbumsList).Transform(new Point(0.0, 0.0));
                     double offset = 0.0;
                     if (ParentStackViewData != null && (ParentStackViewData.HeaderIsPlaylist || (ParentStackViewData.HeaderIsArtist && ParentStackViewData.HasAllButOneWithContent)))
                     {
@@ -211,7 +211,7 @@ namespace Lorrovan.MainViews
                             ResizeIndexLettersColumn();
                     }
                     AlbumScrollViewer.ScrollToVerticalOffset(Math.Min(pos.Y, AlbumScrollBar.Value));
-                    header.ScrollToVerticalOffset(Math.Max(AlbumScrollBar.Value - pos.Y - offset, 0.0));
+                    albumsViewer.ScrollToVerticalOffset(Math.Max(AlbumScrollBar.Value - pos.Y - offset, 0.0));
                     var start = (ulong)Math.Truncate(Math.Max(AlbumScrollBar.Value - pos.Y - offset, 0.0) / AlbumItemHeight) * AlbumPanelInLine;
                     if (AlbumStartIndex != start)
                     {
@@ -524,15 +524,15 @@ namespace Lorrovan.MainViews
                 orig = parentElement;
             }
 
-            DependencyObject findElement2 = Mouse.DirectlyOver as DependencyObject;
-            while (findElement2 != null && findElement2 is Visual)
+            DependencyObject element = Mouse.DirectlyOver as DependencyObject;
+            while (element != null && element is Visual)
             {
-                if (findElement2 is FrameworkElement && (findElement2 as FrameworkElement).TemplatedParent is ComboBox)
+                if (element is FrameworkElement && (element as FrameworkElement).TemplatedParent is ComboBox)
                 {
                     return;
                 }
 
-                findElement2 = VisualTreeHelper.GetParent(findElement2);
+                element = VisualTreeHelper.GetParent(element);
             }
 
             if (!ViewData.ViewExpanded)

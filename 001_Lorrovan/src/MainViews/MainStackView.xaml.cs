@@ -32,18 +32,18 @@ public partial class MainStackView : UserControl {
 
 	///Called when the user clicks the See All button which displays the full list of either artist, albums or playlist.
 	private void SeeAllButton_Click(Object sender, RoutedEventArgs e) {
-		View.MainStackItemView? messageData = ((FrameworkElement)(sender as Button)!).DataContext as View.MainStackItemView;
-		if (messageData == null) return;
+		View.MainStackItemView? itemView = ((FrameworkElement)(sender as Button)!).DataContext as View.MainStackItemView;
+		if (itemView == null) return;
 		
-		if (messageData.InlineExpandable == true) {
-			messageData.ViewExpanded = !messageData.ViewExpanded;
-			messageData.NotifyPropertyChanged("ViewExpanded");
+		if (itemView.InlineExpandable == true) {
+			itemView.ViewExpanded = !itemView.ViewExpanded;
+			itemView.NotifyPropertyChanged("ViewExpanded");
 		} else {
 			//Full view
-			ViewData!.seeAllClicked(messageData);
+			ViewData!.seeAllClicked(itemView);
 
 			//Master switch indicating a section is expanded to fill the entire screen
-			if (messageData.ViewExpanded) {
+			if (itemView.ViewExpanded) {
 				ViewData.HasAViewExpanded = true;
 				ViewData.NotifyPropertyChanged("HasAViewExpanded");
 

@@ -45,12 +45,12 @@ public partial class Tracks : UserControl, MainView
     }
     private static void ParentStackViewDataChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
     {
-        var x = obj as Tracks;
-        x.InitHeaderHeight();
+        var view = obj as Tracks;
+        view.InitHeaderHeight();
         if (e.OldValue is View.MainStackView oldView)
-            oldView.PropertyChanged -= x.MainStackView_PropertyChanged;
+            oldView.PropertyChanged -= view.MainStackView_PropertyChanged;
         if (e.NewValue is View.MainStackView newView)
-            newView.PropertyChanged += x.MainStackView_PropertyChanged;
+            newView.PropertyChanged += view.MainStackView_PropertyChanged;
     }
 
     //----------------------------------------------------------------------------------------
@@ -321,8 +321,8 @@ public partial class Tracks : UserControl, MainView
     void ResizeIndexLettersColumn()
     {
         Windows.Storage.ApplicationDataContainer localSettings = Windows.Storage.ApplicationData.Current.LocalSettings;
-        object _uULF = localSettings.Values["UseLargeFont"];
-        bool largeFont = (_uULF is long) && ((long)_uULF != 0);
+        object largeFontSetting = localSettings.Values["UseLargeFont"];
+        bool largeFont = (largeFontSetting is long) && ((long)largeFontSetting != 0);
         var fontFamily = new FontFamily("Rubik-Regular");
         var rowHeight = Math.Ceiling((largeFont ? 13.5 : 10) * fontFamily.LineSpacing + 4);
         var y = Math.Max(90, fullHeader.Margin.Top + fullHeader.ActualHeight);
@@ -767,10 +767,10 @@ public partial class Tracks : UserControl, MainView
         }
         else if (e.Data.GetDataPresent("LorrovanPlaylist"))
         {
-            var localPlayer = e.Data.GetData("LorrovanPlaylist");
-            if ((localPlayer is ClrPlaylist))
+            var playlist = e.Data.GetData("LorrovanPlaylist");
+            if ((playlist is ClrPlaylist))
                 // set the drag type
-                e.Effects = ViewData.canDropPlaylist(localPlayer as ClrPlaylist) ? DragDropEffects.Copy : DragDropEffects.None;
+                e.Effects = ViewData.canDropPlaylist(playlist as ClrPlaylist) ? DragDropEffects.Copy : DragDropEffects.None;
             else
             {
                 e.Effects = DragDropEffects.None;
@@ -821,8 +821,8 @@ public partial class Tracks : UserControl, MainView
             m_draggedRowIndexes = null;
         else
         {
-            var controlDown = Keyboard.PrimaryDevice.Modifiers;
-            if (controlDown == ModifierKeys.Shift && ViewData.SelectedRows.Count > 0)
+            var modifiers = Keyboard.PrimaryDevice.Modifiers;
+            if (modifiers == ModifierKeys.Shift && ViewData.SelectedRows.Count > 0)
             {
                 int min = ViewData.SelectedRows.Min();
                 if (draggedRowIndex >= 0 && draggedRowIndex < min)
@@ -951,9 +951,9 @@ public partial class Tracks : UserControl, MainView
         }
         else if (e.Data.GetDataPresent("LorrovanPlaylist"))
         {
-            var dataContext = e.Data.GetData("LorrovanPlaylist");
-            if ((dataContext is ClrPlaylist))
-                ViewData.dropPlaylist(dataContext as ClrPlaylist, (ulong)indexRowTarget);
+            var playlist = e.Data.GetData("LorrovanPlaylist");
+            if ((playlist is ClrPlaylist))
+                ViewData.dropPlaylist(playlist as ClrPlaylist, (ulong)indexRowTarget);
         }
 
         if (currentlyHighlightedTargetRow != null)

@@ -233,7 +233,7 @@ namespace Lorrovan.MiniPlayer
             this.Width = savedBounds.Width;
             this.Height = savedBounds.Height;
         }
-        private void PlayPositionFrameChanged(object sender, System.Windows.SizeChangedEventArgs s)
+        private void PlayPositionFrameChanged(object sender, System.Windows.SizeChangedEventArgs e)
         {
             var model = DataContext as LorrovanController;
             model?.playbackTransportView.SliderWidth = PlayPositionSlider.ActualWidth;

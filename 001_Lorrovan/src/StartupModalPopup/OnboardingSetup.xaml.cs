@@ -27,7 +27,7 @@ namespace Lorrovan.StartupModalPopup
         {
         };
 
-        internal Action<bool> SetBackOpacity = (a) =>
+        internal Action<bool> SetBackOpacity = (opaque) =>
         {
         };
 

@@ -133,17 +133,17 @@ namespace Lorrovan.Panels
 			try
 			{
 				Lorrovan.View.SortEditorView.SortItem targetItem = null;
-				System.Windows.Controls.Border tvItem = null;
-				tvItem = GetNearestContainer(e.OriginalSource as UIElement);
+				System.Windows.Controls.Border itemBorder = null;
+				itemBorder = GetNearestContainer(e.OriginalSource as UIElement);
 
-				if (tvItem == null || !(tvItem.DataContext is Lorrovan.View.SortEditorView.SortItem))
+				if (itemBorder == null || !(itemBorder.DataContext is Lorrovan.View.SortEditorView.SortItem))
 				{
 					e.Effects = DragDropEffects.None;
 					e.Handled = true;
 					return;
 				}
 
-				targetItem = tvItem.DataContext as Lorrovan.View.SortEditorView.SortItem;
+				targetItem = itemBorder.DataContext as Lorrovan.View.SortEditorView.SortItem;
 
 				if (e.Data.GetDataPresent("LorrovanSortItem"))
 				{
@@ -168,9 +168,9 @@ namespace Lorrovan.Panels
 				// 드래그 대상 탐색 결과
 				if (e.Effects != DragDropEffects.None)
 				{
-					tvItem.BorderBrush =
+					itemBorder.BorderBrush =
 						System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
-					_currentlyHighlightedTargetItem = tvItem;
+					_currentlyHighlightedTargetItem = itemBorder;
 				}
 			}
 			catch (System.Exception)
@@ -186,11 +186,11 @@ namespace Lorrovan.Panels
 			{
 				try
 				{
-					System.Windows.Controls.Border tvItem = GetNearestContainer(e.OriginalSource as UIElement);
-					if (tvItem.DataContext == null || !(tvItem.DataContext is Lorrovan.View.SortEditorView.SortItem))
+					System.Windows.Controls.Border itemBorder = GetNearestContainer(e.OriginalSource as UIElement);
+					if (itemBorder.DataContext == null || !(itemBorder.DataContext is Lorrovan.View.SortEditorView.SortItem))
 						return;
 
-					Lorrovan.View.SortEditorView.SortItem targetItem = tvItem.DataContext as Lorrovan.View.SortEditorView.SortItem;
+					Lorrovan.View.SortEditorView.SortItem targetItem = itemBorder.DataContext as Lorrovan.View.SortEditorView.SortItem;
 					if (e.Data.GetDataPresent("LorrovanSortItem"))
 					{
 						Lorrovan.View.SortEditorView.SortItem sourceItem = e.Data.GetData("LorrovanSortItem") as Lorrovan.View.SortEditorView.SortItem;

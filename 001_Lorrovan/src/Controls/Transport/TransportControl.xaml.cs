@@ -19,17 +19,17 @@ namespace Lorrovan.Controls
             InitializeComponent();
         }
 
-        private void PlayPositionFrameChanged(object sender, SizeChangedEventArgs s)
+        private void PlayPositionFrameChanged(object sender, SizeChangedEventArgs e)
         {
-            LorrovanController ac = DataContext as LorrovanController;
-            ac.playbackTransportView.SliderWidth = PlayPositionSlider.ActualWidth;
+            LorrovanController controller = DataContext as LorrovanController;
+            controller.playbackTransportView.SliderWidth = PlayPositionSlider.ActualWidth;
         }
 
 
         private void PlayPositionChangingStarted(object sender, DragStartedEventArgs e)
         {
-            LorrovanController ac = DataContext as LorrovanController;
-            ac.playbackTransportView.IsUserGrabbingPlayingPositionSlider = true;
+            LorrovanController controller = DataContext as LorrovanController;
+            controller.playbackTransportView.IsUserGrabbingPlayingPositionSlider = true;
         }
 
         private void PlayPositionChangingValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
@@ -38,14 +38,14 @@ namespace Lorrovan.Controls
 
             if (view.outSampleRate != 0)
             {
-                ulong playingFrame = (ulong)(e.NewValue / view.outSampleRate);
-                view.PlayingTimeActual = (playingFrame / 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture) + ":" + (playingFrame % 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture);
+                ulong playingSeconds = (ulong)(e.NewValue / view.outSampleRate);
+                view.PlayingTimeActual = (playingSeconds / 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture) + ":" + (playingSeconds % 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture);
                 view.NotifyPropertyChanged("PlayingTimeActual");
 
                 if (view.PlayingTimeIsRemaining)
                 {
-                    ulong remainingFrame = (view.PlayingFramesTotal - (ulong)e.NewValue) / view.outSampleRate;
-                    view.PlayingTimeTotal = "-" + (remainingFrame / 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture) + ":" + (remainingFrame % 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture);
+                    ulong remainingSeconds = (view.PlayingFramesTotal - (ulong)e.NewValue) / view.outSampleRate;
+                    view.PlayingTimeTotal = "-" + (remainingSeconds / 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture) + ":" + (remainingSeconds % 60).ToString("00", System.Globalization.CultureInfo.InvariantCulture);
                     view.NotifyPropertyChanged("PlayingTimeTotal");
                 }
 
@@ -54,19 +54,19 @@ namespace Lorrovan.Controls
 
         private void PlayPositionChangingCompleted(object sender, DragCompletedEventArgs e)
         {
-            LorrovanController ac = DataContext as LorrovanController;
-            ac.playbackTransportView.IsUserGrabbingPlayingPositionSlider = false;
-            ac.playbackTransportView.SeekToFrame((ulong)((Slider)sender).Value);
+            LorrovanController controller = DataContext as LorrovanController;
+            controller.playbackTransportView.IsUserGrabbingPlayingPositionSlider = false;
+            controller.playbackTransportView.SeekToFrame((ulong)((Slider)sender).Value);
         }
 
         private void PlayPosSliderTime_Click(object sender, RoutedEventArgs e)
         {
-            LorrovanController ac = DataContext as LorrovanController;
+            LorrovanController controller = DataContext as LorrovanController;
 
             Point mouseRelativeToSlider = Mouse.GetPosition(PlayPositionSlider);
             double slideDurationRatio = mouseRelativeToSlider.X * PlayPositionSlider.Maximum / PlayPositionSlider.ActualWidth;
             var seednFrame = (ulong)Math.Ceiling(slideDurationRatio);
-            ac.playbackTransportView.SeekToFrame(seednFrame);
+            controller.playbackTransportView.SeekToFrame(seednFrame);
         }
 
         private void ShowMiniPlayer_Click(object sender, RoutedEventArgs e)
@@ -99,10 +99,10 @@ namespace Lorrovan.Controls
 
         private void PlayingVolume_ChangingCompleted(object sender, DragCompletedEventArgs e)
         {
-            LorrovanController ac = DataContext as LorrovanController;
-            ac.playbackTransportView.IsUserGrabbingVolumeSlider = false;
-            ac.playbackTransportView.PlayingVolumeUserSetValue = (float)((Slider)sender).Value;
-            ac.playbackTransportView.SetAudioVolume((float)((Slider)sender).Value, false);
+            LorrovanController controller = DataContext as LorrovanController;
+            controller.playbackTransportView.IsUserGrabbingVolumeSlider = false;
+            controller.playbackTransportView.PlayingVolumeUserSetValue = (float)((Slider)sender).Value;
+            controller.playbackTransportView.SetAudioVolume((float)((Slider)sender).Value, false);
         }
 
         private void PlayingVolume_MouseWheel(object sender, MouseWheelEventArgs e)

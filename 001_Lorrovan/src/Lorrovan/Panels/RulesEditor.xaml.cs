@@ -42,8 +42,8 @@ public partial class RulesEditor : UserControl
   }
 
   private void CriteriaRemove_Click(object sender, RoutedEventArgs e) {
-    var stackPanel = (sender as Button).DataContext as RulesEditorView.RulesPredicateRow;
-    (DataContext as RulesEditorView).RulesRows.Remove(stackPanel);
+    var row = (sender as Button).DataContext as RulesEditorView.RulesPredicateRow;
+    (DataContext as RulesEditorView).RulesRows.Remove(row);
     for (int index = 0, countm = (DataContext as RulesEditorView).RulesRows.Count - 1; index < countm; ++index) {
       (DataContext as RulesEditorView).RulesRows[index].Index = (index + 1).ToString(System.Globalization.CultureInfo.CurrentUICulture);
       (DataContext as RulesEditorView).RulesRows[index].NotifyPropertyChanged("Index");

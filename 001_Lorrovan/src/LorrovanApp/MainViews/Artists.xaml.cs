@@ -155,13 +155,13 @@ namespace Lorrovan.MainViews
         {
             try {
                 if (
-                    VisualTreeHelper.GetChild(ArtistsList, 0) is ScrollViewer m_artistsViewer
+                    VisualTreeHelper.GetChild(ArtistsList, 0) is ScrollViewer artistsViewer
                    )
                 {
-                    Point artistScrollViewerPos = m_artistsViewer.TransformToAncestor(MainContent).Transform(new Point(0, 0));
+                    Point artistScrollViewerPos = artistsViewer.TransformToAncestor(MainContent).Transform(new Point(0, 0));
 
                     this.ArtistScrollViewer.ScrollToVerticalOffset(Math.Min(artistScrollViewerPos.Y, ArtistScrollBar.Value));
-                    m_artistsViewer.ScrollToVerticalOffset(Math.Max(ArtistScrollBar.Value - artistScrollViewerPos.Y, 0));
+                    artistsViewer.ScrollToVerticalOffset(Math.Max(ArtistScrollBar.Value - artistScrollViewerPos.Y, 0));
 
                     ulong currentSelectedIndex = (ulong)Math.Truncate( Math.Max(ArtistScrollBar.Value - artistScrollViewerPos.Y, 0)/ ArtistItemHeight ) * ArtistPanelInLine;
 

@@ -981,7 +981,7 @@ public partial class App : System.Windows.Application
         LorrovanController.CloseApplication();
     }
     bool closeProcessInitiated;
-    private void Controller_CloseCompleted(bool A_0)
+    private void Controller_CloseCompleted(bool terminate)
     {
         if (AppShouldRestart)
         {
