@@ -241,7 +241,7 @@ namespace Lorrovan.MainViews
             }
             Point pos = AlbumsList.TransformToAncestor(AlbumsContent).Transform(new Point(0.0, 0.0));
             AlbumPanelInLine = (ulong)Math.Truncate(AlbumScrollViewer.ActualWidth / (ViewData.VignetteWidth + 20));
-            var count = (ulong)Math.Ceiling(albumScrollViewerActualHeight / (double)AlbumItemHeight);
+            var count = (ulong)Math.Ceiling(albumScrollViewerActualHeight / AlbumItemHeight);
             AlbumPanelContent = (count + 2UL) * AlbumPanelInLine;
             double margin = (AlbumScrollViewer.ActualWidth / (double)AlbumPanelInLine - ViewData.VignetteWidth) / 2.0;
             AlbumMargin = new Thickness(margin, 10.0, margin, 10.0);

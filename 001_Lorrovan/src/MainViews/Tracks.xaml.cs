@@ -302,7 +302,7 @@ public partial class Tracks : UserControl, MainView
         ulong firstVisibleTrackIdx = (ulong)(Math.Ceiling(Math.Max(TrackScrollBar.Value - position.Y, 0) / rowHeight));
         ulong nbRowsVisible = (ulong)(Math.Ceiling((TracksList.ActualHeight) / rowHeight - 2));
 
-        ViewData.viewScrolled(firstVisibleTrackIdx, firstVisibleTrackIdx + (ulong)(nbRowsVisible), lastStart <= firstVisibleTrackIdx);
+        ViewData.viewScrolled(firstVisibleTrackIdx, firstVisibleTrackIdx + nbRowsVisible, lastStart <= firstVisibleTrackIdx);
         lastStart = firstVisibleTrackIdx;
     }
 
@@ -311,7 +311,7 @@ public partial class Tracks : UserControl, MainView
         for (int i = 0; i < VisualTreeHelper.GetChildrenCount(dep); i++)
         {
             var child = VisualTreeHelper.GetChild(dep, i);
-            if ((child is not null) && child is ScrollViewer viewer) return viewer as ScrollViewer;
+            if ((child is not null) && child is ScrollViewer viewer) return viewer;
             var ret = GetScrollbar(child);
             if (ret is not null) return ret;
         }
@@ -794,7 +794,7 @@ public partial class Tracks : UserControl, MainView
                 row.BorderThickness = new Thickness(0, 2, 0, 0);
                 row.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
             }
-            else if (TracksList.Items.Count > 0 && (long)ViewData.lastVisibleRow == ViewData.Tracks.Count - 1L)
+            else if (TracksList.Items.Count > 0 && ViewData.lastVisibleRow == ViewData.Tracks.Count - 1L)
             {
                 var lastRow = TracksList.ItemContainerGenerator.ContainerFromIndex(TracksList.Items.Count - 1) as DataGridRow;
                 Point relativePosition = lastRow.TranslatePoint(new Point(0, 0), (UIElement)sender);

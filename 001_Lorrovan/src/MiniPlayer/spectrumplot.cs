@@ -93,7 +93,7 @@ namespace Lorrovan.MiniPlayer {
 			// Draw horizontal amplitude axis
 			for (int axisValueVertical = 25; axisValueVertical <= 150; axisValueVertical += 25) {
 				drawingContext.DrawLine(plot_color, new Point(axisAndLetoff - 2, axisValueVertical * verticalMultiplier), new Point(rightOutside + axisAndLetoff, axisValueVertical * verticalMultiplier));
-				var formattedTextAmplitude = new FormattedText(((int)-axisValueVertical).ToString() + " dB", System.Globalization.CultureInfo.CurrentUICulture,
+				var formattedTextAmplitude = new FormattedText((-axisValueVertical).ToString() + " dB", System.Globalization.CultureInfo.CurrentUICulture,
 				FlowDirection.LeftToRight, typeface, legendFontSize, pltxt_color, dpiInfo);
 				drawingContext.DrawText(formattedTextAmplitude, new Point(axisAndLetoff - formattedTextAmplitude.Width - 5, axisValueVertical * verticalMultiplier - formattedTextAmplitude.Height / 2));
 			}

@@ -196,7 +196,7 @@ namespace Lorrovan.Panels
 						Lorrovan.View.SortEditorView.SortItem sourceItem = e.Data.GetData("LorrovanSortItem") as Lorrovan.View.SortEditorView.SortItem;
 						if (sourceItem is Lorrovan.View.SortEditorView.SortItem)
 						{
-							e.Effects = (this.DataContext as Lorrovan.View.SortEditorView).MoveSortItem(sourceItem as Lorrovan.View.SortEditorView.SortItem, targetItem) ? DragDropEffects.Move : DragDropEffects.None;
+							e.Effects = (this.DataContext as Lorrovan.View.SortEditorView).MoveSortItem(sourceItem, targetItem) ? DragDropEffects.Move : DragDropEffects.None;
 						}
 					}
 

@@ -149,7 +149,7 @@ namespace Lorrovan.MainViews
         {
             ulong fromInd = (ulong)Math.Floor(Math.Max(ItemsScrollViewer.VerticalOffset, 0) / (ItemItemHeight));
             fromInd = fromInd * ItemsPanelInLine;
-            ViewData.viewScrolled(fromInd, fromInd + ItemsPanelContent, (bool)(ItemsStartIndex <= fromInd));
+            ViewData.viewScrolled(fromInd, fromInd + ItemsPanelContent, ItemsStartIndex <= fromInd);
             ItemsStartIndex = fromInd;
         }
     }
