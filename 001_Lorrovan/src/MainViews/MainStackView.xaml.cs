@@ -141,8 +141,7 @@ public partial class MainStackView : UserControl {
 			e.Handled = true;
 		} else {
 			if (e.Handled == false && stackScrollViewer.ComputedVerticalScrollBarVisibility == Visibility.Visible) {
-				double newLocation = stackScrollViewer.VerticalOffset;
-				stackScrollViewer.ScrollToVerticalOffset(newLocation - e.Delta);
+				stackScrollViewer.ScrollToVerticalOffset(stackScrollViewer.VerticalOffset - e.Delta);
 				e.Handled = true;
 			}
 		}

@@ -496,8 +496,7 @@ public partial class Tracks : UserControl, MainView
             {
                 if (e.NewSize.Width <= 0)
                 {
-                    double width = (e.PreviousSize.Width > colSetting.MinWidth) ? e.PreviousSize.Width : colSetting.Width;
-                    colSetting.Width = width;
+                    colSetting.Width = (e.PreviousSize.Width > colSetting.MinWidth) ? e.PreviousSize.Width : colSetting.Width;
                 }
                 else
                 {
@@ -570,8 +569,7 @@ public partial class Tracks : UserControl, MainView
 
     private void ColumnVisibility_Checked(object sender, RoutedEventArgs e)
     {
-        var column = (sender as CheckBox).DataContext;
-        var columnSetting = column as TracksListView.ColumnSettings;
+        var columnSetting = (sender as CheckBox).DataContext as TracksListView.ColumnSettings;
         if ((columnSetting != null) && !TracksList.Columns.Any(c => (c.Header as TracksColumnHeader)?.columnId == columnSetting.columnId))
         {
             columnSetting.Visible = true;
@@ -585,8 +583,7 @@ public partial class Tracks : UserControl, MainView
             }
             if (colRight < TracksList.CellsPanelHorizontalOffset)
             {
-                double newValue = Math.Min(colRight, TrackHorizScrollBar.Maximum);
-                TrackHorizScrollBar.Value = newValue;
+                TrackHorizScrollBar.Value = Math.Min(colRight, TrackHorizScrollBar.Maximum);
                 HorizTracksScrollViewer.ScrollToHorizontalOffset(TrackHorizScrollBar.Value);
             }
             else if (colRight + TracksList.Columns[columnIndex].ActualWidth > HorizTracksScrollViewer.HorizontalOffset + HorizTracksScrollViewer.ActualWidth)
@@ -601,8 +598,7 @@ public partial class Tracks : UserControl, MainView
 
     private void ColumnVisibility_Unchecked(object sender, RoutedEventArgs e)
     {
-        var column = (sender as CheckBox).DataContext;
-        var columnSetting = column as TracksListView.ColumnSettings;
+        var columnSetting = (sender as CheckBox).DataContext as TracksListView.ColumnSettings;
         if (columnSetting != null)
         {
             if (TracksList.Columns.Count > 1)
@@ -994,11 +990,10 @@ public partial class Tracks : UserControl, MainView
 
         if (!ViewData.SelectedRows.Contains((int)currentTrackContext.rowIndex))
         {
-            var row = new List<int>
+            ViewData.SelectedRows = new List<int>
             {
                 (int)currentTrackContext.rowIndex
             };
-            ViewData.SelectedRows = row;
             ViewData.NotifyPropertyChanged("SelectedRows");
             moreMenuAdHocRow = true;
         }

@@ -65,8 +65,7 @@ namespace Lorrovan.Controls
 
             Point mouseRelativeToSlider = Mouse.GetPosition(PlayPositionSlider);
             double slideDurationRatio = mouseRelativeToSlider.X * PlayPositionSlider.Maximum / PlayPositionSlider.ActualWidth;
-            var seednFrame = (ulong)Math.Ceiling(slideDurationRatio);
-            controller.playbackTransportView.SeekToFrame(seednFrame);
+            controller.playbackTransportView.SeekToFrame((ulong)Math.Ceiling(slideDurationRatio));
         }
 
         private void ShowMiniPlayer_Click(object sender, RoutedEventArgs e)

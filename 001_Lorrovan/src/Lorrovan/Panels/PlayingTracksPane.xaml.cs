@@ -21,9 +21,7 @@ public partial class PlayingTracksPane: System.Windows.Controls.UserControl {
         DependencyProperty.Register(nameof(ViewData), typeof(MainStackItemView), typeof(PlayingTracksPane), new PropertyMetadata(ViewDataChanged));
 
     private static void ViewDataChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e) {
-        var view = (PlayingTracksPane)obj;
-
-        view.ViewDataInit();
+        ((PlayingTracksPane)obj).ViewDataInit();
     }
     public MainStackItemView ViewData {
         get { return (MainStackItemView)GetValue(TracksProperty); }

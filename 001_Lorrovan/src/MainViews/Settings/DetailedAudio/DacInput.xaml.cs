@@ -22,9 +22,7 @@ namespace Lorrovan.MainViews.Settings.DetailedAudio
                 DetailedAudioSettingsView.ChannelLayout channel = combobox.DataContext as DetailedAudioSettingsView.ChannelLayout;
                 if (channel != null)
                 {
-                    var view = this.DataContext as DetailedAudioSettingsView;
-                    view?.selectDeviceChannelLayout(channel.ChannelIndex,
-                                                    combobox.SelectedIndex);
+                    (this.DataContext as DetailedAudioSettingsView)?.selectDeviceChannelLayout(channel.ChannelIndex, combobox.SelectedIndex);
                 }
 
             }
