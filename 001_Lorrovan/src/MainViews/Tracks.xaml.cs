@@ -45,12 +45,12 @@ public partial class Tracks : UserControl, MainView
     }
     private static void ParentStackViewDataChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
     {
-        var x = obj as Tracks;
-        x.InitHeaderHeight();
+        var view = obj as Tracks;
+        view.InitHeaderHeight();
         if (e.OldValue is View.MainStackView oldView)
-            oldView.PropertyChanged -= x.MainStackView_PropertyChanged;
+            oldView.PropertyChanged -= view.MainStackView_PropertyChanged;
         if (e.NewValue is View.MainStackView newView)
-            newView.PropertyChanged += x.MainStackView_PropertyChanged;
+            newView.PropertyChanged += view.MainStackView_PropertyChanged;
     }
 
     //----------------------------------------------------------------------------------------
@@ -302,7 +302,7 @@ public partial class Tracks : UserControl, MainView
         ulong firstVisibleTrackIdx = (ulong)(Math.Ceiling(Math.Max(TrackScrollBar.Value - position.Y, 0) / rowHeight));
         ulong nbRowsVisible = (ulong)(Math.Ceiling((TracksList.ActualHeight) / rowHeight - 2));
 
-        ViewData.viewScrolled(firstVisibleTrackIdx, firstVisibleTrackIdx + (ulong)(nbRowsVisible), lastStart <= firstVisibleTrackIdx);
+        ViewData.viewScrolled(firstVisibleTrackIdx, firstVisibleTrackIdx + nbRowsVisible, lastStart <= firstVisibleTrackIdx);
         lastStart = firstVisibleTrackIdx;
     }
 
@@ -311,7 +311,7 @@ public partial class Tracks : UserControl, MainView
         for (int i = 0; i < VisualTreeHelper.GetChildrenCount(dep); i++)
         {
             var child = VisualTreeHelper.GetChild(dep, i);
-            if ((child is not null) && child is ScrollViewer viewer) return viewer as ScrollViewer;
+            if ((child is not null) && child is ScrollViewer viewer) return viewer;
             var ret = GetScrollbar(child);
             if (ret is not null) return ret;
         }
@@ -321,8 +321,8 @@ public partial class Tracks : UserControl, MainView
     void ResizeIndexLettersColumn()
     {
         Windows.Storage.ApplicationDataContainer localSettings = Windows.Storage.ApplicationData.Current.LocalSettings;
-        object _uULF = localSettings.Values["UseLargeFont"];
-        bool largeFont = (_uULF is long) && ((long)_uULF != 0);
+        object largeFontSetting = localSettings.Values["UseLargeFont"];
+        bool largeFont = (largeFontSetting is long) && ((long)largeFontSetting != 0);
         var fontFamily = new FontFamily("Rubik-Regular");
         var rowHeight = Math.Ceiling((largeFont ? 13.5 : 10) * fontFamily.LineSpacing + 4);
         var y = Math.Max(90, fullHeader.Margin.Top + fullHeader.ActualHeight);
@@ -496,8 +496,7 @@ public partial class Tracks : UserControl, MainView
             {
                 if (e.NewSize.Width <= 0)
                 {
-                    double width = (e.PreviousSize.Width > colSetting.MinWidth) ? e.PreviousSize.Width : colSetting.Width;
-                    colSetting.Width = width;
+                    colSetting.Width = (e.PreviousSize.Width > colSetting.MinWidth) ? e.PreviousSize.Width : colSetting.Width;
                 }
                 else
                 {
@@ -570,8 +569,7 @@ public partial class Tracks : UserControl, MainView
 
     private void ColumnVisibility_Checked(object sender, RoutedEventArgs e)
     {
-        var column = (sender as CheckBox).DataContext;
-        var columnSetting = column as TracksListView.ColumnSettings;
+        var columnSetting = (sender as CheckBox).DataContext as TracksListView.ColumnSettings;
         if ((columnSetting != null) && !TracksList.Columns.Any(c => (c.Header as TracksColumnHeader)?.columnId == columnSetting.columnId))
         {
             columnSetting.Visible = true;
@@ -585,8 +583,7 @@ public partial class Tracks : UserControl, MainView
             }
             if (colRight < TracksList.CellsPanelHorizontalOffset)
             {
-                double newValue = Math.Min(colRight, TrackHorizScrollBar.Maximum);
-                TrackHorizScrollBar.Value = newValue;
+                TrackHorizScrollBar.Value = Math.Min(colRight, TrackHorizScrollBar.Maximum);
                 HorizTracksScrollViewer.ScrollToHorizontalOffset(TrackHorizScrollBar.Value);
             }
             else if (colRight + TracksList.Columns[columnIndex].ActualWidth > HorizTracksScrollViewer.HorizontalOffset + HorizTracksScrollViewer.ActualWidth)
@@ -601,8 +598,7 @@ public partial class Tracks : UserControl, MainView
 
     private void ColumnVisibility_Unchecked(object sender, RoutedEventArgs e)
     {
-        var column = (sender as CheckBox).DataContext;
-        var columnSetting = column as TracksListView.ColumnSettings;
+        var columnSetting = (sender as CheckBox).DataContext as TracksListView.ColumnSettings;
         if (columnSetting != null)
         {
             if (TracksList.Columns.Count > 1)
@@ -767,10 +763,10 @@ public partial class Tracks : UserControl, MainView
         }
         else if (e.Data.GetDataPresent("LorrovanPlaylist"))
         {
-            var localPlayer = e.Data.GetData("LorrovanPlaylist");
-            if ((localPlayer is ClrPlaylist))
+            var playlist = e.Data.GetData("LorrovanPlaylist");
+            if ((playlist is ClrPlaylist))
                 // set the drag type
-                e.Effects = ViewData.canDropPlaylist(localPlayer as ClrPlaylist) ? DragDropEffects.Copy : DragDropEffects.None;
+                e.Effects = ViewData.canDropPlaylist(playlist as ClrPlaylist) ? DragDropEffects.Copy : DragDropEffects.None;
             else
             {
                 e.Effects = DragDropEffects.None;
@@ -794,7 +790,7 @@ public partial class Tracks : UserControl, MainView
                 row.BorderThickness = new Thickness(0, 2, 0, 0);
                 row.BorderBrush = System.Windows.Application.Current.Resources["ColorControlHighlighted"] as Brush;
             }
-            else if (TracksList.Items.Count > 0 && (long)ViewData.lastVisibleRow == ViewData.Tracks.Count - 1L)
+            else if (TracksList.Items.Count > 0 && ViewData.lastVisibleRow == ViewData.Tracks.Count - 1L)
             {
                 var lastRow = TracksList.ItemContainerGenerator.ContainerFromIndex(TracksList.Items.Count - 1) as DataGridRow;
                 Point relativePosition = lastRow.TranslatePoint(new Point(0, 0), (UIElement)sender);
@@ -821,8 +817,8 @@ public partial class Tracks : UserControl, MainView
             m_draggedRowIndexes = null;
         else
         {
-            var controlDown = Keyboard.PrimaryDevice.Modifiers;
-            if (controlDown == ModifierKeys.Shift && ViewData.SelectedRows.Count > 0)
+            var modifiers = Keyboard.PrimaryDevice.Modifiers;
+            if (modifiers == ModifierKeys.Shift && ViewData.SelectedRows.Count > 0)
             {
                 int min = ViewData.SelectedRows.Min();
                 if (draggedRowIndex >= 0 && draggedRowIndex < min)
@@ -951,9 +947,9 @@ public partial class Tracks : UserControl, MainView
         }
         else if (e.Data.GetDataPresent("LorrovanPlaylist"))
         {
-            var dataContext = e.Data.GetData("LorrovanPlaylist");
-            if ((dataContext is ClrPlaylist))
-                ViewData.dropPlaylist(dataContext as ClrPlaylist, (ulong)indexRowTarget);
+            var playlist = e.Data.GetData("LorrovanPlaylist");
+            if ((playlist is ClrPlaylist))
+                ViewData.dropPlaylist(playlist as ClrPlaylist, (ulong)indexRowTarget);
         }
 
         if (currentlyHighlightedTargetRow != null)
@@ -994,11 +990,10 @@ public partial class Tracks : UserControl, MainView
 
         if (!ViewData.SelectedRows.Contains((int)currentTrackContext.rowIndex))
         {
-            var row = new List<int>
+            ViewData.SelectedRows = new List<int>
             {
                 (int)currentTrackContext.rowIndex
             };
-            ViewData.SelectedRows = row;
             ViewData.NotifyPropertyChanged("SelectedRows");
             moreMenuAdHocRow = true;
         }
