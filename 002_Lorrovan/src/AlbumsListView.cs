@@ -92,9 +92,7 @@ namespace Lorrovan.View
         {
             if (m_controller != null)
             {
-                AlbumsListController* ptr = (AlbumsListController*)m_controller;
-                AlbumsCollection members = m_albums;
-                m_controller_loadImage(ptr, (ulong)members.IndexOf(albumClr, false));
+                m_controller_loadImage((AlbumsListController*)m_controller, (ulong)m_albums.IndexOf(albumClr, false));
             }
         }
 
@@ -145,9 +143,7 @@ namespace Lorrovan.View
             {
                 ClrAlbum albumClr = parameter as ClrAlbum;
                 if (albumClr != null) {
-                    AlbumsListController* ptr = (AlbumsListController*)m_controller;
-                    AlbumsCollection members = m_albums;
-                    Album_playOnClick(ptr, (ulong)members.IndexOf(albumClr, false), false);
+                    Album_playOnClick((AlbumsListController*)m_controller, (ulong)m_albums.IndexOf(albumClr, false), false);
                 }
             }
         }
@@ -158,9 +154,7 @@ namespace Lorrovan.View
             {
                 ClrAlbum albumClr = parameter as ClrAlbum;
                 if (albumClr != null) {
-                    AlbumsListController* ptr = (AlbumsListController*)m_controller;
-                    AlbumsCollection members = m_albums;
-                    albumFavoriteSwitch(ptr, (ulong)members.IndexOf(albumClr, false));
+                    albumFavoriteSwitch((AlbumsListController*)m_controller, (ulong)m_albums.IndexOf(albumClr, false));
                 }
             }
         }

@@ -57,9 +57,7 @@ namespace Lorrovan.View
         {
             if (m_controller != null)
             {
-                ArtistsListController* ptr = (ArtistsListController*)m_controller;
-                ArtistsCollection members = m_artists;
-                m_controller_loadImage(ptr, (ulong)members.IndexOf(artistClr));
+                m_controller_loadImage((ArtistsListController*)m_controller, (ulong)m_artists.IndexOf(artistClr));
             }
         }
 

@@ -710,14 +710,12 @@ public unsafe void mediaKeyPressed(int key, [MarshalAs(UnmanagedType.U1)] bool p
 	  break;
 	case 4:
 	{
-	  bool flag = !playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
-	  playbackController->setMuteVolume(flag, global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
+	  playbackController->setMuteVolume(!playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume), global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
 	}
 	break;
 	case 5:
 	{
-	  bool flag2 = playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
-	  if (flag2)
+	  if (playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume))
 	  {
 	    playbackController->setMuteVolume(false, global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
 	  }
@@ -726,8 +724,7 @@ public unsafe void mediaKeyPressed(int key, [MarshalAs(UnmanagedType.U1)] bool p
 	break;
 	case 6:
 	{
-	  bool flag3 = playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
-	  if (flag3)
+	  if (playbackController->isVolumeMuted(global::Lorrovan.Audio.VolumeCtrlType.mainVolume))
 	  {
 	    playbackController->setMuteVolume(false, global::Lorrovan.Audio.VolumeCtrlType.mainVolume);
 	  }

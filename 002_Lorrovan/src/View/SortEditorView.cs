@@ -150,8 +150,7 @@ namespace Lorrovan.View
             if (this.m_controller != null)
             {
                 this.isBaking = true;
-                const string name = "IsBaking";
-                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+                this.PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("IsBaking"));
                 Controller.Editors.SortEditor_bake(this.m_controller);
             }
         }
