@@ -56,10 +56,10 @@ public class ClrPlaylist : System.ComponentModel.INotifyPropertyChanged{
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         System.ComponentModel.PropertyChangedEventHandler e = this.m_propertyChanged;
         if ((e != null)) {
-            e(value0, value1);
+            e(sender, args);
         }
     }
     
@@ -308,10 +308,10 @@ public class ClrAlbum : System.ComponentModel.INotifyPropertyChanged, System.IEq
     }
     
     [System.Runtime.CompilerServices.SpecialName()]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         System.ComponentModel.PropertyChangedEventHandler e = this.m_propertyChanged;
         if ((e != null)) {
-            e(value0, value1);
+            e(sender, args);
         }
     }
     
@@ -666,10 +666,10 @@ public class ClrFolder : System.ComponentModel.INotifyPropertyChanged{
     }
 
     [System.Runtime.CompilerServices.SpecialName()]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         System.ComponentModel.PropertyChangedEventHandler e = this.m_propertyChanged;
         if ((e != null)) {
-            e(value0, value1);
+            e(sender, args);
         }
     }
     
@@ -832,10 +832,10 @@ public class ClrSourceListItem : System.ComponentModel.INotifyPropertyChanged{
     }
 
     [System.Runtime.CompilerServices.SpecialName()]
-    protected virtual void raise_PropertyChanged(object value0, System.ComponentModel.PropertyChangedEventArgs value1) {
+    protected virtual void raise_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs args) {
         System.ComponentModel.PropertyChangedEventHandler e = this.m_propertyChanged;
         if ((e != null)) {
-            e(value0, value1);
+            e(sender, args);
         }
     }
     

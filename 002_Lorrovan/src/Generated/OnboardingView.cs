@@ -48,11 +48,11 @@ public virtual event PropertyChangedEventHandler PropertyChanged
   }
 }
 
-[SpecialName] protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1)
+[SpecialName] protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs args)
 {
   PropertyChangedEventHandler handler = this.m_propertyChanged;
   if(handler != null)
-    handler(value0, value1);
+    handler(sender, args);
 }
 
 public void NotifyPropertyChanged(string propertyName)
@@ -355,11 +355,11 @@ public virtual event PropertyChangedEventHandler PropertyChanged
   }
 }
 
-[SpecialName] protected virtual void raise_PropertyChanged(Object value0, PropertyChangedEventArgs value1)
+[SpecialName] protected virtual void raise_PropertyChanged(Object sender, PropertyChangedEventArgs args)
 {
   PropertyChangedEventHandler handler = this.m_propertyChanged;
   if(handler != null)
-    handler(value0, value1);
+    handler(sender, args);
 }
 
 public void NotifyPropertyChanged(string propertyName)

@@ -1069,12 +1069,12 @@ namespace Lorrovan.View
 		public virtual event PropertyChangedEventHandler? PropertyChanged;
 
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+		protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 		{
 			PropertyChangedEventHandler? handler = PropertyChanged;
 			if (handler != null)
 			{
-				handler(value0, value1);
+				handler(sender, args);
 			}
 		}
 

@@ -27,11 +27,11 @@ namespace Lorrovan.View
 		public virtual event PropertyChangedEventHandler PropertyChanged;
 
 		[System.Runtime.CompilerServices.SpecialName()]
-		protected virtual void raise_PropertyChanged(System.Object value0, System.ComponentModel.PropertyChangedEventArgs value1){
+		protected virtual void raise_PropertyChanged(System.Object sender, System.ComponentModel.PropertyChangedEventArgs args){
 				PropertyChangedEventHandler handler = this.PropertyChanged;
 				if (handler != null)
 				{
-					handler(value0, value1);
+					handler(sender, args);
 				}
 		}
 

@@ -134,10 +134,10 @@ namespace Lorrovan.Data {
         }
         private global::System.ComponentModel.PropertyChangedEventHandler propertyChanged;
         [SpecialName]
-        protected virtual void raise_PropertyChanged(object value0, global::System.ComponentModel.PropertyChangedEventArgs value1) {
+        protected virtual void raise_PropertyChanged(object sender, global::System.ComponentModel.PropertyChangedEventArgs args) {
             global::System.ComponentModel.PropertyChangedEventHandler evnt = propertyChanged;
             if (evnt != null) {
-                evnt.Invoke(value0, value1);
+                evnt.Invoke(sender, args);
             }
         }
         public void NotifyPropertyChanged(string propertyName) {

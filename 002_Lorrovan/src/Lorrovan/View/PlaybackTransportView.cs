@@ -87,12 +87,12 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 	public IntPtr MainWindowHandle;
 
 	public virtual event PropertyChangedEventHandler PropertyChanged;
- 	protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+ 	protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 	{
-	    PropertyChangedEventHandler handler_assign = PropertyChanged;
-	    if (handler_assign != null)
+	    PropertyChangedEventHandler handler = PropertyChanged;
+	    if (handler != null)
 	    {
-	        handler_assign(value0, value1);
+	        handler(sender, args);
 	    }
 	}
 

@@ -10,9 +10,9 @@ public class AudioHdAnalyzerView : INotifyPropertyChanged
 {
     // ── PropertyChanged ──────────────────────────────────────────
     public virtual event PropertyChangedEventHandler? PropertyChanged;
-    protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+    protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
     {
-        PropertyChanged?.Invoke(value0, value1);
+        PropertyChanged?.Invoke(sender, args);
     }
 
     public void NotifyPropertyChanged(string propertyName)
