@@ -28,7 +28,7 @@ namespace Lorrovan.View
             }
         }
 
-        private bool visible;
+        private bool hasSingleFilter;
         private ObservableCollection<Filter> filters;
 
         unsafe private Controller.Editor.FiltersEditor* m_controller;
@@ -54,7 +54,7 @@ namespace Lorrovan.View
         }
 
         // <!-- Filters -->
-        public bool HasSingleFilter { get => visible; set => visible = value; }
+        public bool HasSingleFilter { get => hasSingleFilter; set => hasSingleFilter = value; }
 
         public ObservableCollection<Filter> Filters { get => filters; set => filters = value; }
 

@@ -6,14 +6,14 @@ namespace Lorrovan.View
 {
     public partial class SortEditorView : INotifyPropertyChanged
     {
-        private string xtripple_group_header_value;
-        private bool visible;
-        private bool hasGroupingControls;
-        private string xgrouping_control_title;
+        private string categoryTitle;
+        private bool hasSortOption;
+        private bool sortOption;
+        private string sortOptionTitle;
         private bool hasSingleCriteria;
-        private bool hasSortControls;
-        private bool sort_control_value;
-        private string xsort_control_title;
+        private bool hasGroupingOption;
+        private bool groupingOption;
+        private string groupingOptionTitle;
         private bool needsBaking;
         private bool bakingPossible;
         private bool isBaking;
@@ -46,14 +46,14 @@ namespace Lorrovan.View
             }
         }
 
-        public string CategoryTitle { get => xtripple_group_header_value; set => xtripple_group_header_value = value; }
+        public string CategoryTitle { get => categoryTitle; set => categoryTitle = value; }
 
         // <!-- sort step -->
-        public bool HasSortOption { get => visible; set => visible = value; }
+        public bool HasSortOption { get => hasSortOption; set => hasSortOption = value; }
 
-        public bool SortOption { get => hasGroupingControls; set => hasGroupingControls = value; }
+        public bool SortOption { get => sortOption; set => sortOption = value; }
 
-        public string SortOptionTitle { get => xgrouping_control_title; set => xgrouping_control_title = value; }
+        public string SortOptionTitle { get => sortOptionTitle; set => sortOptionTitle = value; }
         // <!-- sort step -->
 
         // <!-- tripple sort step -->
@@ -61,11 +61,11 @@ namespace Lorrovan.View
         // <!-- tripple sort step -->
 
         // <!-- grouping step -->
-        public bool HasGroupingOption { get => hasSortControls; set => hasSortControls = value; }
+        public bool HasGroupingOption { get => hasGroupingOption; set => hasGroupingOption = value; }
 
-        public bool GroupingOption { get => sort_control_value; set => sort_control_value = value; }
+        public bool GroupingOption { get => groupingOption; set => groupingOption = value; }
 
-        public string GroupingOptionTitle { get => xsort_control_title; set => xsort_control_title = value; }
+        public string GroupingOptionTitle { get => groupingOptionTitle; set => groupingOptionTitle = value; }
         // <!-- grouping step -->
 
         public bool HasUnsavedChanges { get => needsBaking; set => needsBaking = value; }
