@@ -12,7 +12,7 @@ public partial class PlaybackTransportView {
 	static unsafe void gen_playCommand(PlaybackController* pbCtrl) { pbCtrl->playPause(); }
 	static unsafe void gen_stopCommand(PlaybackController* pbCtrl) { pbCtrl->stop(); }
 	static unsafe void gen_seekNextTrack(PlaybackController* pbCtrl, bool stopAfter) { pbCtrl->nextTrack(stopAfter); }
-	static unsafe void gen_stopPlaying(PlaybackController* pbCtrl, bool stopAfter, bool rewindIfStarted) { pbCtrl->prevTrack(stopAfter, rewindIfStarted); }
+	static unsafe void gen_seekPreviousTrack(PlaybackController* pbCtrl, bool stopAfter, bool rewindIfStarted) { pbCtrl->prevTrack(stopAfter, rewindIfStarted); }
 	static unsafe void gen_seekToFrame(PlaybackController* pbCtrl, UInt64 frame) { pbCtrl->seekToFrame(frame); }
 	static unsafe void gen_setVolume(PlaybackController* pbCtrl, double volume, VolumeCtrlType type) { pbCtrl->setVolume(volume, type); }
 	static unsafe void gen_decreasePlaybackVolume(PlaybackController* pbCtrl) { pbCtrl->decreaseVolumeValue(); }

@@ -233,7 +233,7 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 		}
 	}
 	public unsafe void seekPreviousTrack() {
-		gen_stopPlaying(m_playbackController, false, false);
+		gen_seekPreviousTrack(m_playbackController, false, false);
 		GC.KeepAlive(this);
 	}
 
@@ -369,7 +369,7 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 	}
 
 	unsafe void PlayingPreviousCommand_Action() {
-		gen_stopPlaying(m_playbackController, false, true);
+		gen_seekPreviousTrack(m_playbackController, false, true);
 		GC.KeepAlive(this);
 	}
 
