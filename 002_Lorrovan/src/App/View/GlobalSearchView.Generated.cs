@@ -454,7 +454,7 @@ internal unsafe struct NativeVector {
     }
     private long storage;
 }
-namespace b {
+namespace CrtImplementationDetails {
     /// <summary>Represents a C++ Runtime Module load exception.</summary>
     [Serializable]
     internal class ModuleLoadException : Exception {
