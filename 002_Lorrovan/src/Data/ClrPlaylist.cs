@@ -1152,13 +1152,13 @@ public class ClrItem{
         }
     }
     
-    public ClrItem(int objSrc, System.Nullable<int> svc, long i, string n) {
-        this.id = i;
+    public ClrItem(int objectSource, System.Nullable<int> streamingService, long id, string name) {
+        this.id = id;
         this.artist = true;
         this.composer = false;
-        this.m_objectSource = objSrc;
-        this.streamingService = svc;
-        this.m_name = n;
+        this.m_objectSource = objectSource;
+        this.streamingService = streamingService;
+        this.m_name = name;
         this.m_linkEnabled = true;
     }
 }
