@@ -87,12 +87,12 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 	public IntPtr MainWindowHandle;
 
 	public virtual event PropertyChangedEventHandler PropertyChanged;
- 	protected virtual void raise_PropertyChanged(object value0, PropertyChangedEventArgs value1)
+ 	protected virtual void raise_PropertyChanged(object sender, PropertyChangedEventArgs args)
 	{
-	    PropertyChangedEventHandler handler_assign = PropertyChanged;
-	    if (handler_assign != null)
+	    PropertyChangedEventHandler handler = PropertyChanged;
+	    if (handler != null)
 	    {
-	        handler_assign(value0, value1);
+	        handler(sender, args);
 	    }
 	}
 
@@ -233,7 +233,7 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 		}
 	}
 	public unsafe void seekPreviousTrack() {
-		gen_stopPlaying(m_playbackController, false, false);
+		gen_seekPreviousTrack(m_playbackController, false, false);
 		GC.KeepAlive(this);
 	}
 
@@ -369,7 +369,7 @@ public partial class PlaybackTransportView: INotifyPropertyChanged {
 	}
 
 	unsafe void PlayingPreviousCommand_Action() {
-		gen_stopPlaying(m_playbackController, false, true);
+		gen_seekPreviousTrack(m_playbackController, false, true);
 		GC.KeepAlive(this);
 	}
 
