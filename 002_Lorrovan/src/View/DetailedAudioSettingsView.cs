@@ -31,7 +31,7 @@ namespace Lorrovan.View
 				}
 				var v = !Module1.isPlaying((Lorrovan.Controller.Item.DetailedAudioSettingsController*)m_controller);
 				GC.KeepAlive(this);
-				return (v ? true : false);
+				return v;
 			}
 		}
 
@@ -1660,8 +1660,7 @@ namespace Lorrovan.View
 					else
 					{
 						Module1.setDeviceDopCapability(v, (Lorrovan.Settings.Audio.DopCapability)value, false);
-						var v2 = (value == 0 ? true : false);
-						m_deviceShowDsd2PcmBoostGain = (v2 ? true : false);
+						m_deviceShowDsd2PcmBoostGain = value == 0;
 						NotifyPropertyChanged("DeviceShowDsd2PcmBoostGain");
 					}
 				}

@@ -372,8 +372,7 @@ namespace Lorrovan.View
 			if (ctrl != null && m_HeaderInEditMode)
 			{
 				m_HeaderMetadataSaving = "";
-				string phandId = "HeaderMetadataSaving";
-				raise_PropertyChanged(this, new PropertyChangedEventArgs(phandId));
+				raise_PropertyChanged(this, new PropertyChangedEventArgs("HeaderMetadataSaving"));
 				Module1.commitAndSaveMetadataChanges(ctrl);
 				GC.KeepAlive(this);
 			}

@@ -118,9 +118,9 @@ public partial class App : System.Windows.Application
         string selectedLanguage = null;
         ApplicationDataContainer localSettings = ApplicationData.Current.LocalSettings;
         object darkmode = localSettings.Values["DarkMode"];
-        bool lightModeNeeded = (darkmode is long && (long)darkmode == 0L) ? true : false;
+        bool lightModeNeeded = darkmode is long && (long)darkmode == 0L;
         object usefontlarge = localSettings.Values["UseLargeFont"];
-        bool useLargeFont = (usefontlarge is long && (long)usefontlarge != 0L) ? true : false;
+        bool useLargeFont = usefontlarge is long && (long)usefontlarge != 0L;
         if (localSettings.Values.ContainsKey("ApplicationLanguage") && localSettings.Values["ApplicationLanguage"] is string)
         {
             selectedLanguage = localSettings.Values["ApplicationLanguage"] as string;
@@ -594,9 +594,9 @@ public partial class App : System.Windows.Application
     {
         ApplicationDataContainer localSettings = ApplicationData.Current.LocalSettings;
         object darkmode = localSettings.Values["DarkMode"];
-        bool lightModeNeeded = (darkmode is long && (long)darkmode == 0L) ? true : false;
+        bool lightModeNeeded = darkmode is long && (long)darkmode == 0L;
         object usefontlarge = localSettings.Values["UseLargeFont"];
-        bool useLargeFont = (usefontlarge is long && (long)usefontlarge != 0L) ? true : false;
+        bool useLargeFont = usefontlarge is long && (long)usefontlarge != 0L;
 
         System.Windows.Application.Current.Resources.MergedDictionaries.Remove((ResourceDictionary)System.Windows.Application.LoadComponent(new Uri("/Skins/" + (lightModeNeeded ? "DarkSkin" : "LightSkin") + ".xaml", UriKind.Relative)));
         System.Windows.Application.Current.Resources.MergedDictionaries.Add((ResourceDictionary)System.Windows.Application.LoadComponent(new Uri("/Skins/" + (lightModeNeeded ? "LightSkin" : "DarkSkin") + ".xaml", UriKind.Relative)));
