@@ -27,13 +27,11 @@ namespace xplatform
         [HandleProcessCorruptedStateExceptions]
         protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] Boolean disposing)
         {
-            {
-                // finalize me (and only me...)
-                LambdaRunner* runner = pLambdaRunner;
-                pLambdaRunner = null;
-                if ( null != runner )
-                    LambdaRunner.Delete(runner);
-            }
+            // finalize me (and only me...)
+            LambdaRunner* runner = pLambdaRunner;
+            pLambdaRunner = null;
+            if ( null != runner )
+                LambdaRunner.Delete(runner);
         }
 
         unsafe public void Dispose()
