@@ -129,7 +129,7 @@ namespace Lorrovan.Controller.Item
                             analysed.Add((t, a));
                         }
                     }
-                    catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a damaged or read-only file is passed over
+                    catch (Exception e) when (TrackTags.unusable(e)) { }
                     done++;
                     progress(100.0 * done / total, album + " - " + Library.displayTitle(t));
                 }
@@ -139,7 +139,7 @@ namespace Lorrovan.Controller.Item
                 foreach ((Track t, ReplayGain.Analysis a) in analysed)
                 {
                     try { writeGain(t.path, ReplayGain.gain(a.blocks).Value, a.peak, albumGain, albumPeak); }
-                    catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a damaged or read-only file is passed over
+                    catch (Exception e) when (TrackTags.unusable(e)) { }
                 }
                 gains.Add(album + ": " + albumGain.Value.ToString("+0.00;-0.00") + " dB");
             }

@@ -21,6 +21,9 @@ namespace Lorrovan.Controller.Editor
 
         static readonly FieldInfo[] Fields = typeof(TrackTags).GetFields();
 
+        // What reading or writing a missing, damaged or read-only file throws; a batch passes over such a file.
+        public static bool unusable(Exception e) => e is IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException;
+
         public static TrackTags read(string path)
         {
             using TagLib.File file = TagLib.File.Create(path);

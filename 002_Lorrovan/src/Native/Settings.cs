@@ -335,7 +335,7 @@ namespace Lorrovan.Settings
                         mbid = service.lookup(t.path, t.duration);
                         if (mbid != null && store) writeMbid(t.path, mbid);
                     }
-                    catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is TagLib.CorruptFileException || e is TagLib.UnsupportedFormatException) { } // a missing, damaged or read-only file is passed over
+                    catch (Exception e) when (Controller.Editor.TrackTags.unusable(e)) { }
                     if (ui == null) l->fingerprinted(t.id, mbid);
                     else ui.Post(_ => { if (!cancel.IsCancellationRequested) l->fingerprinted(t.id, mbid); }, null);
                 }
