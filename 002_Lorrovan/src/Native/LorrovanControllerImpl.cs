@@ -110,7 +110,7 @@ namespace Lorrovan
             closePlaylists();
             closeTransport();
             closeNavigation();
-            // The audio settings' listeners read the device popup: it goes after them, before the settings it listens to.
+            // The volume popup listens to the audio settings: the popups go before them. The Audio page reads the device popup only when a setting changes, and none changes from here on.
             closePopups();
             closeAudioSettings();
             Data.LibraryDatabase.Delete(m_database);
